@@ -1,0 +1,56 @@
+namespace PelsaVia.MediaSystem.MediaSummary
+{
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using LiExportToExcel;
+    using LiDataGridView;
+    using LiiiControl;
+    using DevExpress.XtraCharts;
+    using LiMyButton;
+    using PelsaVia.Comm;
+    using PelsaVia.Tools.Class;
+    
+    /// <summary>
+    /// Empty container control; it only sets up the designer container and holds no controls of its
+    /// own.
+    /// </summary>
+    public class UResourceSummary : System.Windows.Forms.UserControl
+    {
+        /// <summary>
+        /// 清除所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+        #endregion
+
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        public UResourceSummary()
+        {
+            InitializeComponent();
+        }
+    }
+}
