@@ -7,8 +7,6 @@ using LiProcessWindow;
 using Budget.Properties;
 using PelsaVia.Class;
 using PelsaVia.Connection.USubModel;
-using MELDAVIA.BSMS.Connection.USubModel;
-using MELDAVIA.BSMS.Connection.UModel;
 using UI.Model;
 
 

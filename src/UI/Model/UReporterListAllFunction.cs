@@ -7,7 +7,6 @@
     using UI.DBWeb;
     using System.Collections.Specialized;
     using System.Data;
-    using CDASLib;
     using System.Drawing;
     using System.ComponentModel;
     using Budget.HttpUtil;

@@ -7,7 +7,6 @@ namespace Budget.MediaSystem.MediaSummary
     using System.Drawing;
     using System.Windows.Forms;
     using LiExportToExcel;
-    using LiDataGridView;
     using PelsaVia;
     using PelsaVia.Tools.Class;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using System.Windows.Forms;
 using Budget.HttpUtil;
-using CDASLib;
 using System.Data;
 using Budget.DBWeb;
 
@@ -17,9 +16,7 @@ using Budget.Comm;
 
 using Budget.Class.Common;
 
-using DevExpress.XtraCharts;
 using Budget.ExcelUtil;
-using PelsaVia.UI;
 using PelsaVia.Tools.Class;
 
 

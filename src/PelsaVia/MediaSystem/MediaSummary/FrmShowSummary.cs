@@ -14,7 +14,6 @@ using LiControl.LiBar;
 
 using PelsaVia.Tools.Class;
 using PelsaVia.Tools.ExcelUtil;
-using LiCtrlBase;
 using PelsaVia.Properties;
 using Budget.MediaSystem.MediaSummary;
 

@@ -4,9 +4,6 @@ namespace PelsaVia.MediaSystem.MediaSummary
     using System.Drawing;
     using System.Windows.Forms;
     using LiExportToExcel;
-    using LiDataGridView;
-    using LiiiControl;
-    using DevExpress.XtraCharts;
     using LiMyButton;
     using PelsaVia.Comm;
     using PelsaVia.Tools.Class;

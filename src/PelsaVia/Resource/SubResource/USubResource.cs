@@ -6,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using com.ixmevio.common.RPC;
-using PelsaVia.Connection.USubLinkMan;
 using PelsaVia.Tools.Class;
 using UI.Comm;
 using UI;

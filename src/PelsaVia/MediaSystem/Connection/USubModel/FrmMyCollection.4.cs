@@ -14,7 +14,6 @@ using Budget.MediaSystem.Connection.USubModel;
 
 using PelsaVia.Tools.Class;
 using System.Drawing.Imaging;
-using DevExpress.XtraCharts;
 
 namespace PelsaVia.MediaSystem.Connection.USubModel
 {

@@ -4,14 +4,12 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 
     using System.Windows.Forms;
 
-    using LiPanelLibrary;  
     using LiProcessWindow;
 
 
     using PelsaVia.Class;
     using PelsaVia.DBWeb;
     using PelsaVia.Properties;
-    using DevExpress.XtraCharts;
    
     using LiExportToExcel;
     using PelsaVia.HttpUtil;
