@@ -130,16 +130,6 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 
 
         /// <summary>
-        /// Doubles each single quote so a value can sit inside a quoted SQL literal; null is passed
-        /// through as null.
-        /// </summary>
-        private string funSqlText(string strValue)
-        {
-            return strValue == null ? null : strValue.Replace("'", "''");
-        }
-
-
-        /// <summary>
         /// 鼠标点击行触发未明确行的选择操作
         /// </summary>
         private void DGResourceCollection_CellClick(object sender, DataGridViewCellEventArgs e)

@@ -1,0 +1,81 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace UI
+{
+    /// <summary>
+    /// 主窗体：每个顶层界面一个菜单项；用户控件停靠显示在窗体中，窗体则打开
+    /// </summary>
+    public partial class FMainRoot : Form
+    {
+        private MenuStrip menuMain;
+        private Panel panelMain;
+
+        public FMainRoot()
+        {
+            InitializeComponent();
+            // 顶层界面，各自一个菜单项
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.menuMain = new MenuStrip();
+            this.panelMain = new Panel();
+            this.SuspendLayout();
+            // 
+            // menuMain
+            // 
+            this.menuMain.Name = "menuMain";
+            this.menuMain.Dock = DockStyle.Top;
+            // 
+            // panelMain
+            // 
+            this.panelMain.Name = "panelMain";
+            this.panelMain.Dock = DockStyle.Fill;
+            // 
+            // FMainRoot
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(1100, 700);
+            this.Controls.Add(this.panelMain);
+            this.Controls.Add(this.menuMain);
+            this.MainMenuStrip = this.menuMain;
+            this.Name = "FMainRoot";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "媒介关系管理 - " + UI.Comm.C_Comm.UserID;
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        #region 菜单
+
+        /// <summary>
+        /// 加一个菜单项：点击时显示用户控件或打开窗体
+        /// </summary>
+        private void funAddMenu(string strText, Func<Control> funCreate)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(strText);
+            item.Click += delegate
+            {
+                Control ctl = funCreate();
+                if (ctl is Form)
+                {
+                    ((Form)ctl).Show(this);
+                    return;
+                }
+                panelMain.Controls.Clear();
+                ctl.Dock = DockStyle.Fill;
+                panelMain.Controls.Add(ctl);
+            };
+            menuMain.Items.Add(item);
+        }
+
+        #endregion
+    }
+}

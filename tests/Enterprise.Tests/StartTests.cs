@@ -1,0 +1,25 @@
+using System.Linq;
+using System.Windows.Forms;
+using UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Enterprise.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainWindowOpensWithItsMenu()
+        {
+            using (FMainRoot frm = new FMainRoot())
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.True(frm.Visible);
+                Assert.NotNull(frm.MainMenuStrip);
+                Assert.Equal(new string[] { }, frm.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+            }
+        }
+    }
+}
