@@ -9,7 +9,7 @@ using Budget.Properties;
 using PelsaVia.Tools.Class;
 using PelsaVia.DBWeb;
 using PelsaVia.Class;
-using PelsaVia.Tools.ExcelUtil;
+using LiExportToExcel;
 
 namespace Budget.MediaSystem.Connection
 {

@@ -16,7 +16,6 @@ using Budget.Comm;
 
 using Budget.Class.Common;
 
-using Budget.ExcelUtil;
 using PelsaVia.Tools.Class;
 
 

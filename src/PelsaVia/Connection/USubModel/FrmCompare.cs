@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using UI.Resources.VModel;
 using LiProcessWindow;
-using PelsaVia.Tools.ExcelUtil;
 using PelsaVia.Tools.Class;
 using PelsaVia.DBWeb;
 using PelsaVia.Class;

@@ -13,7 +13,7 @@ using LiControl.LiBar;
 
 
 using PelsaVia.Tools.Class;
-using PelsaVia.Tools.ExcelUtil;
+using LiExportToExcel;
 using PelsaVia.Properties;
 using Budget.MediaSystem.MediaSummary;
 

@@ -11,7 +11,6 @@ using LiExportToExcel;
 using LiProcessWindow;
 using PelsaVia.DBWeb;
 using Budget.HttpUtil;
-using Budget.ExcelUtil;
 using PelsaVia.Tools.Class;
 using PelsaVia.MediaSystem.USubModel;
 using System.Drawing;

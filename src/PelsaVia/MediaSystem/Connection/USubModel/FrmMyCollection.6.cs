@@ -8,7 +8,6 @@ using System.Resources;
 #endregion;
 #region 私有引用
 using PelsaVia.DBWeb;
-using PelsaVia.ExcelUtil;
 using PelsaVia.HttpUtil;
 using PelsaVia.Tools.Class;
 using LiProcessWindow;

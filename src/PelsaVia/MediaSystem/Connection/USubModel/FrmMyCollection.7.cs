@@ -13,7 +13,6 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
    
     using LiExportToExcel;
     using PelsaVia.HttpUtil;
-    using PelsaVia.ExcelUtil;
     #endregion
 
     /// <summary>
