@@ -1,4 +1,3 @@
-using Budget.DBWeb;
 using System;
 using System.Windows.Forms;
 using UI.Model;

@@ -1,4 +1,3 @@
-using Budget.DBWeb;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -7,8 +7,6 @@ using System.Collections.Specialized;
 
 namespace PelsaVia.Resource
 {
-    using Budget.Comm;
-    using Budget.HttpUtil;
     using LiProcessWindow;
     using UI.DBWeb;
 

@@ -1,4 +1,3 @@
-using Budget.Class;
 using System;
 using System.Collections.Specialized;
 using System.Data;

@@ -9,7 +9,6 @@
     using System.Data;
     using System.Drawing;
     using System.ComponentModel;
-    using Budget.HttpUtil;
     using Budget.Properties;
     namespace UI.Model
     {

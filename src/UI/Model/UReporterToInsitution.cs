@@ -6,9 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using Budget.HttpUtil;
 using PelsaVia.DBWeb;
-using Budget.Class;
 
 namespace UI.Model
 {

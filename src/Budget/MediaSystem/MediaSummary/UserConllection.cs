@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using System.Windows.Forms;
-using Budget.HttpUtil;
 using System.Data;
-using Budget.DBWeb;
 
 using System.Collections.Specialized;
 using System.Drawing;
@@ -12,9 +10,7 @@ using System.Drawing;
 using System.ComponentModel;
 
 using LiExportToExcel;
-using Budget.Comm;
 
-using Budget.Class.Common;
 
 using Budget.ExcelUtil;
 using PelsaVia.Tools.Class;

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using UI.Resources.VModel;
 using LiProcessWindow;
 using PelsaVia.Tools.ExcelUtil;
 using PelsaVia.Tools.Class;

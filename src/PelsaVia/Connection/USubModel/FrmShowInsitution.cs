@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Collections;
-using Budget.Class;
 using Budget.Properties;
 using System.Collections.Specialized;
 using PelsaVia.Class;

@@ -5,7 +5,6 @@ namespace PelsaVia.MediaSystem.MediaSummary
     using System.Windows.Forms;
     using LiExportToExcel;
     using LiMyButton;
-    using PelsaVia.Comm;
     using PelsaVia.Tools.Class;
     
     /// <summary>

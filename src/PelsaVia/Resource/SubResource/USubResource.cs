@@ -9,7 +9,6 @@ using com.ixmevio.common.RPC;
 using PelsaVia.Tools.Class;
 using UI.Comm;
 using UI;
-using UI.CMediaOperation;
 using System.Net;
 using PelsaVia.Class;
 using System.IO;

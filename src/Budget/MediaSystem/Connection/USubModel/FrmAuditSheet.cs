@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Collections.Specialized;
-using Budget.Class;
 using Budget.Properties;
 using PelsaVia.Tools.Class;
 using PelsaVia.Class;
-using Budget.Comm;
 using LiProcessWindow;
 
 namespace Budget.MediaSystem.Connection.USubModel

@@ -5,15 +5,12 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Windows.Forms;
 using System.Text;
-using Budget.Comm;
 using PelsaVia.Class;
 using LiExportToExcel;
 using LiProcessWindow;
 using PelsaVia.DBWeb;
-using Budget.HttpUtil;
 using Budget.ExcelUtil;
 using PelsaVia.Tools.Class;
-using PelsaVia.MediaSystem.USubModel;
 using System.Drawing;
 using UI.DBWeb;
 

@@ -9,7 +9,6 @@ using System.Resources;
 #region 私有引用
 using PelsaVia.DBWeb;
 using PelsaVia.ExcelUtil;
-using PelsaVia.HttpUtil;
 using PelsaVia.Tools.Class;
 using LiProcessWindow;
 #endregion;

@@ -12,7 +12,6 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
     using PelsaVia.Properties;
    
     using LiExportToExcel;
-    using PelsaVia.HttpUtil;
     using PelsaVia.ExcelUtil;
     #endregion
 

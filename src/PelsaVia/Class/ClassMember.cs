@@ -1,0 +1,50 @@
+using System.Collections.Specialized;
+using System.Data;
+using PelsaVia.DBWeb;
+
+namespace PelsaVia.Class
+{
+    /// <summary>
+    /// 员工信息：按员工ID读取类别、姓名、邮箱（表 tabmember）
+    /// </summary>
+    public class ClassMember
+    {
+        private DBReadDataFace objDB2 = new DBReadDataFace();
+
+        /// <summary>
+        /// 读取员工某一字段，找不到时返回空串
+        /// </summary>
+        private string funReadMemberField(string strField, string strMemberID)
+        {
+            NameValueCollection nvc = new NameValueCollection();
+            nvc.Set("List.Select", strField);
+            nvc.Set("List.Table", " tabmember where id='" + (strMemberID ?? "").Replace("'", "''") + "'");
+            DataTable dt = objDB2.queryCommDBOther("media08", nvc, new string[] { strField });
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString().Trim() : "";
+        }
+
+        /// <summary>
+        /// 按员工ID读取员工类别
+        /// </summary>
+        public string getMemberCateGoryByID(string strMemberID)
+        {
+            return funReadMemberField("category", strMemberID);
+        }
+
+        /// <summary>
+        /// 按员工ID读取员工姓名
+        /// </summary>
+        public string getMemberNameByID(string strMemberID)
+        {
+            return funReadMemberField("name", strMemberID);
+        }
+
+        /// <summary>
+        /// 按员工ID读取员工邮箱
+        /// </summary>
+        public string getMemberEmailByID(string strMemberID)
+        {
+            return funReadMemberField("email", strMemberID);
+        }
+    }
+}
