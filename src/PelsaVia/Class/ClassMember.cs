@@ -1,4 +1,3 @@
-using System.Collections.Specialized;
 using System.Data;
 using PelsaVia.DBWeb;
 
@@ -9,17 +8,12 @@ namespace PelsaVia.Class
     /// </summary>
     public class ClassMember
     {
-        private DBReadDataFace objDB2 = new DBReadDataFace();
-
         /// <summary>
         /// 读取员工某一字段，找不到时返回空串
         /// </summary>
         private string funReadMemberField(string strField, string strMemberID)
         {
-            NameValueCollection nvc = new NameValueCollection();
-            nvc.Set("List.Select", strField);
-            nvc.Set("List.Table", " tabmember where id='" + (strMemberID ?? "").Replace("'", "''") + "'");
-            DataTable dt = objDB2.queryCommDBOther("media08", nvc, new string[] { strField });
+            DataTable dt = DBSqlHelper.funFillTable("select " + strField + " from tabmember where id=@p0", strMemberID ?? "");
             return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString().Trim() : "";
         }
 
