@@ -49,12 +49,12 @@ namespace PelsaVia.Resource
             private void FrmCombiningResource_Load(object sender, System.EventArgs e)
             {
                 subResource1.strResourceID = this.strResourceTop;
-                subResource1.flag = Budget.Comm.USubResource.Flag.IsCompare;
+                subResource1.flag = USubResource.Flag.IsCompare;
                 subResource1.Location = new Point(5, 5);
                 this.Controls.Add(subResource1);
 
                 subResource2.strResourceID = this.strResourceBotton;
-                subResource2.flag = Budget.Comm.USubResource.Flag.IsCompare;
+                subResource2.flag = USubResource.Flag.IsCompare;
                 subResource2.Location = new Point(5, subResource1.Height + 10);
                 this.Controls.Add(subResource2);
             }

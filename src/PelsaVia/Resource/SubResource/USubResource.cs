@@ -13,6 +13,7 @@ using System.Net;
 using PelsaVia.Class;
 using System.IO;
 using PelsaVia.Connection.USubModel;
+using PelsaVia.Contract.USubModel;
 using com.ixmevio.lannetia.client.Utils;
 using LiProcessUserControl;
 using PelsaVia.DBWeb;
