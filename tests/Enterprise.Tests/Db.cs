@@ -10,6 +10,14 @@ namespace Enterprise.Tests
     /// </summary>
     static class Db
     {
+        static Db()
+        {
+            // MEDIA_TEST_DB names another database (several test runs on one machine)
+            string db = Environment.GetEnvironmentVariable("MEDIA_TEST_DB");
+            if (!string.IsNullOrEmpty(db))
+                Budget.Properties.Properties.Settings.Default.ConnectionString = "Host=localhost;Database=" + db + ";Username=media;Password=media";
+        }
+
         /// <summary>Runs SQL with @p0, @p1, ... taken from args.</summary>
         public static void Exec(string sql, params object[] args)
         {
