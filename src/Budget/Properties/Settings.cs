@@ -13,7 +13,7 @@ namespace Budget.Properties.Properties
         }
 
         /// <summary>登录用户（登录窗体未重建，由此设置代替）</summary>
-        [System.Configuration.UserScopedSetting()]
+        [System.Configuration.ApplicationScopedSetting()]
         [System.Configuration.DefaultSettingValue("")]
         public string UserID
         {
@@ -22,7 +22,7 @@ namespace Budget.Properties.Properties
         }
 
         /// <summary>数据库连接串</summary>
-        [System.Configuration.UserScopedSetting()]
+        [System.Configuration.ApplicationScopedSetting()]
         [System.Configuration.DefaultSettingValue("Host=localhost;Database=media08;Username=media;Password=media")]
         public string ConnectionString
         {
@@ -31,7 +31,7 @@ namespace Budget.Properties.Properties
         }
 
         /// <summary>代替文件服务器的目录</summary>
-        [System.Configuration.UserScopedSetting()]
+        [System.Configuration.ApplicationScopedSetting()]
         [System.Configuration.DefaultSettingValue("filestore")]
         public string FileStore
         {
