@@ -138,6 +138,7 @@ namespace Budget.MediaSystem.MediaSummary
             // 
             // dataGridView1
             // 
+            this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.BackgroundColor = System.Drawing.Color.White;
             this.dataGridView1.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
@@ -297,8 +298,8 @@ namespace Budget.MediaSystem.MediaSummary
                     setDGCellValue(dataGridView1, 1, "Head", "基层", 70, "0", Color.Silver, Color.Red);
                     setDGCellValue(dataGridView1, 2, "Head", "中层", 70, "0", Color.Silver, Color.Red);
                     setDGCellValue(dataGridView1, 3, "Head", "高层", 70, "0", Color.Silver, Color.Red);
-                    // The total label is written to row 3, the same index as 高层, so it replaces
-                    // that label; 总计 then marks row 3 as the summary row.
+                    // Three rows exist by now, so index 3 appends a fourth row for the total
+                    // label; 总计 then marks row 3 as the summary row.
                     setDGCellValue(dataGridView1, 3, "Head", "总计", 70, "0", Color.Silver, Color.Blue);
                 }
                 if (cBoxUsage.SelectedIndex == 1)
@@ -456,10 +457,11 @@ namespace Budget.MediaSystem.MediaSummary
                     }
                     if (cBoxClient.SelectedIndex > 0)
                     {
-                        // Here characters 2 to 5 of the client ID are used, unlike the
-                        // communication branch which takes characters 1 to 4; again the client
-                        // filter replaces the industry one.
-                        objStr = " and   t4.clientid like '%" + cBoxClient.SelectedValue.ToString().Substring(1, 4).Replace("'", "''") + "%'";
+                        // Here characters 2 to 4 of the client ID (the client's own code, as the
+                        // folder properties store it) are used, unlike the communication branch
+                        // which takes characters 1 to 4; again the client filter replaces the
+                        // industry one.
+                        objStr = " and   t4.clientid like '%" + cBoxClient.SelectedValue.ToString().Substring(1, 3).Replace("'", "''") + "%'";
                     }
                     #region 使用部门
                     if (cBoxUsage.SelectedIndex == 0)
