@@ -16,6 +16,9 @@ namespace UI
         {
             InitializeComponent();
             // 顶层界面，各自一个菜单项
+            funAddMenu("跟踪行业绑定客户", () => new PelsaVia.Connection.USubModel.UAttentionToClient());
+            funAddMenu("已标记记者管理", () => new Budget.MediaSystem.Connection.USubModel.FrmManagerResourceChecked());
+            funAddMenu("选择客户分类", () => new Budget.MediaSystem.MediaSummary.FrmChooseClient());
         }
 
         #region Windows 窗体设计器生成的代码
