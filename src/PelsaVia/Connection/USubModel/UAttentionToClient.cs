@@ -454,7 +454,6 @@ namespace PelsaVia.Connection.USubModel
                 DGInfoList.Columns["ClientName"].HeaderText = "客户行业名称";
                 DGInfoList.Columns["ClientName"].ReadOnly = true;
 
-                DGInfoList.Columns["AttentionID"].Width = 0;
                 DGInfoList.Columns["AttentionID"].HeaderText = "人数";
                 DGInfoList.Columns["AttentionID"].Visible = false;
 
@@ -544,10 +543,11 @@ namespace PelsaVia.Connection.USubModel
         }
         /// <summary>
         /// Clears the columns first so that the check box column from the previous query is not
-        /// kept when the new table is bound.
+        /// kept when the new table is bound; the ticks of the previous list are dropped with it.
         /// </summary>
         private void doLoadInfo()
         {
+            arrayListInfo.Clear();
             DGInfoList.Columns.Clear();
             DGInfoList.DataSource = DTSelect;
             setDGOStyle();
@@ -736,7 +736,7 @@ namespace PelsaVia.Connection.USubModel
                                     {
                                         // The break is needed because removing a row while the
                                         // foreach is still walking the rows would throw.
-                                        DGInfoList.Rows.Remove(dr);
+                                        ((DataRowView)dr.DataBoundItem).Delete();
                                         break;
                                     }
                         }
@@ -814,7 +814,7 @@ namespace PelsaVia.Connection.USubModel
 
         /// <summary>
         /// Toggles a link row's check box and keeps arrayListInfo in step with it. When a box is
-        /// cleared, the entry is found by AttentionID alone.
+        /// cleared, the entry is found by AttentionID and ClientID.
         /// </summary>
         private void DGInfoList_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -850,7 +850,7 @@ namespace PelsaVia.Connection.USubModel
                             for (int i = 0; i < arrayListInfo.Count; i++)
                             {
                                 _EntityInfo entInfo = (_EntityInfo)arrayListInfo[i];
-                                if (entInfo.EntityID == strCode)
+                                if (entInfo.EntityID == strCode && entInfo.EntityName == strCode2)
                                 {
                                     arrayListInfo.RemoveAt(i);
                                     break;
