@@ -39,7 +39,7 @@ namespace Budget.MediaSystem.Connection.USubModel
         }
         private void funSetStyle()
         {
-            DGEventList.Columns["Update_ID"].Visible = false;
+            DGEventList.Columns["Update_id"].Visible = false;
             DGEventList.Columns["Name"].ReadOnly = true;
             DGEventList.Columns["Numbers"].ReadOnly = true;
             DGEventList.Columns["DeptName"].ReadOnly = true;
