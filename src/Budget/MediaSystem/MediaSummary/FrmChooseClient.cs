@@ -173,9 +173,9 @@ namespace Budget.MediaSystem.MediaSummary
                         }
 
                     }
-                    // RefreshEdit discards the checkbox's pending edit, so the cell shows the
+                    // CancelEdit discards the checkbox's pending edit, so the cell shows the
                     // value set above.
-                    DGClient.RefreshEdit();
+                    DGClient.CancelEdit();
                 }
             }
             catch (Exception ex)
