@@ -8,7 +8,7 @@ drop view if exists viewallmemberid, viewalldept, viewallindustry, viewallclient
     nviewcommunication, nviewcommunicationpro, nviewcommunicationall, nviewcommunicationtime cascade;
 drop table if exists tabmember, taborgan, ctabtrial, tabclient, tabindustry, tabdict, updatelog,
     ctabresource_person, ctabresource_organization, ctabresource_attention, ctabattention, ctabclienttoattention,
-    tableextendwriter, ctabwritertype, ctabpublishmode,
+    tableextendwriter, ctabwritertype, ctabpublishmode, ctabauthor, ctabprojwtdetail,
     ctaborganization, ctaborganization_media, mediasubdivision,
     ctaborganizationarraydate, ctaborganizationframework, ctaborganizationpublishexample,
     ctabcommunication, ctabcommunication_event,
@@ -63,6 +63,22 @@ create table ctabclienttoattention (
 create table tableextendwriter (resourceid int primary key, composefeature varchar);
 create table ctabwritertype (id serial primary key, name varchar);
 create table ctabpublishmode (id serial primary key, name varchar);
+-- 撰稿人：seewellarea 为熟悉行业编号（如 ",3,7,"，对应 tabindustry），dowelltype 为擅长稿件类型名称（如 ",新闻稿,"）；del 1 为已删除
+create table ctabauthor (
+    authorid serial primary key, authorname varchar, sex varchar, penname varchar, company varchar, birthday varchar,
+    tel_h varchar, tel_o varchar, fax varchar, email varchar, mobile varchar, msn varchar, nativeplace varchar,
+    bankaccount varchar, bankaccount2 varchar, bankaccount3 varchar, bank varchar, bank2 varchar, bank3 varchar,
+    payee varchar, payee2 varchar, payee3 varchar, cardname varchar, cardnumber varchar, experience varchar,
+    education varchar, writeingen varchar, seewellarea varchar, dowelltype varchar, writefeature varchar,
+    remuneration varchar, begindate varchar, intro varchar, intro_e varchar, del int default 0, acount int default 0,
+    flag int, insert_id varchar, insert_ip varchar, insert_time timestamp default now(),
+    update_id varchar, update_ip varchar, update_time timestamp);
+-- 撰稿人稿件：wt_id 为撰稿人，memberid 为约稿成员；publishcount > 0 为已刊，否则拟刊；status '已付' 为已付款
+create table ctabprojwtdetail (
+    projwtdetail_id serial primary key, wt_id int, memberid varchar, origintitle varchar, maininfo varchar,
+    communicate varchar, unitprice varchar, planfinshdate varchar, planpay varchar, publishtitle varchar,
+    finishdate varchar, publishcount int default 0, alreadypay varchar, paydate varchar, writespeed varchar,
+    writescore varchar, billid varchar, currency varchar, status varchar, finishtitle varchar, ztype varchar);
 
 -- ---------------------------------------------------------------- 机构（媒体）
 create sequence ctaborganization_seq;
