@@ -16,6 +16,8 @@ namespace UI
         {
             InitializeComponent();
             // 顶层界面，各自一个菜单项
+            funAddMenu("撰稿人列表", () => new UI.Model.UAuthorList());
+            funAddMenu("新增撰稿人", () => new FAuthorReChange { strFlag = "2" });
         }
 
         #region Windows 窗体设计器生成的代码
