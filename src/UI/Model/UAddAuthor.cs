@@ -307,8 +307,8 @@ namespace UI.Model
                         txtWriter.Text = dtable.Rows[0]["WriteFeature"].ToString();
                         txtRemuneration.Text = dtable.Rows[0]["Remuneration"].ToString();
                         txtStartDate.Text = dtable.Rows[0]["Begindate"].ToString();
-                        txtIntro.Text = dtable.Rows[0]["Education"].ToString();
-                        txtEIntro.Text = dtable.Rows[0]["WriteingEN"].ToString();
+                        txtIntro.Text = dtable.Rows[0]["Intro"].ToString();
+                        txtEIntro.Text = dtable.Rows[0]["Intro_E"].ToString();
                         // The stored list is comma-wrapped, for example ",3,7,". Splitting it
                         // gives empty pieces at both ends, and those are skipped.
                         if (dtable.Rows[0]["SeewellArea"] != null && dtable.Rows[0]["SeewellArea"].ToString().Length > 0)
@@ -347,7 +347,7 @@ namespace UI.Model
                         }
 
                         // Fills the chosen article types the same way, matching pieces against the
-                        // key column of the type list.
+                        // name column of the type list (types are saved by name).
                         if (dtable.Rows[0]["DowellArea"] != null && dtable.Rows[0]["DowellArea"].ToString().Length > 0)
                         {
                             string strSeewellArea = dtable.Rows[0]["DowellArea"].ToString();
@@ -361,7 +361,7 @@ namespace UI.Model
                                     foreach (object item1 in dtable2.Rows)
                                     {
                                         DataRow drow1 = (DataRow)item1;
-                                        if (drow1[0].ToString().Equals(strTemp))
+                                        if (drow1[1].ToString().Equals(strTemp))
                                         {
                                             DataRow drow = dtable3.NewRow();
                                             drow[0] = drow1[0];

@@ -169,8 +169,8 @@ namespace UI.Model
                 this.labCurrentPage.Text = "当前第1页";
                 showInfoByPage(strPageCount);
                 setPageAllNumber();
-                // setDGStyle appends the two image columns on every call, so it is called only
-                // from here, once, at load.
+                // setDGStyle puts the two image columns in front on every call, so it is called
+                // only from here, once, at load.
                 setDGStyle();
 
             }
@@ -189,13 +189,11 @@ namespace UI.Model
                 // Hidden, but kept in the grid because the click and hover handlers read AuthorID
                 // from each row by column name.
                 this.DGClientList.Columns["AuthorID"].Visible = false;
-                DGClientList.Columns["AuthorID"].Width = 0;
                 DGClientList.Columns["AuthorName"].HeaderText = "撰稿人姓名";
                 DGClientList.Columns["AuthorName"].Width = 130;
                 DGClientList.Columns["Sex"].HeaderText = "性别";
                 DGClientList.Columns["Sex"].Width = 70;
                 this.DGClientList.Columns["SeeWellAreaID"].Visible = false;
-                DGClientList.Columns["SeeWellAreaID"].Width = 0; 
                 DGClientList.Columns["SeeWellArea"].HeaderText = "所熟悉的行业和领域";
                 DGClientList.Columns["SeeWellArea"].Width = 180;
                 DGClientList.Columns["DoWellType"].HeaderText = "所擅长的稿件类型";
@@ -217,7 +215,7 @@ namespace UI.Model
                 dgIC.Image = Budget.Properties.Properties.Resources.fix1;
                 dgIC.Width = 80;
                 dgIC.ToolTipText = "点击修改";
-                this.DGClientList.Columns.Add(dgIC);
+                this.DGClientList.Columns.Insert(0, dgIC);
                 //删除
                 DataGridViewImageColumn dgID = new DataGridViewImageColumn();
                 dgID.Name = "imageD";
@@ -225,7 +223,7 @@ namespace UI.Model
                 dgID.Image = Budget.Properties.Properties.Resources.delete1;
                 dgID.Width = 80;
                 dgID.ToolTipText = "点击删除";
-                this.DGClientList.Columns.Add(dgID);
+                this.DGClientList.Columns.Insert(1, dgID);
 
 
                 this.DGClientList.AllowUserToAddRows = false;
@@ -298,7 +296,17 @@ namespace UI.Model
                     // author query.
                     DataTable dtType = (DataTable)this.comBoxAttention.DataSource;
                     DataTable dt = objDB.getAuthorListByEntity(nv, dtType);
-                    this.DGClientList.DataSource = dt;
+                    // Once bound, the rows of the bound table are swapped, so the columns keep
+                    // their styling and positions.
+                    if (this.DGClientList.DataSource is DataTable)
+                    {
+                        ((DataTable)this.DGClientList.DataSource).Clear();
+                        ((DataTable)this.DGClientList.DataSource).Merge(dt);
+                    }
+                    else
+                    {
+                        this.DGClientList.DataSource = dt;
+                    }
                 }
             }
             catch (Exception er)
@@ -346,7 +354,7 @@ namespace UI.Model
 
             if (this.comBoxType.SelectedIndex > 0)
             {
-                nv.Set("ClientList.Type", this.comBoxType.SelectedText);
+                nv.Set("ClientList.Type", this.comBoxType.Text);
             }
             else {
                 nv.Set("ClientList.Type", "");
@@ -476,7 +484,8 @@ namespace UI.Model
                     DGClientList.Rows[e.RowIndex].DefaultCellStyle.BackColor = Color.LemonChiffon;
                 }
                 // Hover and click handlers pick cells by column position (0, 1, 3, 11), not by
-                // name. Reordering or adding columns changes which cell triggers which action.
+                // name: the edit and delete images, then AuthorID, AuthorName ... MyQuery.
+                // Reordering or adding columns changes which cell triggers which action.
                 if (e.ColumnIndex == 0)
                 {
                     DataGridViewCell image =
@@ -583,10 +592,11 @@ namespace UI.Model
                     nv.Set("Info.AuthorID", authorID);
                     String ret = objDB.updateAuthor(nv);
                     // The grid row is removed only when the service returns exactly "1" after
-                    // trimming. The total and page labels are not recounted here.
+                    // trimming. The total and page labels are not recounted here. The removal waits
+                    // until the grid has finished handling this click, which still reads the row.
                     if (ret.Trim().Equals("1"))
                     {
-                        this.DGClientList.Rows.RemoveAt(e.RowIndex);
+                        this.BeginInvoke(new MethodInvoker(() => this.DGClientList.Rows.RemoveAt(e.RowIndex)));
                     }
                     else {
                         MessageBox.Show("删除失败");

@@ -136,7 +136,6 @@ namespace UI.Model
             try
             {
                 DGClientList.Columns["AuthorID"].Visible = false;
-                DGClientList.Columns["AuthorID"].Width = 0;
                 DGClientList.Columns["AuthorName"].HeaderText = "联系人姓名";
                 DGClientList.Columns["AuthorName"].Width = 120;
                 DGClientList.Columns["Mobile"].HeaderText = "电话";

@@ -249,7 +249,6 @@ namespace UI.Model
             {
                 // Key and status columns are hidden but kept, because Status drives the paid icon.
                 DGClientList.Columns["ProjWTDetail_ID"].Visible = false;
-                DGClientList.Columns["ProjWTDetail_ID"].Width = 0;
                 DGClientList.Columns["OriginTitle"].HeaderText = "原稿标题";
                 DGClientList.Columns["OriginTitle"].Width = 150;
                 DGClientList.Columns["AuthorName"].HeaderText = "撰稿人";
@@ -279,21 +278,17 @@ namespace UI.Model
                 DGClientList.Columns["WriteScore"].HeaderText = "写稿评价";
                 DGClientList.Columns["WriteScore"].Width = 100;
                 DGClientList.Columns["WT_ID"].Visible = false;
-                DGClientList.Columns["WT_ID"].Width = 0;
                 DGClientList.Columns["BillID"].Visible = false;
-                DGClientList.Columns["BillID"].Width = 0;
                 DGClientList.Columns["Currency"].HeaderText = "付款方式";
                 DGClientList.Columns["Currency"].Width = 100;
                 DGClientList.Columns["Status"].Visible = false;
-                DGClientList.Columns["Status"].Width = 0;
                 DGClientList.Columns["FinishTitle"].Visible = false;
-                DGClientList.Columns["FinishTitle"].Width = 0;
 
                 DGClientList.Columns["Ztype"].HeaderText = "稿件类型";
                 DGClientList.Columns["Ztype"].Width = 100;
 
                 // The image column is added after binding, so it comes after every data column;
-                // the icon code writes to Cells[0], not to this column.
+                // the icon code writes to it by name.
                 DataGridViewImageColumn Dic_ProjState1 = new DataGridViewImageColumn();
                 Dic_ProjState1.Name = "imageC";
                 Dic_ProjState1.HeaderText = "付款信息";
@@ -364,7 +359,17 @@ namespace UI.Model
                 if (pageCount.Length > 0)
                 {
                     DataTable dt = objDB.getAuthorPublishByEntity(nameValue);
-                    DGClientList.DataSource = dt;
+                    // Once bound, the rows of the bound table are swapped, so the columns keep
+                    // their styling.
+                    if (DGClientList.DataSource is DataTable)
+                    {
+                        ((DataTable)DGClientList.DataSource).Clear();
+                        ((DataTable)DGClientList.DataSource).Merge(dt);
+                    }
+                    else
+                    {
+                        DGClientList.DataSource = dt;
+                    }
                 }
             }
             catch (System.Exception ex)
@@ -393,11 +398,11 @@ namespace UI.Model
             {
                 strValue.Set("ClientList.Title", "");
             }
-            // Index 0 is the unselected entry, so only a real choice filters. Type sends
-            // SelectedText while Publish sends the value code.
+            // Index 0 is the unselected entry, so only a real choice filters. Type sends the
+            // type name while Publish sends the value code.
             if (comBoxType.SelectedIndex > 0)
             {
-                strValue.Set("ClientList.Type", comBoxType.SelectedText);
+                strValue.Set("ClientList.Type", comBoxType.Text);
             }
             else
             {
@@ -600,11 +605,11 @@ namespace UI.Model
                     {
                         if (DGClientList.Rows[j].Cells["Status"].Value.ToString().Equals("已付"))
                         {
-                            DGClientList.Rows[j].Cells[0].Value = Budget.Properties.Properties.Resources.projicon_02;
+                            DGClientList.Rows[j].Cells["imageC"].Value = Budget.Properties.Properties.Resources.projicon_02;
                         }
                         else
                         {
-                            DGClientList.Rows[j].Cells[0].Value = Budget.Properties.Properties.Resources.projicon_04;
+                            DGClientList.Rows[j].Cells["imageC"].Value = Budget.Properties.Properties.Resources.projicon_04;
                         }
                     }
 
