@@ -52,9 +52,9 @@ create table ctabresource_person (
     mpublish_count int default 0, mevent_count int default 0, mmaintain_count int default 0,
     tablename varchar default 'reporter', del int default 0, ischeckflag int default 0,
     insert_id varchar, insert_ip varchar, insert_time timestamp default now(), update_id varchar, update_time timestamp);
--- 联系人与机构的绑定
+-- 联系人与机构的绑定（userid 为绑定人）
 create table ctabresource_organization (
-    id serial primary key, resourceid int, organizationid varchar, inserttime timestamp default now());
+    id serial primary key, resourceid int, organizationid varchar, inserttime timestamp default now(), userid varchar);
 -- 关注行业及联系人的关注
 create table ctabattention (id serial primary key, attention varchar);
 create table ctabresource_attention (id serial primary key, resourceid int, attentionid int);
