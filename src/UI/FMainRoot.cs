@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -74,6 +75,26 @@ namespace UI
                 panelMain.Controls.Add(ctl);
             };
             menuMain.Items.Add(item);
+        }
+
+        #endregion
+
+        #region 绑定
+
+        /// <summary>
+        /// 打开联系人与机构绑定窗体（strFlag "0"）：联系人取 C_Comm.ArrayListReporter，机构取 C_Comm.ArrayListOrganization
+        /// </summary>
+        public void showInfo()
+        {
+            DataTable DT = new DataTable("ReporterCurrent");
+            foreach (string strColumn in new[] { "ReporterID", "ReporterName", "Mobile", "Sex", "Department", "Duty", "Number", "Alignment" })
+                DT.Columns.Add(strColumn, typeof(string));
+            foreach (UI.Comm.C_Comm.ReporterInfo objInfo in UI.Comm.C_Comm.ArrayListReporter)
+                DT.Rows.Add(objInfo.strReporterID, objInfo.strReporterName, objInfo.strMobile, objInfo.strSex, objInfo.strDepartment, objInfo.strDuty, objInfo.strNumber, objInfo.strAlignment);
+            FBinding frmBinding = new FBinding();
+            frmBinding.strFlag = "0";
+            frmBinding.dtSelectedReporterInfo = DT;
+            frmBinding.Show(this);
         }
 
         #endregion

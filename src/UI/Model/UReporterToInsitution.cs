@@ -148,6 +148,7 @@ namespace UI.Model
             // looks up by name.
             if (strFlag == "0")
             {
+                DGReporter.Columns.Clear();
                 DGReporter.DataSource = DTSelect;
                 setDGReporterStyleFlag();
             }
@@ -328,7 +329,6 @@ namespace UI.Model
             try
             {
                 DGInsitution.Columns["OrganizationID"].Visible = false;
-                DGInsitution.Columns["OrganizationID"].Width = 0;
 
                 DGInsitution.Columns["OrganizationName"].HeaderText = "资源名称";
                 DGInsitution.Columns["OrganizationName"].Width = 200;
@@ -365,7 +365,6 @@ namespace UI.Model
             try
             {
                 DGReporter.Columns["ReporterID"].Visible = false;
-                DGReporter.Columns["ReporterID"].Width = 0;
 
                 DGReporter.Columns["ReporterName"].HeaderText = "联系人姓名";
                 DGReporter.Columns["ReporterName"].Width = 100;
@@ -425,7 +424,6 @@ namespace UI.Model
             try
             {
                 DGReporter.Columns["ReporterID"].Visible = false;
-                DGReporter.Columns["ReporterID"].Width = 0;
 
                 DGReporter.Columns["ReporterName"].HeaderText = "联系人姓名";
                 DGReporter.Columns["ReporterName"].Width = 120;
@@ -480,7 +478,6 @@ namespace UI.Model
             try
             {
                 DGInfoList.Columns["ReporterID"].Visible = false;
-                DGInfoList.Columns["ReporterID"].Width = 0;
 
                 DGInfoList.Columns["ReporterName"].HeaderText = "联系人姓名";
                 DGInfoList.Columns["ReporterName"].Width = 100;
@@ -549,7 +546,6 @@ namespace UI.Model
             try
             {
                 DGInfoList.Columns["OrganizationID"].Visible = false;
-                DGInfoList.Columns["OrganizationID"].Width = 0;
 
                 DGInfoList.Columns["OrganizationName"].HeaderText = "资源名称";
                 DGInfoList.Columns["OrganizationName"].Width = 100;
@@ -560,7 +556,6 @@ namespace UI.Model
                 DGInfoList.Columns["MCount"].ReadOnly = true;
                 DGInfoList.Columns["MCount"].Visible = false;
                 
-                DGInfoList.Columns["MReporter_Count"].Width = 0;
                 DGInfoList.Columns["MReporter_Count"].HeaderText = "人数";
                 DGInfoList.Columns["MReporter_Count"].Visible = false;
 
@@ -568,7 +563,6 @@ namespace UI.Model
                 DGInfoList.Columns["FinishDate"].HeaderText = "完成日期";
                 DGInfoList.Columns["FinishDate"].ReadOnly = true;
                 
-                DGInfoList.Columns["Organizationcoding"].Width = 0;
                 DGInfoList.Columns["Organizationcoding"].Visible = false;
 
                 DGInfoList.Columns["Time"].Width = 120;
@@ -626,7 +620,6 @@ namespace UI.Model
             try
             {
                 DGInsitution.Columns["OrganizationID"].Visible = false;
-                DGInsitution.Columns["OrganizationID"].Width = 0;
 
                 DGInsitution.Columns["OrganizationName"].HeaderText = "资源名称";
                 DGInsitution.Columns["OrganizationName"].Width = 100;
@@ -644,7 +637,6 @@ namespace UI.Model
                 DGInsitution.Columns["FinishDate"].HeaderText = "完成日期";
                 DGInsitution.Columns["FinishDate"].ReadOnly = true;
 
-                DGInsitution.Columns["Organizationcoding"].Width = 0;
                 DGInsitution.Columns["Organizationcoding"].Visible = false;
 
                 DataGridViewCheckBoxColumn ob = new DataGridViewCheckBoxColumn();
