@@ -49,7 +49,7 @@ create table ctabresource_person (
     address_h varchar, postcode_h varchar, nativeplace varchar, marriage varchar, englishlevel varchar,
     blogaddress varchar, photo varchar, attention varchar, remark varchar, intro varchar, introe varchar,
     linkclient varchar, linkman varchar, cooperation varchar, alignment varchar, communicationtime varchar,
-    mpublish_count int default 0, mevent_count int default 0, mmaintain_count int default 0,
+    mpublish_count int default 0, mevent_count int default 0, mmaintain_count int default 0, vip int default 0,
     tablename varchar default 'reporter', del int default 0, ischeckflag int default 0,
     insert_id varchar, insert_ip varchar, insert_time timestamp default now(), update_id varchar, update_time timestamp);
 -- 联系人与机构的绑定
@@ -66,15 +66,16 @@ create table ctabpublishmode (id serial primary key, name varchar);
 
 -- ---------------------------------------------------------------- 机构（媒体）
 create sequence ctaborganization_seq;
-create table mediasubdivision (subdivision_id serial primary key, subdivisionname varchar, mediasortname varchar);
+-- 媒体子类（subdivision_id 与机构的同为 varchar：界面在子类表中插入 "AAAAA" 作“全部”行）
+create table mediasubdivision (subdivision_id varchar primary key, subdivisionname varchar, mediasortname varchar);
 create table ctaborganization (
     organization_id varchar primary key default nextval('ctaborganization_seq')::varchar,
     organizationcname varchar, organizationename varchar, governingbody varchar, frontfor varchar,
-    intro varchar, intro_e varchar, medialogo varchar, subdivision_id int, publishareacity varchar, publishcity varchar,
+    intro varchar, intro_e varchar, medialogo varchar, subdivision_id varchar, publishareacity varchar, publishcity varchar,
     launcharea varchar, proprieter varchar, chiefeditor varchar, telephoneexchange varchar, fax varchar,
     postcode varchar, address varchar, webaddress varchar, retailprice varchar, publishdate varchar,
     corereader varchar, publishmode varchar, circulation varchar, pagenum varchar, pageletternum varchar,
-    publishcycle varchar, del int default 0,
+    publishcycle varchar, medialevel varchar, cshortname varchar, eshortname varchar, del int default 0,
     insert_id varchar, insert_ip varchar, insert_time timestamp default now(), update_id varchar, update_time timestamp);
 create table ctaborganization_media (media_id varchar primary key);
 -- 机构上传文件：name 为文件库中的文件编号（uuid），filename 为原文件名
