@@ -16,6 +16,8 @@ namespace UI
         {
             InitializeComponent();
             // 顶层界面，各自一个菜单项
+            funAddMenu("媒体列表", () => new UI.Model.UResource());
+            funAddMenu("媒体选择", () => new UI.Model.UMediaSelectListInfo());
         }
 
         #region Windows 窗体设计器生成的代码

@@ -192,7 +192,6 @@ namespace UI.Model
                 // The MediaID column is hidden but kept, because the click handler reads the
                 // selected media's id from it.
                 DGClientList.Columns["MediaID"].Visible = false;
-                DGClientList.Columns["MediaID"].Width = 0;
                 DGClientList.Columns["MediaCName"].HeaderText = "媒体名称";
                 DGClientList.Columns["MediaCName"].Width = 130;
                 DGClientList.Columns["MediaCName"].ReadOnly = true;
@@ -221,7 +220,6 @@ namespace UI.Model
                 DGClientList.Columns["TelephoneExchange"].Width = 100;
                 DGClientList.Columns["TelephoneExchange"].ReadOnly = true;
                 DGClientList.Columns["UserID"].Visible = false;
-                DGClientList.Columns["UserID"].Width = 0;
                 DGClientList.Columns["UserID"].ReadOnly = true;
                 DGClientList.Columns["Address"].HeaderText = "地址";
                 DGClientList.Columns["Address"].Width = 120;
@@ -300,6 +298,7 @@ namespace UI.Model
                     ArrayList users = new ArrayList();
                     objDB.getMediaListFByEntiy(tmpnv,ref dt, ref users);
                     DGClientList.DataSource = dt;
+                    setDGStyle();//Mono 的表格换数据源时重建列，重设样式
                 }
             }
             catch(Exception ex)

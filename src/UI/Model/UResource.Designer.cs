@@ -51,6 +51,8 @@ namespace UI.Model
             this.DgContextMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolAdd = new System.Windows.Forms.ToolStripMenuItem();
             this.toolCombine = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolCollection = new System.Windows.Forms.ToolStripMenuItem();
             this.panel1 = new System.Windows.Forms.Panel();
             this.linkButtonP = new System.Windows.Forms.LinkLabel();
             this.txtJunmPage = new System.Windows.Forms.TextBox();
@@ -298,6 +300,8 @@ namespace UI.Model
             // 
             this.DgContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolAdd,
+            this.toolEdit,
+            this.toolCollection,
             this.toolCombine});
             this.DgContextMenu.Name = "DgContextMenu";
             this.DgContextMenu.Size = new System.Drawing.Size(119, 48);
@@ -315,6 +319,20 @@ namespace UI.Model
             this.toolCombine.Size = new System.Drawing.Size(118, 22);
             this.toolCombine.Text = "合并资源";
             this.toolCombine.Click += new System.EventHandler(this.toolCombine_Click);
+            // 
+            // toolEdit
+            // 
+            this.toolEdit.Name = "toolEdit";
+            this.toolEdit.Size = new System.Drawing.Size(118, 22);
+            this.toolEdit.Text = "绑定";
+            this.toolEdit.Click += new System.EventHandler(this.toolEdit_Click);
+            // 
+            // toolCollection
+            // 
+            this.toolCollection.Name = "toolCollection";
+            this.toolCollection.Size = new System.Drawing.Size(118, 22);
+            this.toolCollection.Text = "加入收藏";
+            this.toolCollection.Click += new System.EventHandler(this.toolCollection_Click);
             // 
             // panel1
             // 
@@ -587,6 +605,8 @@ namespace UI.Model
         private System.Windows.Forms.Label label25;
         private System.Windows.Forms.Label label24;
         private System.Windows.Forms.ToolStripMenuItem toolCombine;
+        private System.Windows.Forms.ToolStripMenuItem toolEdit;
+        private System.Windows.Forms.ToolStripMenuItem toolCollection;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.SplitContainer splitContainer1;

@@ -287,7 +287,6 @@ namespace UI.Model
             {
 
                 DGClientList.Columns["MediaID"].Visible = false;
-                DGClientList.Columns["MediaID"].Width = 0;
 
                 DGClientList.Columns["MediaCName"].HeaderText = "媒体名称";
                 DGClientList.Columns["MediaCName"].Width = 120;
@@ -425,7 +424,7 @@ namespace UI.Model
                         nv.Set("ReporterList.Sort", "");
                     }
                     DataTable DT = objDB.getMediaNewAllInfoByEntity(nv);
-                    DGClientList.DataSource = DT;
+                    funBindGrid(DT);
                 }
             }
             catch (Exception er)
@@ -433,6 +432,21 @@ namespace UI.Model
                 String message = er.Message.ToString();
             }
 
+        }
+
+        /// <summary>
+        /// 换页、排序时换入新数据而保留表格的列（Mono 的表格换数据源时会重建自动生成的列，丢掉列标题与隐藏设置）
+        /// </summary>
+        private void funBindGrid(DataTable DT)
+        {
+            DataTable dtOld = DGClientList.DataSource as DataTable;
+            if (dtOld == null)
+            {
+                DGClientList.DataSource = DT;
+                return;
+            }
+            dtOld.Clear();
+            dtOld.Merge(DT);
         }
 
         /// <summary>
@@ -1024,7 +1038,7 @@ namespace UI.Model
                             DGClientList.Columns[e.ColumnIndex].HeaderText += " ↓";
                         }
                         DataTable DT = objDB.getMediaNewAllInfoByEntity(nv);
-                        DGClientList.DataSource = DT;
+                        funBindGrid(DT);
                         intColumnSortFlag = e.ColumnIndex;
                     }
                 }

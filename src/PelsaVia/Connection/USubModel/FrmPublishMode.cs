@@ -178,7 +178,7 @@ namespace PelsaVia.Connection.USubModel
                             arrayList.Add(val);
                         }
                     }
-                    DGClientList.RefreshEdit();
+                    DGClientList.CancelEdit();
                 }
             }
             catch (Exception ex)

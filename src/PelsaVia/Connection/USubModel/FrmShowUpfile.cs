@@ -256,6 +256,15 @@ namespace PelsaVia.Connection.USubModel
             strID = DGClientList.Rows[e.RowIndex].Cells["ID"].Value.ToString();
         }
 
+        /// <summary>
+        /// 右键点行：记下该行编号并挂上删除菜单（Mono 的表格不触发 RowContextMenuStripNeeded）
+        /// </summary>
+        private void DGClientList_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
+                DGClientList_RowContextMenuStripNeeded(sender, new DataGridViewRowContextMenuStripNeededEventArgs(e.RowIndex));
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -288,6 +297,7 @@ namespace PelsaVia.Connection.USubModel
             DGClientList.TabIndex = 7;
             DGClientList.CellClick += DGClientList_CellClick;
             DGClientList.RowContextMenuStripNeeded += DGClientList_RowContextMenuStripNeeded;
+            DGClientList.CellMouseDown += DGClientList_CellMouseDown;
             // 
             // contextMenuStrip1
             // 

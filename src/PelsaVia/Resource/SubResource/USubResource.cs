@@ -342,14 +342,9 @@ namespace PelsaVia.Resource.SubResource
         /// </summary>
         private void funCreateDT()
         {
-            formFlag = FormFlag.IsLoad;
-            LiProcess process =
-                new LiProcess(delegate()
-                {
-                    dtMainType = objDB.getMediaAllBigType();
-                    dtMainArea = objDB.getAllDicCode();
-                });
-            RunOperation(process);
+            dtMainType = objDB.getMediaAllBigType();
+            dtMainArea = objDB.getAllDicCode();
+            FunLoadDropList();
         }
 
         private void labMessage_Click(object sender, EventArgs e)
@@ -426,6 +421,7 @@ namespace PelsaVia.Resource.SubResource
 
             nametable.Set("List.PublishArea", this.cBoxMainArea.Text);
             nametable.Set("List.PublishCity", this.cBoxCity.Text);
+            nametable.Set("List.LaunchArea", this.txtPublishArea.Text);
             nametable.Set("List.PublishMode", this.txtPublishMode.Text);
             nametable.Set("List.CoreReader", this.txtReader.Text);
             nametable.Set("List.Intro", this.txtCResume.Text);
@@ -578,7 +574,7 @@ namespace PelsaVia.Resource.SubResource
         private void subFileUpload(String fileName, UpLoadFile upFile)
         {
             String strUuid = RPCController.getWriData(3).Trim();
-            if (upFileResult == UpFileResult.IsS)
+            if (upFileResult != UpFileResult.IsF)
             {
                 string strInsert = "";
                 string userid = Settings.Default.UserID;
