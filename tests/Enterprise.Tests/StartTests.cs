@@ -18,7 +18,7 @@ namespace Enterprise.Tests
                 Application.DoEvents();
                 Assert.True(frm.Visible);
                 Assert.NotNull(frm.MainMenuStrip);
-                Assert.Equal(new string[] { }, frm.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+                Assert.Equal(new string[] { "媒体列表", "媒体选择" }, frm.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
             }
         }
     }
