@@ -17,6 +17,8 @@ namespace UI
         {
             InitializeComponent();
             // 顶层界面，各自一个菜单项
+            funAddMenu("媒体列表", () => new UI.Model.UResource());
+            funAddMenu("媒体选择", () => new UI.Model.UMediaSelectListInfo());
             funAddMenu("撰稿人列表", () => new UI.Model.UAuthorList());
             funAddMenu("新增撰稿人", () => new FAuthorReChange { strFlag = "2" });
             funAddMenu("跟踪行业绑定客户", () => new PelsaVia.Connection.USubModel.UAttentionToClient());
