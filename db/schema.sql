@@ -60,7 +60,8 @@ create table ctabattention (id serial primary key, attention varchar);
 create table ctabresource_attention (id serial primary key, resourceid int, attentionid int);
 create table ctabclienttoattention (
     id serial primary key, clientid varchar, attentionid int, inserttime timestamp default now(), userid varchar);
-create table tableextendwriter (resourceid int primary key, composefeature varchar);
+-- 撰稿人熟悉的稿件类型：每种一行
+create table tableextendwriter (id serial primary key, resourceid int, composefeature varchar);
 create table ctabwritertype (id serial primary key, name varchar);
 create table ctabpublishmode (id serial primary key, name varchar);
 

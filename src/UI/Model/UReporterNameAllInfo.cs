@@ -70,7 +70,6 @@ namespace UI.Model
                 // If a named column is absent, the indexer yields null and the exception stops the
                 // remaining styling, including the read-only and row settings below.
                 DGClientList.Columns["ReporterID"].Visible = false;
-                DGClientList.Columns["ReporterID"].Width = 0;
                 DGClientList.Columns["ReporterID"].ReadOnly = true;
 
                 DGClientList.Columns["ReporterName"].HeaderText = "联系人姓名";

@@ -67,7 +67,6 @@ namespace PelsaVia.Connection.USubModel
             try
             {
                 this.DGClientList.Columns["ID"].Visible = false;
-                this.DGClientList.Columns["Name"].Width = 0;
                 this.DGClientList.Columns["Name"].HeaderText = "机构名称";
                 this.DGClientList.Columns["Name"].Width = 200;
                 this.DGClientList.Columns["Name"].ReadOnly = true;

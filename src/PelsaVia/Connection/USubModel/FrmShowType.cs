@@ -102,7 +102,7 @@ namespace PelsaVia.Connection.USubModel
                 System.Collections.Specialized.NameValueCollection sqlStr = new System.Collections.Specialized.NameValueCollection();
                 // funSetDGStyle and the click handler look up a "Name" column, so the result must
                 // carry one.
-                string arrayStr = "  name";
+                string arrayStr = "  Name";
                 sqlStr.Set("List.Select", "   name ");
                 sqlStr.Set("List.Table", "  CTabWriterType ");
                 DTCommQuery = objDB.queryCommDBOther("media08", sqlStr, PelsaVia.Tools.Class.ClassUtil.ConvertStringToArray(arrayStr));

@@ -544,12 +544,14 @@ namespace PelsaVia.Contract.USubModel
                 // The new ID is stored so that later actions on this form and its host refer to
                 // the inserted record.
                 strReporterID = strnewreporterid;
-                // The host control is assumed to be three parents up. If the cast fails, the error
-                // is swallowed and the record stays saved.
+                // The host control (UAddReporterInfoNew) is assumed to be three parents up; its ID
+                // fields are set by name, so the panel builds without the host. If there is no such
+                // host, the error is swallowed and the record stays saved.
                 try
                 {
-                    ((UI.Model.UAddReporterInfoNew)this.Parent.Parent.Parent).strAddReporterID=strReporterID;
-                    ((UI.Model.UAddReporterInfoNew)this.Parent.Parent.Parent).strReporterID = strReporterID;
+                    Control host = this.Parent.Parent.Parent;
+                    host.GetType().GetField("strAddReporterID").SetValue(host, strReporterID);
+                    host.GetType().GetField("strReporterID").SetValue(host, strReporterID);
                 }
                 catch (System.Exception e)
                 {
@@ -946,9 +948,9 @@ namespace PelsaVia.Contract.USubModel
                 return;
             btnChange.Enabled = false;
             funFlag = FunFlag.IsQuery;
+            FunUploadFile();
             NameValueCollection nameValue = getNameValue();
             nameValue.Set("List.ResourceID", strReporterID);
-            FunUploadFile();
             LiProcess liProcess = new LiProcess(delegate()
             {
                 strRet = objDB.udpateResource(nameValue);
