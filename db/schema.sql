@@ -8,6 +8,7 @@ drop view if exists viewallmemberid, viewalldept, viewallindustry, viewallclient
     nviewcommunication, nviewcommunicationpro, nviewcommunicationall, nviewcommunicationtime cascade;
 drop table if exists tabmember, taborgan, ctabtrial, tabclient, tabindustry, tabdict, updatelog,
     ctabresource_person, ctabresource_organization, ctabresource_attention, ctabattention, ctabclienttoattention,
+    ctabresource_othercolumn, ctabresource_other, ctabbank, ctabresource_bank,
     tableextendwriter, ctabwritertype, ctabpublishmode, ctabauthor, ctabprojwtdetail,
     ctaborganization, ctaborganization_media, mediasubdivision,
     ctaborganizationarraydate, ctaborganizationframework, ctaborganizationpublishexample,
@@ -64,6 +65,16 @@ create table ctabclienttoattention (
 create table tableextendwriter (id serial primary key, resourceid int, composefeature varchar);
 create table ctabwritertype (id serial primary key, name varchar);
 create table ctabpublishmode (id serial primary key, name varchar);
+-- 联系人的扩展字段：按类别（type：Reporter 记者、Author 撰稿人）定义，fileename 为字段名，status、remark 为标志与提示；值每个一行
+create table ctabresource_othercolumn (
+    id serial primary key, type varchar, fileename varchar, filecname varchar, status varchar, remark varchar);
+create table ctabresource_other (id serial primary key, resourceid int, name varchar, value varchar);
+-- 银行（账号的下拉列表）与联系人的银行账号：personal 0 对公、1 对私；idname、idcode 为身份证姓名、号码，passcode 为护照号，memberid 为录入人
+create table ctabbank (id serial primary key, bank varchar);
+create table ctabresource_bank (
+    iid serial primary key, resourceid int, payee varchar, mainbank varchar, subbank varchar, bankaccount varchar,
+    personal varchar, idname varchar, idcode varchar, passcode varchar, sort varchar, memberid varchar,
+    inserttime timestamp default now());
 -- 撰稿人：seewellarea 为熟悉行业编号（如 ",3,7,"，对应 tabindustry），dowelltype 为擅长稿件类型名称（如 ",新闻稿,"）；del 1 为已删除
 create table ctabauthor (
     authorid serial primary key, authorname varchar, sex varchar, penname varchar, company varchar, birthday varchar,
