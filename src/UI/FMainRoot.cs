@@ -24,6 +24,7 @@ namespace UI
             funAddMenu("跟踪行业绑定客户", () => new PelsaVia.Connection.USubModel.UAttentionToClient());
             funAddMenu("已标记记者管理", () => new Budget.MediaSystem.Connection.USubModel.FrmManagerResourceChecked());
             funAddMenu("选择客户分类", () => new Budget.MediaSystem.MediaSummary.FrmChooseClient());
+            funAddMenu("新建联系人/事件", () => new FNewEvent { strFlag = "1" });
         }
 
         #region Windows 窗体设计器生成的代码

@@ -18,9 +18,11 @@ namespace UI
             this.SuspendLayout();
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(292, 266);
+            this.ClientSize = new System.Drawing.Size(1020, 560);
             this.Name = "FNewEvent";
-            this.Text = "FNewEvent";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "新建联系人/事件";
+            this.Load += new System.EventHandler(this.FReporterAllInfo_Load);
             this.ResumeLayout(false);
         }
     }

@@ -1236,9 +1236,7 @@ namespace UI.Model
                 // These column names must match what getBankInfoByEntity returns. A missing column
                 // throws, and the catch ignores it, so the remaining styling is skipped.
                 DGClientList.Columns["iID"].Visible = false;
-                DGClientList.Columns["iID"].Width = 0;
                 DGClientList.Columns["ReporterID"].Visible = false;
-                DGClientList.Columns["ReporterID"].Width = 0;
                 DGClientList.Columns["Payee"].HeaderText = "收款人";
                 DGClientList.Columns["Payee"].Width = 140;
                 DGClientList.Columns["Bank"].HeaderText = "银行信息";
@@ -1249,8 +1247,6 @@ namespace UI.Model
                 DGClientList.Columns["Personal"].Width = 100;
 
                 DGClientList.Columns["MainBank"].Visible = false;
-                DGClientList.Columns["MainBank"].Width = 0;
-                DGClientList.Columns["SubBank"].Width = 0;
                 DGClientList.Columns["SubBank"].Visible = false;
 
                 DGClientList.Columns["ID"].HeaderText = "身份证姓名";
@@ -1497,9 +1493,9 @@ namespace UI.Model
             {
                 btnEdit.Enabled = false;
                 NameValueCollection nvPara = new NameValueCollection();
-                // The edit path takes the contact ID from UListKeeper, not from strReporterID. An
-                // empty value blocks the update.
-                strAddReporterID = UListKeeper.ReporterID;
+                // The edit path takes the contact ID of this record. An empty value (a new contact
+                // not saved yet) blocks the update.
+                strAddReporterID = strReporterID;
                 if (strAddReporterID == "" || strAddReporterID == null)
                 {
                     MessageBox.Show("您好，您没有权限更新信息，如果需要更新，请找相关负责人更新！");                    
@@ -1611,7 +1607,7 @@ namespace UI.Model
 
                     // The click handler never fills strPayee, strID or strIDCode in bankInfo, so
                     // Edit and Delete send the earlier values of those fields.
-                    strAddReporterID = UListKeeper.ReporterID;
+                    strAddReporterID = strReporterID;
                     bankInfo.strReporterID = strAddReporterID;
                     bankInfo.strSubBank = txtSubBank.Text;
                     bankInfo.strPersonal = strPersonal;

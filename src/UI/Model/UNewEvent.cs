@@ -1174,7 +1174,7 @@ namespace UI.Model
 
 
         /// <summary>
-        /// The ID columns are hidden and set to zero width. MainBank and SubBank are hidden because
+        /// The ID columns are hidden. MainBank and SubBank are hidden because
         /// the visible Bank column shows them joined.
         /// </summary>
         private void setDGStyle()
@@ -1183,9 +1183,7 @@ namespace UI.Model
             {
                 //--列
                 this.DGClientList.Columns["iID"].Visible = false;
-                this.DGClientList.Columns["iID"].Width = 0;
                 this.DGClientList.Columns["ReporterID"].Visible = false;
-                this.DGClientList.Columns["ReporterID"].Width = 0;
                 this.DGClientList.Columns["Payee"].HeaderText = "收款人";
                 this.DGClientList.Columns["Payee"].Width = 140;
 
@@ -1199,8 +1197,6 @@ namespace UI.Model
                 this.DGClientList.Columns["Personal"].Width = 100;
 
                 this.DGClientList.Columns["MainBank"].Visible = false;
-                this.DGClientList.Columns["MainBank"].Width = 0;
-                this.DGClientList.Columns["SubBank"].Width = 0;
                 this.DGClientList.Columns["SubBank"].Visible = false;
                 
 
@@ -1271,7 +1267,8 @@ namespace UI.Model
                         Personal = "0";
                     }
                     string strReturn = objDB.insertBankInfo(nv).Trim();
-                    if (strReturn != null && strReturn.Equals("1"))
+                    // The reply is "1-<new iID>" on success.
+                    if (strReturn != null && strReturn.Split('-')[0].Equals("1"))
                     {
                         // On success a row is added to the bound table directly rather than
                         // reloading from the database. iID gets a placeholder, and Bank is
@@ -1329,8 +1326,7 @@ namespace UI.Model
             try
             {
                 // The row to delete is identified by strAddReporterID together with the bankInfo
-                // snapshot taken from the last grid click or insert. The reply "0" is treated as
-                // success.
+                // snapshot taken from the last grid click or insert. The reply "1" means success.
                 System.Collections.Specialized.NameValueCollection nv = new System.Collections.Specialized.NameValueCollection();
                     nv.Set("ReporterList.LReporterName", strAddReporterID);
                     nv.Set("ReporterList.LPayee", bankInfo.strPayee);
@@ -1341,7 +1337,7 @@ namespace UI.Model
 
                 
                 string strReturn = objDB.delBankInfo(nv);
-                if (strReturn.Equals("0"))
+                if (strReturn.Equals("1"))
                 {
                     MessageBox.Show("删除成功");
                 }
@@ -1363,15 +1359,12 @@ namespace UI.Model
         /// </returns>
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The bank grid and the bank drop-downs are loaded only when switching to tabPage2 in
-            // edit mode ("0"). They are loaded again on every such switch.
+            // The bank grid and the bank drop-downs are loaded when switching to tabPage2, in every
+            // mode (a new contact gets an empty grid to add to). They are loaded again on every such switch.
             if (tabControl1.SelectedTab == tabPage2)
             {
-                if (strFlag == "0")
-                {
-                    FunBingDataGrid();
-                    initBankDropList();
-                }
+                FunBingDataGrid();
+                initBankDropList();
             }
         }
 

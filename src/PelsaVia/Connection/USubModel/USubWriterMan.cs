@@ -511,12 +511,12 @@ namespace PelsaVia.Connection.USubModel
                 strReporterID = id;
                 try
                 {
-                    // The hosting control (UAddReporterInfoNew) is found three parents up; its ID
-                    // fields are set by name, so the panel builds without the host. If there is no
-                    // such host, the catch absorbs the error. The new ID is still kept in strReporterID.
-                    Control container = this.Parent.Parent.Parent;
-                    container.GetType().GetField("strAddReporterID").SetValue(container, strReporterID);
-                    container.GetType().GetField("strReporterID").SetValue(container, strReporterID);
+                    // The hosting control is found three parents up. If it is another type, `as`
+                    // yields null and the assignments throw, which the catch absorbs. The new ID
+                    // is still kept in strReporterID.
+                    UI.Model.UAddReporterInfoNew container = this.Parent.Parent.Parent as UI.Model.UAddReporterInfoNew;
+                    container.strAddReporterID = strReporterID;
+                    container.strReporterID = strReporterID;
                 }
                 catch (Exception ex)
                 {

@@ -544,14 +544,12 @@ namespace PelsaVia.Contract.USubModel
                 // The new ID is stored so that later actions on this form and its host refer to
                 // the inserted record.
                 strReporterID = strnewreporterid;
-                // The host control (UAddReporterInfoNew) is assumed to be three parents up; its ID
-                // fields are set by name, so the panel builds without the host. If there is no such
-                // host, the error is swallowed and the record stays saved.
+                // The host control is assumed to be three parents up. If the cast fails, the error
+                // is swallowed and the record stays saved.
                 try
                 {
-                    Control host = this.Parent.Parent.Parent;
-                    host.GetType().GetField("strAddReporterID").SetValue(host, strReporterID);
-                    host.GetType().GetField("strReporterID").SetValue(host, strReporterID);
+                    ((UI.Model.UAddReporterInfoNew)this.Parent.Parent.Parent).strAddReporterID=strReporterID;
+                    ((UI.Model.UAddReporterInfoNew)this.Parent.Parent.Parent).strReporterID = strReporterID;
                 }
                 catch (System.Exception e)
                 {
