@@ -683,11 +683,12 @@ namespace UI.Model
             this.DGClientList.Width =gb2.Width-10 ;
 
             this.picBoxMessage.Visible = false;
-            // The extra-field panel is moved to start 125 pixels down, below the fixed fields, and
-            // is sized to fill the rest of tabPage1.
-            this.panelPersonal.Location = new Point(0, 125);
+            // The extra-field panel is moved to start just below the fixed fields and the OK button
+            // (125 pixels down at the designed font; the fields are scaled with the font), and is
+            // sized to fill the rest of tabPage1.
+            this.panelPersonal.Location = new Point(0, btnOK.Bottom + 2);
             this.panelPersonal.Width = tabPage1.Width - 5;
-            this.panelPersonal.Height =tabPage1.Height -125 ;
+            this.panelPersonal.Height =tabPage1.Height - panelPersonal.Top;
             this.panelPersonal.Visible = true;
             this.panelPersonal.BringToFront();
 

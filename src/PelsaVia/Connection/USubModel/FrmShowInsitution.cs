@@ -206,7 +206,8 @@ namespace PelsaVia.Connection.USubModel
                             arraylistCurrent.Add(strValue1);
                         }
                     }
-                    this.DGClientList.RefreshEdit();
+                    // The click's pending check-box edit is dropped (RefreshEdit throws on a check box under Mono).
+                    this.DGClientList.CancelEdit();
                 }
             }
             catch (Exception ex)

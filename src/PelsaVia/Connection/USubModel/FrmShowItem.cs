@@ -150,7 +150,8 @@ namespace PelsaVia.Connection.USubModel
                 arraylistCurrent.Add(DGClientList.Rows[e.RowIndex].Cells["Name"].Value.ToString());
             }
             cell.Value = index < 0;
-            DGClientList.RefreshEdit();
+            // The click's pending check-box edit is dropped (RefreshEdit throws on a check box under Mono).
+            DGClientList.CancelEdit();
         }
     }
 }
