@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using PelsaVia.Connection.USubModel;
 using PelsaVia.Contract.USubModel;
 using PelsaVia.DBWeb;
 using UI;
@@ -108,7 +109,10 @@ namespace Enterprise.Tests
                 // the outlet picker's choice, as FrmShowInsitution hands it back
                 Set(panel, "listMediaID", new ArrayList { "9" });
                 Set(panel, "listMediaName", new ArrayList { "北京日报" });
-                Find<Button>(panel, "btnOK").PerformClick();
+                Button ok = Find<Button>(panel, "btnOK");
+                // the form grows with the font as its panels do, so the OK button is on it
+                Assert.True(frm.ClientRectangle.Contains(frm.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle))));
+                ok.PerformClick();
                 Db.WaitFor(() => messages.Count > 0);
                 Assert.Equal("保存成功", messages[0]);
                 string id = Scalar("select resource_id from ctabresource_person where resourcename='陈一'");
@@ -197,6 +201,8 @@ namespace Enterprise.Tests
                 main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == "新建联系人/事件").PerformClick();
                 FNewEvent frm = Application.OpenForms.OfType<FNewEvent>().Single();
                 Application.DoEvents();
+                // the extra fields start below the OK button, whatever the font
+                Assert.True(Find<Panel>(frm, "panelPersonal").Top >= Find<Button>(frm, "btnOK").Bottom);
                 Find<TextBox>(frm, "txtReporterMobile").Text = "13711112222";
                 Find<TextBox>(frm, "0_Nick").Text = "小林";
                 Find<Button>(frm, "btnOK").PerformClick();
@@ -218,6 +224,24 @@ namespace Enterprise.Tests
                 Assert.Equal("工商银行通州支行", grid.Rows.Cast<DataGridViewRow>().Single().Cells["Bank"].Value);
                 Assert.Equal("林五 工商银行 5555 0", Scalar("select payee||' '||mainbank||' '||bankaccount||' '||personal from ctabresource_bank"));
                 frm.Close();
+            }
+        }
+
+        [Fact]
+        public void IndustryPickerTakesAClickedTick()
+        {
+            using (FrmShowItem frm = new FrmShowItem { arrayList = new ArrayList(), arraylistCurrent = new ArrayList() })
+            {
+                frm.Show();
+                DataGridView grid = Find<DataGridView>(frm, "DGClientList");
+                Db.WaitFor(() => grid.Rows.Count == 1);
+                // a click on the check box leaves it in edit mode before the handler runs
+                grid.CurrentCell = grid.Rows[0].Cells["checkBox"];
+                grid.BeginEdit(false);
+                frm.GetType().GetMethod("DGClientList_CellContentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(frm, new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0) });
+                Assert.Equal(new object[] { "汽车" }, frm.arraylistCurrent.ToArray());
+                Assert.Equal(true, grid.Rows[0].Cells["checkBox"].Value);
             }
         }
 
