@@ -103,11 +103,13 @@ create table ctaborganizationpublishexample (
     id serial primary key, organizationid varchar, name varchar, filename varchar, insertdate timestamp default now(), userid varchar);
 
 -- ---------------------------------------------------------------- 交往
--- type：event 事件、maint 维护、publish 发布会或专访
+-- type：event 事件、maint 维护、publish 发布会或专访；mtype 为类别名称（发布会或专访、专题撰稿、专题软文、维护）；
+-- memberid 为创建人，remark 备注，billid 单据号，loadid 附件（文件库中的文件编号）
 create sequence ctabcommunication_seq;
 create table ctabcommunication (
     communication_id varchar primary key default nextval('ctabcommunication_seq')::varchar,
-    communication_name varchar, type varchar, mtype varchar, memberid varchar, insert_time timestamp default now());
+    communication_name varchar, type varchar, mtype varchar, memberid varchar, insert_time timestamp default now(),
+    remark varchar, billid varchar, loadid varchar);
 -- 交往所涉联系人、机构；remark 为项目编号，amount 为金额
 create table ctabcommunication_event (
     id serial primary key, communication_id varchar, resource_id int, organization_id varchar, remark varchar,
