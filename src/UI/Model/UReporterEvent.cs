@@ -100,7 +100,7 @@ namespace UI.Model
         {
             try
             {
-                DataTable dt = getDataTable();
+                DataTable dt = getTypeTable();
                 comBoxItem.DataSource = dt;
                 comBoxItem.DisplayMember = "ClientName";
                 comBoxItem.ValueMember = "ClientId";
@@ -146,7 +146,6 @@ namespace UI.Model
             try
             {
                 DGClientList.Columns["ID"].Visible = false;
-                DGClientList.Columns["ID"].Width = 0;
                 DGClientList.Columns["EventTitle"].HeaderText = "事件标题";
                 DGClientList.Columns["EventTitle"].Width = 170;
                 DGClientList.Columns["MediaCName"].HeaderText = "媒体名称";
@@ -239,14 +238,28 @@ namespace UI.Model
                 if (pageCount.Length > 0)
                 {
                     DataTable dt = objDB.getReporterEventInfoByEntity(c);
-                    DGClientList.DataSource = dt;
-                    
+                    funBindGrid(dt);
                 }
             }
             catch (Exception ec)
             {
                 string er = ec.Message.ToString();
             }
+        }
+
+        /// <summary>
+        /// 换页时换入新数据而保留表格的列（Mono 的表格换数据源时会重建自动生成的列，丢掉列标题与隐藏设置）
+        /// </summary>
+        void funBindGrid(DataTable dt)
+        {
+            DataTable dtOld = DGClientList.DataSource as DataTable;
+            if (dtOld == null)
+            {
+                DGClientList.DataSource = dt;
+                return;
+            }
+            dtOld.Clear();
+            dtOld.Merge(dt);
         }
         #endregion
         #region//getChooseNameValue

@@ -49,6 +49,8 @@ namespace UI.Model
         private System.Windows.Forms.ToolStripMenuItem toolQuanZi;
         private System.Windows.Forms.ToolStripMenuItem tooVipY;
         private System.Windows.Forms.ToolStripMenuItem toolVipN;
+        private System.Windows.Forms.ContextMenuStrip DgContextMenu;
+        private System.Windows.Forms.ToolStripMenuItem toolEdit;
         private string strSort = "";
         private string strMType = "";
         //定义关键词搜索
@@ -94,8 +96,8 @@ namespace UI.Model
             FunBingDropData();
             //DataGrid绑定数据
             FunBingDataGrid();
-            //加载选中的类型集合
-            UI.Comm.C_Comm.ArrayListOrganization = this.arrayListMedia;
+            //取媒体列表中选中的机构，绑定时交给 FBinding
+            this.arrayListMedia = UI.Comm.C_Comm.ArrayListOrganization;
 
             PelsaVia.Class.ClassMember Obj = new PelsaVia.Class.ClassMember();
             // Categories 7, 11 and 13 may search by creator; getChooseNameValue uses the same
@@ -287,7 +289,6 @@ namespace UI.Model
                 // EventID stays bound, though hidden, because click and double-click handlers read
                 // it from the row.
                 DGClientList.Columns["EventID"].Visible = false;
-                DGClientList.Columns["EventID"].Width = 0;
                 DGClientList.Columns["EventName"].HeaderText = "   交往名称";
                 DGClientList.Columns["EventName"].Width = 420;
                 DGClientList.Columns["EventName"].ReadOnly = true;
@@ -343,15 +344,12 @@ namespace UI.Model
 
 
                 DGClientList.Columns["LoadID"].Visible = false;
-                DGClientList.Columns["LoadID"].Width = 0;
 
                 DGClientList.Columns["MemberID"].Visible = false;
-                DGClientList.Columns["MemberID"].Width = 0;
 
                 // LoadID, MemberID and PNum are kept bound but hidden; MemberID feeds the
                 // creator-name lookup in showInfoByPage.
                 DGClientList.Columns["PNum"].Visible = false;
-                DGClientList.Columns["PNum"].Width = 0;
                 //datagrid控件的常规设置
                 DGClientList.AllowUserToAddRows = false;
                 DGClientList.AllowUserToDeleteRows = false;
@@ -462,7 +460,7 @@ namespace UI.Model
                             }
                         }
                     }
-                    DGClientList.DataSource = dt;
+                    funBindGrid(dt);
                 }
             }
             catch (Exception ee)
@@ -470,6 +468,21 @@ namespace UI.Model
                 string strOut = ee.Message.ToString();
             }
 
+        }
+
+        /// <summary>
+        /// 换页、排序时换入新数据而保留表格的列（Mono 的表格换数据源时会重建自动生成的列，丢掉列标题、排序箭头与隐藏设置）
+        /// </summary>
+        private void funBindGrid(DataTable dt)
+        {
+            DataTable dtOld = DGClientList.DataSource as DataTable;
+            if (dtOld == null)
+            {
+                DGClientList.DataSource = dt;
+                return;
+            }
+            dtOld.Clear();
+            dtOld.Merge(dt);
         }
 
         //测试数据获取
@@ -999,10 +1012,10 @@ namespace UI.Model
             }
         }
 
-        //------筛选出已选中的客户类型
+        //------勾选已选中的机构（表格有机构列 MediaID 时）
         private void checkReporterListInfo()
         {
-            if (arrayListMedia.Count > 0)
+            if (arrayListMedia.Count > 0 && DGClientList.Columns.Contains("MediaID"))
             {
                 // num counts the chosen items still unmatched, so the loop stops once all are
                 // found instead of walking the remaining rows.
@@ -1236,7 +1249,7 @@ namespace UI.Model
                                 }
                             }
                         }
-                        DGClientList.DataSource = dtUser;
+                        funBindGrid(dtUser);
                         // Recorded only after a successful reload, so the next click knows which
                         // header to strip.
                         intColumnSortFlag = e.ColumnIndex;
@@ -1407,6 +1420,8 @@ namespace UI.Model
             this.toolQuanZi = new System.Windows.Forms.ToolStripMenuItem();
             this.tooVipY = new System.Windows.Forms.ToolStripMenuItem();
             this.toolVipN = new System.Windows.Forms.ToolStripMenuItem();
+            this.DgContextMenu = new System.Windows.Forms.ContextMenuStrip();
+            this.toolEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.gb1.SuspendLayout();
             this.gb2.SuspendLayout();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -1797,6 +1812,20 @@ namespace UI.Model
             this.DGClientList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DGClientList_CellFormatting);
             this.DGClientList.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGClientList_CellMouseDoubleClick);
             this.DGClientList.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.DGClientList_RowContextMenuStripNeeded);
+            this.DGClientList.ContextMenuStrip = this.DgContextMenu;
+            // 
+            // DgContextMenu
+            // 
+            this.DgContextMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolEdit});
+            this.DgContextMenu.Name = "DgContextMenu";
+            // 
+            // toolEdit
+            // 
+            this.toolEdit.Name = "toolEdit";
+            this.toolEdit.Size = new System.Drawing.Size(118, 22);
+            this.toolEdit.Text = "绑定";
+            this.toolEdit.Click += new System.EventHandler(this.toolEdit_Click);
             // 
             // toolQuanZi
             // 
