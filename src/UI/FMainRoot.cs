@@ -25,6 +25,8 @@ namespace UI
             funAddMenu("已标记记者管理", () => new Budget.MediaSystem.Connection.USubModel.FrmManagerResourceChecked());
             funAddMenu("选择客户分类", () => new Budget.MediaSystem.MediaSummary.FrmChooseClient());
             funAddMenu("新建联系人/事件", () => new FNewEvent { strFlag = "1" });
+            funAddMenu("事件列表", () => new UI.Model.UReporterEvent());
+            funAddMenu("事件与交往", () => new UI.Model.UReporterEventAllInfo());
         }
 
         #region Windows 窗体设计器生成的代码
