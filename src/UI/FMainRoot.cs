@@ -17,16 +17,16 @@ namespace UI
         {
             InitializeComponent();
             // 顶层界面，各自一个菜单项
+            funAddMenu("新建联系人/事件", () => new FNewEvent { strFlag = "1" });
             funAddMenu("媒体列表", () => new UI.Model.UResource());
             funAddMenu("媒体选择", () => new UI.Model.UMediaSelectListInfo());
             funAddMenu("撰稿人列表", () => new UI.Model.UAuthorList());
             funAddMenu("新增撰稿人", () => new FAuthorReChange { strFlag = "2" });
+            funAddMenu("事件列表", () => new UI.Model.UReporterEvent());
+            funAddMenu("事件与交往", () => new UI.Model.UReporterEventAllInfo());
             funAddMenu("跟踪行业绑定客户", () => new PelsaVia.Connection.USubModel.UAttentionToClient());
             funAddMenu("已标记记者管理", () => new Budget.MediaSystem.Connection.USubModel.FrmManagerResourceChecked());
             funAddMenu("选择客户分类", () => new Budget.MediaSystem.MediaSummary.FrmChooseClient());
-            funAddMenu("新建联系人/事件", () => new FNewEvent { strFlag = "1" });
-            funAddMenu("事件列表", () => new UI.Model.UReporterEvent());
-            funAddMenu("事件与交往", () => new UI.Model.UReporterEventAllInfo());
         }
 
         #region Windows 窗体设计器生成的代码
