@@ -7,7 +7,7 @@ set client_min_messages = warning;
 drop view if exists viewallmemberid, viewalldept, viewallindustry, viewallclient, ctabmemberdept, ctabmemberindept,
     nviewcommunication, nviewcommunicationpro, nviewcommunicationall, nviewcommunicationtime cascade;
 drop table if exists tabmember, taborgan, ctabtrial, tabclient, tabindustry, tabdict, updatelog,
-    ctabresource_person, ctabresource_organization, ctabresource_attention, ctabattention, ctabclienttoattention,
+    ctabresource_person, ctabresource_organization, ctabresource_query, ctabresource_publish, ctabresource_attention, ctabattention, ctabclienttoattention,
     tableextendwriter, ctabwritertype, ctabpublishmode, ctabauthor, ctabprojwtdetail,
     ctaborganization, ctaborganization_media, mediasubdivision,
     ctaborganizationarraydate, ctaborganizationframework, ctaborganizationpublishexample,
@@ -55,6 +55,13 @@ create table ctabresource_person (
 -- 联系人与机构的绑定（userid 为绑定人）
 create table ctabresource_organization (
     id serial primary key, resourceid int, organizationid varchar, inserttime timestamp default now(), userid varchar);
+-- 联系人资料的每次查看（最近查询的联系人）
+create table ctabresource_query (id serial primary key, resourceid int, querytime timestamp default now());
+-- 联系人发稿：publishcount > 0 为已刊，否则拟刊；mode 为发稿类型（策划、专栏）；status '已付' 为已付款
+create table ctabresource_publish (
+    id serial primary key, resourceid int, publishtitle varchar, publishspace varchar, publishdate varchar,
+    communicate varchar, unitprice varchar, publishcount int default 0, pay varchar, payee varchar, paydate varchar,
+    status varchar, mode varchar);
 -- 关注行业及联系人的关注
 create table ctabattention (id serial primary key, attention varchar);
 create table ctabresource_attention (id serial primary key, resourceid int, attentionid int);
@@ -103,11 +110,12 @@ create table ctaborganizationpublishexample (
     id serial primary key, organizationid varchar, name varchar, filename varchar, insertdate timestamp default now(), userid varchar);
 
 -- ---------------------------------------------------------------- 交往
--- type：event 事件、maint 维护、publish 发布会或专访
+-- type：event 事件、maint 维护、publish 发布会或专访；维护的 mark 说明、invoice 有无票（有、无）、status 付款状态（已付…）、currency 付款方式
 create sequence ctabcommunication_seq;
 create table ctabcommunication (
     communication_id varchar primary key default nextval('ctabcommunication_seq')::varchar,
-    communication_name varchar, type varchar, mtype varchar, memberid varchar, insert_time timestamp default now());
+    communication_name varchar, type varchar, mtype varchar, memberid varchar, insert_time timestamp default now(),
+    mark varchar, invoice varchar, status varchar, currency varchar);
 -- 交往所涉联系人、机构；remark 为项目编号，amount 为金额
 create table ctabcommunication_event (
     id serial primary key, communication_id varchar, resource_id int, organization_id varchar, remark varchar,

@@ -24,6 +24,12 @@ namespace UI
             funAddMenu("跟踪行业绑定客户", () => new PelsaVia.Connection.USubModel.UAttentionToClient());
             funAddMenu("已标记记者管理", () => new Budget.MediaSystem.Connection.USubModel.FrmManagerResourceChecked());
             funAddMenu("选择客户分类", () => new Budget.MediaSystem.MediaSummary.FrmChooseClient());
+            funAddMenu("记者查询", () => new UI.Model.UReporterQuery());
+            funAddMenu("常用记者", () => new UI.Model.UKeeperOften());
+            funAddMenu("最近记者", () => new UI.Model.UReporterLaster());
+            funAddMenu("记者维护", () => new UI.Model.UReporterMaintain());
+            // 发稿记录：联系人列表中勾选的第一个联系人（未勾选时为全部）
+            funAddMenu("记者发稿", () => new FReporterPublish { strReporterID = UI.Comm.C_Comm.ArrayListReporter.Count > 0 ? ((UI.Comm.C_Comm.ReporterInfo)UI.Comm.C_Comm.ArrayListReporter[0]).strReporterID : "" });
         }
 
         #region Windows 窗体设计器生成的代码

@@ -164,9 +164,7 @@ namespace UI.Model
                 // The ID columns stay in the table but hidden, because the click handler reads
                 // them by name.
                 DGClientList.Columns["ReporterID"].Visible=false;
-                DGClientList.Columns["ReporterID"].Width=0;
                 DGClientList.Columns["MediaID"].Visible = false;
-                DGClientList.Columns["MediaID"].Width = 0;
 
                 DGClientList.Columns["ReporterName"].HeaderText = "联系人";
                 DGClientList.Columns["ReporterName"].Width = 130;
@@ -217,8 +215,7 @@ namespace UI.Model
 
 			if(int.Parse(RowNumbers)>0)
 			{
-				// Counting uses 20 rows per page by default, while showInfoByPage requests 25, so
-				// with an empty size box the two disagree.
+				// Counting uses 20 rows per page by default, as showInfoByPage requests.
 				string RowsPerPage="20";
 				if(txtRowNumber.Text.Length>0)
 				{
@@ -260,7 +257,7 @@ namespace UI.Model
 				}
 				else
 				{
-					strNameValue.Set("ClientList.Count","25");
+					strNameValue.Set("ClientList.Count","20");
 				}
 
 				// An empty page string skips the query entirely.
@@ -268,7 +265,16 @@ namespace UI.Model
 				{
 					DataTable dt=objDB.getReporterFreList(strNameValue);
 
-					DGClientList.DataSource=dt;
+					// Once bound, the rows of the bound table are swapped, so the columns keep their styling.
+					if (DGClientList.DataSource is DataTable)
+					{
+						((DataTable)DGClientList.DataSource).Clear();
+						((DataTable)DGClientList.DataSource).Merge(dt);
+					}
+					else
+					{
+						DGClientList.DataSource = dt;
+					}
 				}
 			}
 			catch(Exception e)
@@ -339,12 +345,9 @@ namespace UI.Model
 			/*判断是否全为数字*/
 			if(txtJunmPage.Text.Trim().Length>0)
 			{
-				// The loop stops one short of the last character, and int.Parse throws on a
-				// non-digit instead of returning a value outside 0 to 9.
-				for(int index=0;index<txtJunmPage.Text.Trim().Length-1;index++)
+				for(int index=0;index<txtJunmPage.Text.Trim().Length;index++)
 				{
-					int i=int.Parse(txtJunmPage.Text.Trim().Substring(index,1));
-					if(i>9 || i<0)
+					if(!char.IsDigit(txtJunmPage.Text.Trim()[index]))
 					{
 						return;
 					}

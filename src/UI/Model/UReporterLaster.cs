@@ -151,9 +151,7 @@ namespace UI.Model
 			try
 			{
 				this.DGClientList.Columns["ReporterID"].Visible = false;
-				this.DGClientList.Columns["ReporterID"].Width = 0;
 				this.DGClientList.Columns["MediaID"].Visible = false;
-				this.DGClientList.Columns["MediaID"].Width = 0;
 				this.DGClientList.Columns["ReporterName"].HeaderText = "联系人";
 				this.DGClientList.Columns["ReporterName"].Width = 130;
 				this.DGClientList.Columns["TAmount"].HeaderText = "累计次数";
@@ -194,8 +192,7 @@ namespace UI.Model
 			string text = "";
 			if (int.Parse(strRowNumbers) > 0)
 			{
-				// The default of 20 here differs from the 25 sent by showInfoByPage when
-				// txtRowNumber is empty, so the page count and the fetched pages disagree.
+				// The default of 20 is the one showInfoByPage sends when txtRowNumber is empty.
 				string text2 = "20";
 				if (this.txtRowNumber.Text.Length > 0)
 				{
@@ -234,13 +231,22 @@ namespace UI.Model
 				}
 				else
 				{
-					nameValueCollection.Set("ClientList.Count", "25");
+					nameValueCollection.Set("ClientList.Count", "20");
 				}
 				// An empty page string fetches nothing, so the grid keeps what it had.
 				if (pageCount.Length > 0)
 				{
 					DataTable reporterFreList = this.objDB.getReporterFreList(nameValueCollection);
-					this.DGClientList.DataSource = reporterFreList;
+					// Once bound, the rows of the bound table are swapped, so the columns keep their styling.
+					if (DGClientList.DataSource is DataTable)
+					{
+						((DataTable)DGClientList.DataSource).Clear();
+						((DataTable)DGClientList.DataSource).Merge(reporterFreList);
+					}
+					else
+					{
+						DGClientList.DataSource = reporterFreList;
+					}
 				}
 			}
 			catch (Exception ex)

@@ -178,7 +178,6 @@ namespace UI.Model
                 DGClientList.Columns["Invoice"].HeaderText = "有无票";
                 DGClientList.Columns["Invoice"].Width = 100;
                 DGClientList.Columns["Status"].Visible = false;
-                DGClientList.Columns["Status"].Width = 0;
                 DGClientList.Columns["Currency"].HeaderText = "付款方式";
                 DGClientList.Columns["Currency"].Width = 100;
                 // A new image column is appended each time this runs. The name "imageC" must stay
@@ -262,7 +261,16 @@ namespace UI.Model
                 if (pageCount.Length > 0)
                 {                                    
                     DataTable dt = objDB.getReporterMaintainInfoByEntity(list);
-                    DGClientList.DataSource = dt;
+                    // Once bound, the rows of the bound table are swapped, so the columns keep their styling.
+                    if (DGClientList.DataSource is DataTable)
+                    {
+                        ((DataTable)DGClientList.DataSource).Clear();
+                        ((DataTable)DGClientList.DataSource).Merge(dt);
+                    }
+                    else
+                    {
+                        DGClientList.DataSource = dt;
+                    }
                 }
             }
             catch (Exception ex)
@@ -489,10 +497,10 @@ namespace UI.Model
         /// <param name="e"></param>
         private void DGClientList_Paint(object sender, PaintEventArgs e)
         {
-            // Paints the payment icon into column 0 of every row, choosing by the hidden Status
+            // Paints the payment icon into the image column of every row, choosing by the hidden Status
             // column: "已付" gets one image, any other value the other. intFlag is set to 1 before
             // the loop and never reset in this class, so this runs on the first paint only. Rows
-            // bound later by paging or filtering keep whatever column 0 shows. A null Status value
+            // bound later by paging or filtering keep whatever that column shows. A null Status value
             // throws inside the loop and stops the remaining rows.
             try
             {
@@ -503,14 +511,12 @@ namespace UI.Model
                     {
                         if (DGClientList.Rows[i].Cells["Status"].Value.ToString().Equals("已付"))
                         {
-                            // Cells[0] is the first column in the grid's column collection. The
-                            // image column added in setDGStyle is appended to the end, so column 0
-                            // is the first column of the bound table.
-                            DGClientList.Rows[i].Cells[0].Value = Budget.Properties.Properties.Resources.projicon_02;
+                            // The icon goes to the image column added in setDGStyle.
+                            DGClientList.Rows[i].Cells["imageC"].Value = Budget.Properties.Properties.Resources.projicon_02;
                         }
                         else
                         {
-                            DGClientList.Rows[i].Cells[0].Value = Budget.Properties.Properties.Resources.projicon_04;
+                            DGClientList.Rows[i].Cells["imageC"].Value = Budget.Properties.Properties.Resources.projicon_04;
                         }
                     }
                 }

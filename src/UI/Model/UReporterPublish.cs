@@ -539,7 +539,6 @@ namespace UI.Model
             try
             {
                 DGClientList.Columns["ID"].Visible = false;
-                DGClientList.Columns["ID"].Width = 0;
                 DGClientList.Columns["PublishTitle"].HeaderText = "标题";
                 DGClientList.Columns["PublishTitle"].Width = 150;
                 DGClientList.Columns["PublishSpace"].HeaderText = "发稿区域";
@@ -559,7 +558,6 @@ namespace UI.Model
                 DGClientList.Columns["PayDate"].HeaderText = "付款时间";
                 DGClientList.Columns["PayDate"].Width = 130;
                 DGClientList.Columns["Status"].Visible = false;
-                DGClientList.Columns["Status"].Width = 0;
                 DGClientList.Columns["Mode"].HeaderText = "发稿类型";
                 DGClientList.Columns["Mode"].Width = 100;
                 // The image column is added after the bound columns, so it appears last and holds
@@ -640,7 +638,16 @@ namespace UI.Model
                 if (pageCount.Length > 0)
                 {
                     DataTable DT = objDB.getReporterPublishInfoByEntity(nameValue);
-                    DGClientList.DataSource = DT;
+                    // Once bound, the rows of the bound table are swapped, so the columns keep their styling.
+                    if (DGClientList.DataSource is DataTable)
+                    {
+                        ((DataTable)DGClientList.DataSource).Clear();
+                        ((DataTable)DGClientList.DataSource).Merge(DT);
+                    }
+                    else
+                    {
+                        DGClientList.DataSource = DT;
+                    }
                 }
             }
             catch (Exception e)
@@ -759,12 +766,10 @@ namespace UI.Model
         {
             if (txtJunmPage.Text.Trim().Length > 0)
             {
-                // Checks each character as a single digit. Int32.Parse on a non-digit throws here
-                // rather than returning.
-                for (int i = 0; i < txtJunmPage.Text.Trim().Length - 1; i++)
+                // Checks each character as a single digit.
+                for (int i = 0; i < txtJunmPage.Text.Trim().Length; i++)
                 {
-                    int inum = Int32.Parse(txtJunmPage.Text.Trim().Substring(i, 1));
-                    if (inum > 9 || inum < 0)
+                    if (!char.IsDigit(txtJunmPage.Text.Trim()[i]))
                     {
                         return;
                     }
@@ -903,11 +908,11 @@ namespace UI.Model
                         // rest of the rows unset.
                         if (DGClientList.Rows[i].Cells["Status"].Value.ToString().Equals("已付"))
                         {
-                            DGClientList.Rows[i].Cells[0].Value = Budget.Properties.Properties.Resources.projicon_02;
+                            DGClientList.Rows[i].Cells["imageC"].Value = Budget.Properties.Properties.Resources.projicon_02;
                         }
                         else
                         {
-                            DGClientList.Rows[i].Cells[0].Value = Budget.Properties.Properties.Resources.projicon_04;
+                            DGClientList.Rows[i].Cells["imageC"].Value = Budget.Properties.Properties.Resources.projicon_04;
                         }
                     }
                 }

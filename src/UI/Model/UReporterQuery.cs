@@ -172,9 +172,7 @@ namespace UI.Model
 			try
 			{
 				DGClientList.Columns["ReporterID"].Visible =false;	
-				DGClientList.Columns["ReporterID"].Width =0;	
 				DGClientList.Columns["MediaID"].Visible =false;
-				DGClientList.Columns["MediaID"].Width =0;	
 
 
 				DGClientList.Columns["ReporterName"].HeaderText = "联系人";
@@ -214,9 +212,7 @@ namespace UI.Model
             // With zero rows the labels and stored totals keep their previous values.
             if(int.Parse(rowsNumber)>0)
             {
-                // The default of 20 per page here differs from the 25 sent to the query in
-                // showInfoByPage, so with an empty row box the page total and the rows actually
-                // fetched disagree.
+                // The default of 20 per page matches the one showInfoByPage sends.
                 string strRowCount = "20";
                 if(this.txtRowNumber.Text.Length>0)
                 {
@@ -264,13 +260,22 @@ namespace UI.Model
                 }
                 else
                 {
-                    nvc.Set("ClientList.Count","25");
+                    nvc.Set("ClientList.Count","20");
                 }
               
                 if(pageCount.Length>0)
                 {
                    DataTable dtable =  objDB.getReporterQueryList(nvc);
-                    this.DGClientList.DataSource = dtable;
+                    // Once bound, the rows of the bound table are swapped, so the columns keep their styling.
+                    if (DGClientList.DataSource is DataTable)
+                    {
+                        ((DataTable)DGClientList.DataSource).Clear();
+                        ((DataTable)DGClientList.DataSource).Merge(dtable);
+                    }
+                    else
+                    {
+                        DGClientList.DataSource = dtable;
+                    }
                 }
             }
             catch(Exception er)
