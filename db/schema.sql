@@ -6,8 +6,8 @@ set client_min_messages = warning;
 
 drop view if exists viewallmemberid, viewalldept, viewallindustry, viewallclient, ctabmemberdept, ctabmemberindept,
     nviewcommunication, nviewcommunicationpro, nviewcommunicationall, nviewcommunicationtime cascade;
-drop table if exists tabmember, taborgan, ctabtrial, tabclient, tabindustry, tabdict, updatelog,
-    ctabresource_person, ctabresource_organization, ctabresource_attention, ctabattention, ctabclienttoattention,
+drop table if exists tabmember, taborgan, ctabtrial, tabclient, tabproject, tabindustry, tabdict, updatelog,
+    ctabresource_person, ctabresource_organization, ctabresource_attention, ctabattention, ctabclienttoattention, ctabmyquanzilist,
     tableextendwriter, ctabwritertype, ctabpublishmode, ctabauthor, ctabprojwtdetail,
     ctaborganization, ctaborganization_media, mediasubdivision,
     ctaborganizationarraydate, ctaborganizationframework, ctaborganizationpublishexample,
@@ -25,6 +25,8 @@ create table taborgan (id varchar primary key, name varchar, class int default 2
 -- 可用“我的收藏”的试用成员
 create table ctabtrial (memberid varchar primary key);
 create table tabclient (id varchar primary key, name varchar, fullname varchar, industryid09 varchar);
+-- 项目（clientid 为客户编号；交往的 remark 记项目编号）
+create table tabproject (id varchar primary key, name varchar, clientid varchar);
 create table tabindustry (industryid varchar primary key, industryname varchar);
 -- 省市字典：省份 parentcode 为空，城市 parentcode 为省份编码
 create table tabdict (dictcode varchar primary key, dictname varchar, parentcode varchar);
@@ -60,6 +62,10 @@ create table ctabattention (id serial primary key, attention varchar);
 create table ctabresource_attention (id serial primary key, resourceid int, attentionid int);
 create table ctabclienttoattention (
     id serial primary key, clientid varchar, attentionid int, inserttime timestamp default now(), userid varchar);
+-- 联系人所在的圈子：quanzitypeid 为 项目、部门、员工、客户、行业，quanzivalueid 为其编号；isdel 1 为已移出
+create table ctabmyquanzilist (
+    id serial primary key, reporterid int, quanzitypeid varchar, quanzivalueid varchar, quanzivaluename varchar,
+    quanziauxid varchar, isdel int default 0, createuser varchar, createtime timestamp default now());
 create table tableextendwriter (resourceid int primary key, composefeature varchar);
 create table ctabwritertype (id serial primary key, name varchar);
 create table ctabpublishmode (id serial primary key, name varchar);
