@@ -284,7 +284,8 @@ namespace UI
                 switch ((sender as RadioButton).Name)
                 {
                     case "radioPro":
-                        // Category codes: A project, B department, C industry, D client, E staff.
+                        // Category codes: A project, B department, C staff, D client, E industry (the codes
+                        // the callers' funSaveInfo maps to 项目, 部门, 员工, 客户, 行业).
                         // Callers read strSelectType to tell which table strSelectValue's ID comes
                         // from.
                         strSelectType = "A";
@@ -299,7 +300,7 @@ namespace UI
                         strSelectText = this.cDept.Text.ToString();
                         break;
                     case "radioBus":
-                        strSelectType = "C";
+                        strSelectType = "E";
                         strSelectValue = this.cBus.SelectedValue.ToString();
                         strSelectText = this.cBus.Text.ToString();
                         break;
@@ -309,7 +310,7 @@ namespace UI
                         strSelectText = this.cClient.Text.ToString();
                         break;
                     case "radioStaff":
-                        strSelectType = "E";
+                        strSelectType = "C";
                         strSelectValue = this.cStaff.SelectedValue.ToString();
                         strSelectText = this.cStaff.Text.ToString();
                         break;

@@ -24,6 +24,8 @@ namespace UI
             funAddMenu("跟踪行业绑定客户", () => new PelsaVia.Connection.USubModel.UAttentionToClient());
             funAddMenu("已标记记者管理", () => new Budget.MediaSystem.Connection.USubModel.FrmManagerResourceChecked());
             funAddMenu("选择客户分类", () => new Budget.MediaSystem.MediaSummary.FrmChooseClient());
+            funAddMenu("联系人列表", () => new UI.Model.UListKeeper());
+            funAddMenu("联系人列表（全部功能）", () => new UI.Model.UReporterListAllFunction());
         }
 
         #region Windows 窗体设计器生成的代码

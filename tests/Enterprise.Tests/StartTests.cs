@@ -18,7 +18,7 @@ namespace Enterprise.Tests
                 Application.DoEvents();
                 Assert.True(frm.Visible);
                 Assert.NotNull(frm.MainMenuStrip);
-                Assert.Equal(new string[] { "媒体列表", "媒体选择", "撰稿人列表", "新增撰稿人", "跟踪行业绑定客户", "已标记记者管理", "选择客户分类" }, frm.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
+                Assert.Equal(new string[] { "媒体列表", "媒体选择", "撰稿人列表", "新增撰稿人", "跟踪行业绑定客户", "已标记记者管理", "选择客户分类", "联系人列表", "联系人列表（全部功能）" }, frm.MainMenuStrip.Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
             }
         }
     }

@@ -1743,7 +1743,6 @@ namespace UI.Model
                 //设置column
 
                 DGClientList.Columns["ReporterID"].Visible = false;
-                DGClientList.Columns["ReporterID"].Width = 0;
 
                 DGClientList.Columns["ReporterName"].HeaderText = "联系人";
                 DGClientList.Columns["ReporterName"].Width = 80;
@@ -1789,7 +1788,6 @@ namespace UI.Model
                 DGClientList.Columns["Alignment"].SortMode = DataGridViewColumnSortMode.NotSortable;
 
                 DGClientList.Columns["TableName"].Visible = false;
-                DGClientList.Columns["TableName"].Width = 0;
 
                 DGClientList.Columns["CommunicationTime"].HeaderText = "最后交往时间";
                 DGClientList.Columns["CommunicationTime"].Width = 150;
@@ -2041,7 +2039,16 @@ namespace UI.Model
                     // Removing child controls before rebinding clears any editing control left
                     // over from the previous page.
                     DGClientList.Controls.Clear();
-                    DGClientList.DataSource = dt;
+                    // A page change refills the bound table: rebinding would make Mono rebuild the
+                    // columns and drop their styling and the two inserted checkbox columns.
+                    DataTable dtOld = DGClientList.DataSource as DataTable;
+                    if (dtOld == null)
+                        DGClientList.DataSource = dt;
+                    else
+                    {
+                        dtOld.Clear();
+                        dtOld.Merge(dt);
+                    }
                 }
             }
             catch (Exception ex)

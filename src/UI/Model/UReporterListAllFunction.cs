@@ -1548,7 +1548,6 @@
             try
             {
                 DGClientList.Columns["ReporterID"].Visible = false;
-                DGClientList.Columns["ReporterID"].Width = 0;
 
                 //联系人
                
@@ -1588,7 +1587,6 @@
                 DGClientList.Columns["Alignment"].SortMode = DataGridViewColumnSortMode.NotSortable;
 
                 DGClientList.Columns["TableName"].Visible = false;
-                DGClientList.Columns["TableName"].Width = 0;
 
 
                 DataGridViewCheckBoxColumn dgCheckBoxEdit = new DataGridViewCheckBoxColumn();
@@ -1828,7 +1826,16 @@
                     // replaces the previous rows and their check states, which
                     // checkReporterListInfo restores from arrayListReporter.
                     DGClientList.Controls.Clear();
-                    DGClientList.DataSource = dtSource;
+                    // A page change refills the bound table: rebinding would make Mono rebuild the
+                    // columns and drop their styling and the inserted checkbox column.
+                    DataTable dtOld = DGClientList.DataSource as DataTable;
+                    if (dtOld == null)
+                        DGClientList.DataSource = dtSource;
+                    else
+                    {
+                        dtOld.Clear();
+                        dtOld.Merge(dtSource);
+                    }
                 }
             }
             catch (Exception exp)
@@ -2077,8 +2084,8 @@
  
             
             nvc.Set("ReporterList.Bing","");
-            // The "Name" value for my circle is a fixed literal, not the logged-in user's ID.
-            nvc.Set("ReporterList.Name", "Y0093");
+            // "My circle" is the staff circle of the logged-in user.
+            nvc.Set("ReporterList.Name", C_Comm.UserID);
             return nvc;
         }
         #endregion

@@ -68,7 +68,6 @@ namespace Budget.MediaSystem.Connection
                 // ResourceID is hidden but stays in the grid, because LoadComBoxList reads it per
                 // row and OutExcel exports it.
                 DGOutExcel.Columns["ResourceID"].Visible = false;
-                DGOutExcel.Columns["ResourceID"].Width = 0;
 
                 DGOutExcel.Columns["ResourceName"].HeaderText = "联系人";
                 DGOutExcel.Columns["ResourceName"].Width = 80;
@@ -127,7 +126,9 @@ namespace Budget.MediaSystem.Connection
                     dgvm.DataSource = dt;
                     dgvm.DisplayMember = "Name";
                     dgvm.ValueMember = "ID";
-                    dgvm.Value = dt.Rows[0]["ID"].ToString();
+                    // A person with no linked outlet keeps an empty cell, and the later rows still get their lists.
+                    if (dt.Rows.Count > 0)
+                        dgvm.Value = dt.Rows[0]["ID"].ToString();
                 }
               
             }
@@ -135,6 +136,22 @@ namespace Budget.MediaSystem.Connection
             {
             }
 
+        }
+        /// <summary>
+        /// Shows the chosen outlet's name in the dropdown cell (Mono's cell shows the ID, not the DisplayMember); OutExcel
+        /// exports this text as MediaName.
+        /// </summary>
+        private void DGOutExcel_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewComboBoxCell cell = DGOutExcel.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewComboBoxCell;
+            if (cell == null || !(cell.DataSource is DataTable) || e.Value == null)
+                return;
+            foreach (DataRow dr in ((DataTable)cell.DataSource).Rows)
+                if (dr["ID"].ToString() == e.Value.ToString())
+                {
+                    e.Value = dr["Name"].ToString();
+                    e.FormattingApplied = true;
+                }
         }
         /// <summary>
         /// The grid is filled on Load rather than in the constructor, so the caller can set
@@ -177,8 +194,8 @@ namespace Budget.MediaSystem.Connection
                         dr[dgcol.Name] = dgvrow.Cells[dgcol.Name].Value.ToString();
                     else
                     {
-                        dr["MediaID"] = dgvrow.Cells["MediaName"].Value.ToString();
-                        dr["MediaName"] = dgvrow.Cells["MediaName"].FormattedValue.ToString();
+                        dr["MediaID"] = Convert.ToString(dgvrow.Cells["MediaName"].Value);
+                        dr["MediaName"] = Convert.ToString(dgvrow.Cells["MediaName"].FormattedValue);
                     }
                 }
                 dtexcel.Rows.Add(dr);
@@ -280,6 +297,7 @@ namespace Budget.MediaSystem.Connection
             this.DGOutExcel.RowTemplate.Height = 23;
             this.DGOutExcel.Size = new System.Drawing.Size(750, 489);
             this.DGOutExcel.TabIndex = 6;
+            this.DGOutExcel.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DGOutExcel_CellFormatting);
             // 
             // FrmMediaStaffCheckList
             // 
