@@ -199,6 +199,7 @@ namespace Enterprise.Tests
 
                 ((TabControl)Get(u, "tabControl1")).SelectedTab = (TabPage)Get(u, "tabPage4");
                 Find<ComboBox>(u, "cBoxQAttention").SelectedIndex = 1;
+                Assert.Equal("甲银行", ((DataRowView)Find<ComboBox>(u, "cBoxQClient").Items[1])["ClientName"]);
                 Find<Button>(u, "button4").PerformClick();
                 Assert.Equal(new[] { "赵丽", "王伟" }, Names(grid));
                 Assert.Equal("共2条记录", Find<Label>(u, "labTotalNumber").Text);

@@ -3384,7 +3384,7 @@ namespace UI.Model
         {
             if (cBoxQAttention.SelectedIndex > 0)
             {
-                DataRowView dr = (DataRowView)cBoxSAttention.Items[cBoxSAttention.SelectedIndex];
+                DataRowView dr = (DataRowView)cBoxQAttention.Items[cBoxQAttention.SelectedIndex];
                 DataTable dtQu = objDB.getNewQuanZiKeHu(dr[0].ToString());
                 DataRow row = dtQu.NewRow();
                 dtQu.Rows.InsertAt(row, 0);

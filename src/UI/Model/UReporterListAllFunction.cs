@@ -3339,10 +3339,7 @@
         {
             if (cBoxQAttention.SelectedIndex > 0)
             {
-                // Both the item list and the index are taken from cBoxSAttention rather than
-                // cBoxQAttention. The shared dtType binding means the index may follow
-                // cBoxSAttention's selection.
-                DataRowView dtRow = (DataRowView)(cBoxSAttention.Items[cBoxSAttention.SelectedIndex]);
+                DataRowView dtRow = (DataRowView)(cBoxQAttention.Items[cBoxQAttention.SelectedIndex]);
 
                 DataTable dtComp = objDB.getNewQuanZiKeHu(dtRow[0].ToString());
 
