@@ -17,6 +17,8 @@ namespace UI
         {
             InitializeComponent();
             // 顶层界面，各自一个菜单项
+            funAddMenu("联系人列表", () => new UI.Model.UListKeeper());
+            funAddMenu("联系人列表（全部功能）", () => new UI.Model.UReporterListAllFunction());
             funAddMenu("新建联系人/事件", () => new FNewEvent { strFlag = "1" });
             funAddMenu("媒体列表", () => new UI.Model.UResource());
             funAddMenu("媒体选择", () => new UI.Model.UMediaSelectListInfo());
@@ -29,9 +31,9 @@ namespace UI
             funAddMenu("记者发稿", () => new FReporterPublish { strReporterID = UI.Comm.C_Comm.ArrayListReporter.Count > 0 ? ((UI.Comm.C_Comm.ReporterInfo)UI.Comm.C_Comm.ArrayListReporter[0]).strReporterID : "" });
             funAddMenu("事件列表", () => new UI.Model.UReporterEvent());
             funAddMenu("事件与交往", () => new UI.Model.UReporterEventAllInfo());
+            // 发稿记录：联系人列表中勾选的第一个联系人（未勾选时为全部）
             funAddMenu("跟踪行业绑定客户", () => new PelsaVia.Connection.USubModel.UAttentionToClient());
             funAddMenu("已标记记者管理", () => new Budget.MediaSystem.Connection.USubModel.FrmManagerResourceChecked());
-            // 发稿记录：联系人列表中勾选的第一个联系人（未勾选时为全部）
             funAddMenu("选择客户分类", () => new Budget.MediaSystem.MediaSummary.FrmChooseClient());
         }
 
