@@ -136,7 +136,7 @@ namespace Budget.MediaSystem.Connection.USubModel
                         }
                     }
                 }
-                DGClientList.RefreshEdit();
+                DGClientList.CancelEdit();
             }
         }
 
@@ -183,7 +183,7 @@ namespace Budget.MediaSystem.Connection.USubModel
                             arrayList.Add(new string[] { key, val });
                         }
                     }
-                    DGClientList.RefreshEdit();
+                    DGClientList.CancelEdit();
                 }
             }
             catch (Exception ex)

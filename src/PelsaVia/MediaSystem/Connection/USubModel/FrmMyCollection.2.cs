@@ -423,6 +423,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             // elsewhere.
             nvc.Set("List.Table", " ctabmygroup t1 inner join  ctabauditsheet t2 on t1.iid=t2.groupid  where  t2.appmemberid='" + funSqlText(Budget.Properties.Properties.Settings.Default.UserID) + "' and t2.auditflag in(2,1) order by t2.inserttime desc");
             dt = objDB2.queryCommDBOther("media08", nvc, ClassUtil.ConvertStringToArray(strBack));
+            arrTipCount[1] = dt.Rows.Count;
             if (dt.Rows.Count > 0)
             {
                 TreeNode tn1 = new TreeNode("申请中的收藏夹");
@@ -436,6 +437,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     " ctabmygroup t1 inner join  ctabauditsheet t2 on t1.iid=t2.groupid  where t2.appmemberid='" +
                     funSqlText(Budget.Properties.Properties.Settings.Default.UserID) + "' and t2.auditflag =3  and datediff(ss,t2.inserttime,getdate())/3600<24 order by t2.inserttime desc");
             dt = objDB2.queryCommDBOther("media08", nvc, ClassUtil.ConvertStringToArray(strBack));
+            arrTipCount[2] = dt.Rows.Count;
             if (dt.Rows.Count > 0)
             {
                 TreeNode tn1 = new TreeNode("申请成功的收藏夹");
@@ -449,6 +451,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     " ctabmygroup t1 inner join  ctabauditsheet t2 on t1.iid=t2.groupid  where t2.appmemberid ='" +
                     funSqlText(Budget.Properties.Properties.Settings.Default.UserID) + "' and t2.auditflag in(-1,-2)  order by t2.inserttime desc ");
             dt = objDB2.queryCommDBOther("media08", nvc, ClassUtil.ConvertStringToArray(strBack));
+            arrTipCount[3] = dt.Rows.Count;
             if (dt.Rows.Count > 0)
             {
                 TreeNode tn1 = new TreeNode("申请失败的收藏夹");
@@ -843,6 +846,15 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
         }
 
         /// <summary>
+        /// 选中的收藏夹编号：未选收藏夹或选中的是人员节点时为 0（无此收藏夹，结果为空）
+        /// </summary>
+        private string funSelectGroupID()
+        {
+            int intGroupID;
+            return int.TryParse(strTempSelectNodeTag, out intGroupID) ? strTempSelectNodeTag : "0";
+        }
+
+        /// <summary>
         /// 读取收藏资源库数据
         /// </summary>
         private void funReadResourceData()
@@ -853,7 +865,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             // count(resource_id) becomes Number, which counts the joined organisation rows for
             // each person. Email is selected twice but only one Email is returned.
             nvc.Set("List.Select", " resource_id as resourceid,resourcename,sex,mobile,email,duty,department,tel_o,alignment,count(resource_id) as number,communicationtime,positionsort,cooperation,Email ");
-            nvc.Set("List.Table", "  ctabresource_person t1 left join  ctabresource_organization t2 on t2.resourceid =t1.resource_id  inner join ctabmembercollectionresource t3 on t3.resourceid=t1.resource_id where t3.mygroup='" + funSqlText(strTempSelectNodeTag) + "'  group by resource_id,resourcename,sex,mobile,email,duty,department, tel_o,alignment,communicationtime,positionsort,cooperation");
+            nvc.Set("List.Table", "  ctabresource_person t1 left join  ctabresource_organization t2 on t2.resourceid =t1.resource_id  inner join ctabmembercollectionresource t3 on t3.resourceid=t1.resource_id where t3.mygroup='" + funSelectGroupID() + "'  group by resource_id,resourcename,sex,mobile,email,duty,department, tel_o,alignment,communicationtime,positionsort,cooperation");
 
             dtResourceCollection = objDB2.queryCommDBOther("media08", nvc, ClassUtil.ConvertStringToArray(strBack));
         }
@@ -867,7 +879,9 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             string strBack = "OrganizationID,OrganizationCName,PublishAreaCity,PublishCity,InsertTime ";
 
             nvc.Set("List.Select", "t1.organizationid, organizationcname,publishareacity,publishcity,t1.inserttime ");
-            nvc.Set("List.Table", "  ctabmembercollectionorganization t1 join ctaborganization t2 on t1.organizationid=t2.organization_id where t1.mygroup='" + funSqlText(strTempSelectNodeTag) + "' ");
+            // 媒体列表“加入收藏”不分收藏夹（mygroup 为空）：这样收藏的媒体列在收藏人的每个收藏夹中
+            nvc.Set("List.Table", "  ctabmembercollectionorganization t1 join ctaborganization t2 on t1.organizationid=t2.organization_id where t1.mygroup='" + funSelectGroupID() + "' "
+                + "or t1.mygroup is null and t1.memberid=(select memberid from ctabmygroup where iid='" + funSelectGroupID() + "') ");
 
             dtOrganizationCollection = objDB2.queryCommDBOther("media08", nvc, ClassUtil.ConvertStringToArray(strBack));
         }

@@ -64,7 +64,6 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     DGResourceCollection.Columns["MyGroupName"].ReadOnly = true;
                 }
                 DGResourceCollection.Columns["ResourceID"].Visible = false;
-                DGResourceCollection.Columns["ResourceID"].Width = 0;
 
                 DGResourceCollection.Columns["ResourceName"].HeaderText = "联系人";
                 DGResourceCollection.Columns["ResourceName"].Width = 80;
@@ -74,9 +73,9 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 DGResourceCollection.Columns["Duty"].Width = 90;
                 DGResourceCollection.Columns["Duty"].ReadOnly = true;
 
-                DGResourceCollection.Columns["Department"].HeaderText = "部门";
-                DGResourceCollection.Columns["Department"].Width = 90;
-                DGResourceCollection.Columns["Department"].ReadOnly = true;
+                DGResourceCollection.Columns["DepartMent"].HeaderText = "部门";
+                DGResourceCollection.Columns["DepartMent"].Width = 90;
+                DGResourceCollection.Columns["DepartMent"].ReadOnly = true;
 
                 DGResourceCollection.Columns["Sex"].HeaderText = "性别";
                 DGResourceCollection.Columns["Sex"].Width = 60;
@@ -177,7 +176,6 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 DGCommGroup.Columns["Mlabel"].ReadOnly = true;
             }
             DGCommGroup.Columns["ResourceID"].Visible = false;
-            DGCommGroup.Columns["ResourceID"].Width = 0;
 
             DGCommGroup.Columns["ResourceName"].HeaderText = "联系人";
             DGCommGroup.Columns["ResourceName"].Width = 80;
@@ -187,9 +185,9 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             DGCommGroup.Columns["Duty"].Width = 90;
             DGCommGroup.Columns["Duty"].ReadOnly = true;
 
-            DGCommGroup.Columns["Department"].HeaderText = "部门";
-            DGCommGroup.Columns["Department"].Width = 90;
-            DGCommGroup.Columns["Department"].ReadOnly = true;
+            DGCommGroup.Columns["DepartMent"].HeaderText = "部门";
+            DGCommGroup.Columns["DepartMent"].Width = 90;
+            DGCommGroup.Columns["DepartMent"].ReadOnly = true;
 
             DGCommGroup.Columns["Sex"].HeaderText = "性别";
             DGCommGroup.Columns["Sex"].Width = 60;
@@ -226,7 +224,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             DGCommGroup.Columns["Cooperation"].ReadOnly = true;
 
             DGCommGroup.AllowUserToResizeRows = false;
-            if (DGCommGroup.Columns.Contains("checkBox"))
+            if (!DGCommGroup.Columns.Contains("checkBox"))
             {
                 DataGridViewCheckBoxColumn col_check = new DataGridViewCheckBoxColumn();
                 col_check.ReadOnly = false;
@@ -435,6 +433,17 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
         #endregion
 
         #region 销售资源右键菜单Strat
+        /// <summary>
+        /// Mono 的表格不引发 CellContextMenuStripNeeded：右键按下时代为调用，按所在行设置右键菜单
+        /// </summary>
+        private void DGCollection_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right) return;
+            DataGridViewCellContextMenuStripNeededEventArgs args = new DataGridViewCellContextMenuStripNeededEventArgs(e.ColumnIndex, e.RowIndex);
+            if (sender == DGResourceCollection) DGResourceCollection_CellContextMenuStripNeeded(sender, args);
+            else DGOrganizationCollection_CellContextMenuStripNeeded(sender, args);
+        }
+
         private void DGResourceCollection_CellContextMenuStripNeeded(object sender, DataGridViewCellContextMenuStripNeededEventArgs e)
         {
             if (e.RowIndex > -1)

@@ -568,7 +568,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             }
             else
             {
-                funLoadTreeData(strTempSelectNodeTag);
+                funLoadTreeData();
             }
         }
         //删除选中节点

@@ -14,6 +14,7 @@ using Budget.Properties;
 using PelsaVia.Class;
 using System.Collections;
 using System.Collections.Specialized;
+using Budget.MediaSystem.Connection.USubModel;
 
 
 namespace PelsaVia.MediaSystem.Connection.USubModel
@@ -265,6 +266,10 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             // This runs last, so the approval node is appended after the other root nodes of
             // TVMyCollection and sits at the bottom of the tree.
             funAddAuditSheet(strMemberIDValue);
+            // 有待审批、申请中、申请成功或失败的收藏夹时打开收藏夹小提示
+            if (arrTipCount[0] + arrTipCount[1] + arrTipCount[2] + arrTipCount[3] > 0)
+                new FrmMyCollectionTip { _InfoAudit = "待审批的申请：" + arrTipCount[0] + " 个", _Archive = "申请中的收藏夹：" + arrTipCount[1] + " 个",
+                    _InfoAlreadyAudit = "申请成功的收藏夹：" + arrTipCount[2] + " 个", _InfoFailAudit = "申请失败的收藏夹：" + arrTipCount[3] + " 个" }.Show(this);
         }
 
 
@@ -406,7 +411,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 
 
            
-            
+            arrTipCount[0] = dt.Rows.Count;
         }
 
         /// <summary>
@@ -814,6 +819,10 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
         private string strRet = string.Empty;
         private string strRank = string.Empty;
 
+        /// <summary>
+        /// 收藏夹小提示的数目：待审批的申请、申请中、申请成功、申请失败的收藏夹
+        /// </summary>
+        private int[] arrTipCount = new int[4];
         private string strTempSelectNodeTag = string.Empty;
         private string strTempSelectNodeName = string.Empty;
 

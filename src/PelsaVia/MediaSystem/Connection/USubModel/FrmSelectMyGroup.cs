@@ -165,7 +165,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 						if (DGMyGroup.Rows[e.RowIndex].Cells[e.ColumnIndex].Value != null && bool.Parse(DGMyGroup.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()))
 						{
 							// The cell value is toggled here by hand rather than by the grid's
-							// edit, and RefreshEdit below pushes it to the display.
+							// edit, and CancelEdit below drops the pending edit so the display shows it.
 							DGMyGroup.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = false;
 							objStr = "0";
 						}
@@ -194,7 +194,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 							arrayList.Add(row);
 						}
 					}
-					DGMyGroup.RefreshEdit();
+					DGMyGroup.CancelEdit();
 					#endregion
 				}
 			}
