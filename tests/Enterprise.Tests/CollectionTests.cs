@@ -182,12 +182,12 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void OutletsCollectedFromTheOutletListShowInTheFoldersAndComeOut()
+        public void OutletsInAFolderShowAndComeOut()
         {
-            Folder("汽车记者", "Y0100");
+            int mine = Folder("汽车记者", "Y0100");
             int other = Folder("别人的", "Y0200");
             Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报'),('502','南方晚报')");
-            Db.Exec("insert into ctabmembercollectionorganization(memberid,organizationid,mygroup) values('Y0100','501',null),('Y0200','502',@p0)", other);
+            Db.Exec("insert into ctabmembercollectionorganization(memberid,organizationid,mygroup) values('Y0100','501',@p0),('Y0200','502',@p1)", mine, other);
             using (Dialogs dialogs = new Dialogs())
             using (FrmMyCollection frm = Open())
             {

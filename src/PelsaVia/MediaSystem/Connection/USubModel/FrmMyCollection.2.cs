@@ -879,9 +879,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             string strBack = "OrganizationID,OrganizationCName,PublishAreaCity,PublishCity,InsertTime ";
 
             nvc.Set("List.Select", "t1.organizationid, organizationcname,publishareacity,publishcity,t1.inserttime ");
-            // 媒体列表“加入收藏”不分收藏夹（mygroup 为空）：这样收藏的媒体列在收藏人的每个收藏夹中
-            nvc.Set("List.Table", "  ctabmembercollectionorganization t1 join ctaborganization t2 on t1.organizationid=t2.organization_id where t1.mygroup='" + funSelectGroupID() + "' "
-                + "or t1.mygroup is null and t1.memberid=(select memberid from ctabmygroup where iid='" + funSelectGroupID() + "') ");
+            nvc.Set("List.Table", "  ctabmembercollectionorganization t1 join ctaborganization t2 on t1.organizationid=t2.organization_id where t1.mygroup='" + funSelectGroupID() + "' ");
 
             dtOrganizationCollection = objDB2.queryCommDBOther("media08", nvc, ClassUtil.ConvertStringToArray(strBack));
         }
