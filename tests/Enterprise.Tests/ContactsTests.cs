@@ -171,6 +171,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void WriterTypePickerStartsFromTheWritersTypesNotIndustries()
+        {
+            USubWriterMan panel = new USubWriterMan { flag = USubWriterMan.Flag.IsInsert };
+            using (Host(panel))
+            using (Timer close = new Timer { Interval = 50 })
+            {
+                Find(panel, "txtAttention").Text = "汽车;";
+                Find(panel, "txtType").Text = "评论;";
+                close.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.OfType<FrmShowType>().ToList())
+                        f.Close();
+                };
+                close.Start();
+                typeof(USubWriterMan).GetMethod("txtType_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, new object[] { null, EventArgs.Empty });
+                Assert.Equal("评论;", Find(panel, "txtType").Text);
+            }
+        }
+
+        [Fact]
         public void ItemPickerReturnsTickedIndustries()
         {
             using (FrmShowItem frm = new FrmShowItem())

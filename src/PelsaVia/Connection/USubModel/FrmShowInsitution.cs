@@ -72,7 +72,7 @@ namespace PelsaVia.Connection.USubModel
                 this.DGClientList.Columns["Name"].ReadOnly = true;
 
                 DataGridViewCheckBoxColumn columnCheckBox = new DataGridViewCheckBoxColumn();
-                columnCheckBox.ReadOnly = false;
+                columnCheckBox.ReadOnly = true;
                 columnCheckBox.Name = "checkBox";
                 columnCheckBox.HeaderText = "选择";
                 columnCheckBox.Width = 70;

@@ -112,6 +112,7 @@ namespace PelsaVia.Connection.USubModel
             DGClientList.Columns["Name"].Width = 200;
             DGClientList.Columns["Name"].ReadOnly = true;
             DataGridViewCheckBoxColumn checkColumn = new DataGridViewCheckBoxColumn();
+            checkColumn.ReadOnly = true;//勾选由 DGClientList_CellContentClick 设值
             checkColumn.Name = "checkBox";
             checkColumn.HeaderText = "选择";
             checkColumn.Width = 55;
@@ -126,7 +127,6 @@ namespace PelsaVia.Connection.USubModel
             {
                 gr.Cells["checkBox"].Value = arrayList.Contains(gr.Cells["ID"].Value.ToString());
             }
-            DGClientList.RefreshEdit();
         }
 
         /// <summary>
@@ -150,7 +150,6 @@ namespace PelsaVia.Connection.USubModel
                 arraylistCurrent.Add(DGClientList.Rows[e.RowIndex].Cells["Name"].Value.ToString());
             }
             cell.Value = index < 0;
-            DGClientList.RefreshEdit();
         }
     }
 }

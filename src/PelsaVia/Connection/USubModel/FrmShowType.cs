@@ -138,7 +138,7 @@ namespace PelsaVia.Connection.USubModel
                 DGClientList.Columns["Name"].ReadOnly = true;
 
                 DataGridViewCheckBoxColumn checkColumn = new DataGridViewCheckBoxColumn();
-                checkColumn.ReadOnly = false;
+                checkColumn.ReadOnly = true;
                 checkColumn.Name = "checkBox";
                 checkColumn.HeaderText = "选择";
                 checkColumn.Width = 55;
@@ -258,8 +258,8 @@ namespace PelsaVia.Connection.USubModel
                             arrayList.Add(name);
                         }
                     }
-                    // RefreshEdit discards the checkbox's pending edit, so the cell shows the
-                    // value set above.
+                    // The check box column is read-only, so a click leaves no pending edit and the
+                    // cell shows the value set above.
                     DGClientList.RefreshEdit();
                 }
             }

@@ -654,11 +654,11 @@ namespace PelsaVia.Connection.USubModel
         {
             FrmShowType fn = new FrmShowType();
             ArrayList arrList = new ArrayList();
-            if (txtAttention.Text.Length > 0)
+            if (txtType.Text.Length > 0)
             {
-                // The industry text ends with ';', so the split leaves an empty last piece, which
+                // The type text ends with ';', so the split leaves an empty last piece, which
                 // is dropped: "a;b;" gives ["a","b"].
-                string[] arr = txtAttention.Text.Split(new char[] { char.Parse(";") });
+                string[] arr = txtType.Text.Split(new char[] { char.Parse(";") });
 
                 for (int i = 0; i < arr.Length; i++)
                 {
