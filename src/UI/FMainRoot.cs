@@ -49,6 +49,7 @@ namespace UI
             // 
             this.menuMain.Name = "menuMain";
             this.menuMain.Dock = DockStyle.Top;
+            this.menuMain.LayoutStyle = ToolStripLayoutStyle.Flow;
             // 
             // panelMain
             // 
