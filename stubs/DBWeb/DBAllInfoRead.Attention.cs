@@ -1,8 +1,6 @@
 // Stands in for the web-service proxy UI.DBWeb.DBAllInfoRead (server can't be had): members for
 // UAttentionToClient, linking reporters' tracked industries (ctabattention) to client industries.
-using System.Collections.Generic;
 using System.Collections.Specialized;
-using System.Text.RegularExpressions;
 using static PelsaVia.DBWeb.DBSqlHelper;
 
 namespace UI.DBWeb
@@ -18,7 +16,7 @@ namespace UI.DBWeb
         public string updateAttentionToClientByEntity(NameValueCollection nv)
         {
             string strRet = "";
-            foreach (string strKey in funAttentionKeys(nv))
+            foreach (string strKey in funListKeys(nv))
             {
                 string strAtt = nv[strKey + ".ReporterID"], strClient = nv[strKey + ".OrganizationID"];
                 string strPair = "跟踪行业“" + nv[strKey + ".ReporterName"] + "”与客户行业“" + nv[strKey + ".OrganizationName"] + "”";
@@ -38,26 +36,13 @@ namespace UI.DBWeb
         public string delAttentionToClientByEntity(NameValueCollection nv)
         {
             string strRet = "";
-            foreach (string strKey in funAttentionKeys(nv))
+            foreach (string strKey in funListKeys(nv))
             {
                 if (funExecute("delete from ctabclienttoattention where attentionid=@p0 and clientid=@p1",
                     nv[strKey + ".ReporterID"], nv[strKey + ".OrganizationID"]) > 0)
                     strRet += "跟踪行业“" + nv[strKey + ".ReporterName"] + "”与客户行业“" + nv[strKey + ".OrganizationName"] + "”已解除绑定\n";
             }
             return strRet;
-        }
-
-        /// <summary>
-        /// 参数中各条目的前缀（ReporterList{n}），按传入顺序
-        /// </summary>
-        private static IEnumerable<string> funAttentionKeys(NameValueCollection nv)
-        {
-            foreach (string strKey in nv.AllKeys)
-            {
-                Match m = Regex.Match(strKey, @"^(ReporterList\d+)\.ReporterID$");
-                if (m.Success)
-                    yield return m.Groups[1].Value;
-            }
         }
         #endregion
     }

@@ -1,9 +1,7 @@
 // Stands in for the web-service proxy UI.DBWeb.DBAllInfoRead (server can't be had): members for
 // UReporterToInsitution, binding contacts (ctabresource_person) to outlets (ctaborganization).
-using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
-using System.Text.RegularExpressions;
 using static PelsaVia.DBWeb.DBSqlHelper;
 
 namespace UI.DBWeb
@@ -67,7 +65,7 @@ namespace UI.DBWeb
         public string updateReporterToOrganizationByEntity(NameValueCollection nv)
         {
             string strRet = "";
-            foreach (string strKey in funBindingKeys(nv))
+            foreach (string strKey in funListKeys(nv))
             {
                 string strReporterID = nv[strKey + ".ReporterID"], strOrgID = nv[strKey + ".OrganizationID"];
                 string strPair = "联系人“" + nv[strKey + ".ReporterName"] + "”与机构“" + nv[strKey + ".OrganizationName"] + "”";
@@ -86,26 +84,13 @@ namespace UI.DBWeb
         public string delReporterToOrganizationByEntity(NameValueCollection nv)
         {
             string strRet = "";
-            foreach (string strKey in funBindingKeys(nv))
+            foreach (string strKey in funListKeys(nv))
             {
                 if (funExecute("delete from ctabresource_organization where resourceid=@p0 and organizationid=@p1",
                     nv[strKey + ".ReporterID"], nv[strKey + ".OrganizationID"]) > 0)
                     strRet += nv[strKey + (nv[strKey + ".Flag"] == "0" ? ".OrganizationID" : ".ReporterID")] + "+";
             }
             return strRet;
-        }
-
-        /// <summary>
-        /// 参数中各条目的前缀（ReporterList{n}），按传入顺序
-        /// </summary>
-        private static IEnumerable<string> funBindingKeys(NameValueCollection nv)
-        {
-            foreach (string strKey in nv.AllKeys)
-            {
-                Match m = Regex.Match(strKey, @"^(ReporterList\d+)\.ReporterID$");
-                if (m.Success)
-                    yield return m.Groups[1].Value;
-            }
         }
         #endregion
     }

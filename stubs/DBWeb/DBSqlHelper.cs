@@ -121,6 +121,19 @@ namespace PelsaVia.DBWeb
             }
             return dt;
         }
+
+        /// <summary>
+        /// 参数中各条目的前缀（ReporterList{n}，n 可不连续），按传入顺序
+        /// </summary>
+        internal static System.Collections.Generic.IEnumerable<string> funListKeys(System.Collections.Specialized.NameValueCollection nv)
+        {
+            foreach (string strKey in nv.AllKeys)
+            {
+                Match m = Regex.Match(strKey, @"^(ReporterList\d+)\.ReporterID$");
+                if (m.Success)
+                    yield return m.Groups[1].Value;
+            }
+        }
         #endregion
     }
 }
