@@ -14,6 +14,12 @@ namespace UI
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An exception that reaches the message loop is shown as on .NET: Ignore goes on, Abort ends the program.
+            Application.ThreadException += delegate(object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                    Application.Exit();
+            };
             UI.Comm.C_Comm.UserID = Settings.Default.UserID;
             UI.Comm.C_Comm.UserLoginID = Settings.Default.UserID;
             Application.Run(new FMainRoot());

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -31,7 +32,7 @@ namespace Enterprise.Tests
                 timer.Tick += delegate
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                        if (f.GetType().Name == "MessageBoxForm") { Texts.Add((string)Get(f, "msgbox_text")); f.Close(); }
+                        if (f.GetType().Name == "MessageBoxForm") { Texts.Add((string)Get(f, "msgbox_text")); f.DialogResult = DialogResult.OK; }
                         else if (act != null && f.Modal && seen.Add(f)) f.BeginInvoke(act, f);
                 };
                 timer.Start();
@@ -157,6 +158,42 @@ namespace Enterprise.Tests
                 Assert.Equal(1, Query("select ischeckflag from ctabresource_person where resource_id=1").Rows[0][0]);
                 Call(u, "DGClientList_CellContentClick", new DataGridViewCellEventArgs(grid.Columns["CheckFlag"].Index, Array.IndexOf(Names(grid), "赵丽")));
                 Assert.Equal(0, Query("select ischeckflag from ctabresource_person where resource_id=2").Rows[0][0]);
+            }
+        }
+
+        [Fact]
+        public void AMarkedContactsErrorFlagIsDrawnTicked()
+        {
+            using (FMainRoot frm = new FMainRoot())
+            {
+                UListKeeper u = Open<UListKeeper>(frm, "联系人列表");
+                DataGridView grid = Find<DataGridView>(u, "DGClientList");
+                grid.ClearSelection();
+                Func<string, int> darkPixels = name =>
+                {
+                    Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["CheckFlag"].Index, Array.IndexOf(Names(grid), name), false);
+                    using (Bitmap bmp = new Bitmap(grid.Width, grid.Height))
+                    {
+                        grid.DrawToBitmap(bmp, new Rectangle(Point.Empty, grid.Size));
+                        return Enumerable.Range(cell.Left, cell.Width).SelectMany(x => Enumerable.Range(cell.Top, cell.Height).Select(y => bmp.GetPixel(x, y))).Count(c => c.GetBrightness() < 0.3);
+                    }
+                };
+                Assert.True(darkPixels("赵丽") > darkPixels("王伟"));
+            }
+        }
+
+        [Fact]
+        public void DeletingAContactRemovesItsOwnRowOnly()
+        {
+            using (FMainRoot frm = new FMainRoot())
+            using (Dialogs dialogs = new Dialogs())
+            {
+                UListKeeper u = Open<UListKeeper>(frm, "联系人列表");
+                DataGridView grid = Find<DataGridView>(u, "DGClientList");
+                Call(u, "DGClientList_CellMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns["Mobile"].Index, Array.IndexOf(Names(grid), "赵丽"), 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                ((ToolStripMenuItem)Get(u, "toolDel")).PerformClick();
+                Assert.Equal(new[] { "是否要将该选择项删除?" }, dialogs.Texts);
+                Assert.Equal(new[] { "钱宇", "王五", "王伟" }, Names(grid));
             }
         }
 

@@ -1124,7 +1124,7 @@ namespace UI.Model
                         // only on a "1" reply.
                         if (iResult.Trim().Equals("1"))
                         {
-                            DGClientList.Rows.RemoveAt(e.RowIndex);
+                            ((DataRowView)DGClientList.Rows[e.RowIndex].DataBoundItem).Delete();
                         }
                         else
                         {

@@ -596,7 +596,7 @@ namespace UI.Model
                     // until the grid has finished handling this click, which still reads the row.
                     if (ret.Trim().Equals("1"))
                     {
-                        this.BeginInvoke(new MethodInvoker(() => this.DGClientList.Rows.RemoveAt(e.RowIndex)));
+                        this.BeginInvoke(new MethodInvoker(() => ((DataRowView)this.DGClientList.Rows[e.RowIndex].DataBoundItem).Delete()));
                     }
                     else {
                         MessageBox.Show("删除失败");

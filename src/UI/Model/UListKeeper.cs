@@ -523,6 +523,7 @@ namespace UI.Model
             this.DGClientList.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGClientList_CellMouseClick);
             this.DGClientList.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DGClientList_ColumnHeaderMouseClick);
             this.DGClientList.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DGClientList_CellFormatting);
+            this.DGClientList.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.DGClientList_CellPainting);
             this.DGClientList.RowContextMenuStripNeeded += new System.Windows.Forms.DataGridViewRowContextMenuStripNeededEventHandler(this.DGClientList_RowContextMenuStripNeeded);
             this.DGClientList.CellToolTipTextNeeded += new System.Windows.Forms.DataGridViewCellToolTipTextNeededEventHandler(this.DGClientList_CellToolTipTextNeeded);
             this.DGClientList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGClientList_CellContentClick);
@@ -1841,7 +1842,8 @@ namespace UI.Model
                     // and "0" as its true and false values. It is added only for member categories
                     // 11, 7 and 13, so other code checks Contains("CheckFlag") before using it.
                     DataGridViewCheckBoxColumn CheckColumn = new DataGridViewCheckBoxColumn();
-                    CheckColumn.ReadOnly = false;
+                    // Read-only: the click handler sets "1"/"0" itself (Mono's own toggle would store "True").
+                    CheckColumn.ReadOnly = true;
                     CheckColumn.Name = "CheckFlag";
                     CheckColumn.HeaderText = " 错误标记";
                     CheckColumn.Width = 70;
@@ -2517,6 +2519,17 @@ namespace UI.Model
             }
         }
 
+        private void DGClientList_CellPainting(object sender, System.Windows.Forms.DataGridViewCellPaintingEventArgs e)
+        {
+            // Mono draws a check box ticked only for a bool value; the error flag holds its TrueValue "1".
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && DGClientList.Columns[e.ColumnIndex].Name == "CheckFlag")
+            {
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                ControlPaint.DrawCheckBox(e.Graphics, e.CellBounds.X + e.CellBounds.Width / 2 - 7, e.CellBounds.Y + e.CellBounds.Height / 2 - 7, 14, 14, "1".Equals(Convert.ToString(e.Value)) ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+                e.Handled = true;
+            }
+        }
+
         /// <summary> 获取查询行数</summary>
         private string getRowNumbers()
         {
@@ -2618,7 +2631,7 @@ namespace UI.Model
             {
                 // RowIndex comes from the last left click, while the other actions use intRowIndex
                 // from the right click.
-                DGClientList.Rows.RemoveAt(RowIndex);
+                ((DataRowView)DGClientList.Rows[RowIndex].DataBoundItem).Delete();
             }
             else
             {
@@ -2724,7 +2737,7 @@ namespace UI.Model
 
             if (flag.Trim().Equals("1"))
             {
-                DGClientList.Rows.RemoveAt(intRowIndex);
+                ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
             }
             else
             {
@@ -2782,7 +2795,7 @@ namespace UI.Model
             {
                 // The row removed is the one recorded when the context menu opened, not the one
                 // currently selected.
-                DGClientList.Rows.RemoveAt(intRowIndex);
+                ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
             }
             else
             {

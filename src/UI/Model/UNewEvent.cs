@@ -1078,7 +1078,7 @@ namespace UI.Model
                     // sets the Del flag rather than removing the record.
                     if (strReturn.Trim().Equals("1"))
                     {
-                        DGClientList.Rows.RemoveAt(e.RowIndex);
+                        ((DataRowView)DGClientList.Rows[e.RowIndex].DataBoundItem).Delete();
                     }
                     else
                     {

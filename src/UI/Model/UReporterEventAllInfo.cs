@@ -717,7 +717,7 @@ namespace UI.Model
             {
                 // Removing the row locally avoids reloading the page; the totals labels are not
                 // recomputed here.
-                DGClientList.Rows.RemoveAt(RowIndex);
+                ((DataRowView)DGClientList.Rows[RowIndex].DataBoundItem).Delete();
             }
             else
             {

@@ -2477,7 +2477,7 @@
                 {
                     // RowIndex is taken from the last left click, which may not be the row whose
                     // ID was sent.
-                    DGClientList.Rows.RemoveAt(RowIndex);
+                    ((DataRowView)DGClientList.Rows[RowIndex].DataBoundItem).Delete();
                 }
                 else
                 {
@@ -2726,7 +2726,7 @@
                 {
                     // Only a reply of "1" counts as success. The row is then removed locally
                     // instead of re-querying, so the totals on the labels go stale.
-                    DGClientList.Rows.RemoveAt(intRowIndex);
+                    ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
                 }
                 else
                 {
@@ -2769,7 +2769,7 @@
                 string strResult = objDB.updateReporter(nvcDel);
                 if (strResult.Trim().Equals("1"))
                 {
-                    DGClientList.Rows.RemoveAt(intRowIndex);
+                    ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
                 }
                 else
                 {

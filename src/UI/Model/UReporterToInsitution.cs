@@ -859,7 +859,7 @@ namespace UI.Model
                             // collection has just changed.
                             if (rows.Cells[1].Value.ToString().Equals(i))
                             {
-                                DGInfoList.Rows.Remove(rows);
+                                ((DataRowView)rows.DataBoundItem).Delete();
                                 break;
                             }
                         }

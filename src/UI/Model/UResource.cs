@@ -659,7 +659,7 @@ namespace UI.Model
                 String re = objDB.updateMediaDel(nv);
                 if (re.Trim().Equals("1"))
                 {
-                    DGClientList.Rows.RemoveAt(RowIndex);
+                    ((DataRowView)DGClientList.Rows[RowIndex].DataBoundItem).Delete();
                 }
                 else
                 {

@@ -239,8 +239,11 @@ namespace PelsaVia.Connection.USubModel
 
 
           
-            // The second record is placed below the first. RB2 at y 494 sits beside it.
-            this.linkMan2.Location = new System.Drawing.Point(0, 401);
+            // The second record is placed below the first, as high as Mono's fonts make it; RB2 and
+            // the merge button move down with it.
+            this.linkMan2.Location = new System.Drawing.Point(0, Math.Max(401, this.linkMan1.Bottom));
+            this.RB2.Top += this.linkMan2.Top - 401;
+            this.button1.Top += this.linkMan2.Top - 401;
             this.linkMan2.flag = PelsaVia.Contract.USubModel.USubLinkMan.Flag.IsCompare;
             linkMan2.strReporterID = strReporterID2;
             this.Controls.Add(this.linkMan2);

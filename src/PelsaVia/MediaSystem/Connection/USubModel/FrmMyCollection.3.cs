@@ -169,11 +169,11 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             {
                 DGCommGroup.Columns["MemberID"].Visible = false;
             }
-            if (DGCommGroup.Columns.Contains("Mlabel"))
+            if (DGCommGroup.Columns.Contains("MLabel"))
             {
-                DGCommGroup.Columns["Mlabel"].HeaderText = "所属标签";
-                DGCommGroup.Columns["Mlabel"].Width = 80;
-                DGCommGroup.Columns["Mlabel"].ReadOnly = true;
+                DGCommGroup.Columns["MLabel"].HeaderText = "所属标签";
+                DGCommGroup.Columns["MLabel"].Width = 80;
+                DGCommGroup.Columns["MLabel"].ReadOnly = true;
             }
             DGCommGroup.Columns["ResourceID"].Visible = false;
 
