@@ -56,12 +56,19 @@ namespace UI.DBWeb
         }
 
         /// <summary>
-        /// 按圈子查询的条件：Pro 项目、Client 客户、Attention 行业、Dep 部门、Name 员工圈子（未删除的联系人）
+        /// 按圈子查询的条件：Pro 项目、Client 客户、Attention 行业圈子中选得最细的一级，Name 员工、Dep 部门圈子中选得最细的一级（未删除的联系人）
         /// </summary>
         private static string funQuanZiWhere(NameValueCollection nv, List<object> values)
         {
-            return " and coalesce(p.del,0)=0" + funMediaWhere(nv, "ReporterList.", values, "Pro", funQuanZiExists("项目"), "Client", funQuanZiExists("客户"),
-                "Attention", funQuanZiExists("行业"), "Dep", funQuanZiExists("部门"), "Name", funQuanZiExists("员工"));
+            string strWhere = " and coalesce(p.del,0)=0";
+            foreach (string[] arrLevels in new[] { new[] { "Pro", "项目", "Client", "客户", "Attention", "行业" }, new[] { "Name", "员工", "Dep", "部门" } })
+            {
+                int i = 0;
+                while (i < arrLevels.Length - 2 && string.IsNullOrEmpty(nv["ReporterList." + arrLevels[i]]))
+                    i += 2;
+                strWhere += funMediaWhere(nv, "ReporterList.", values, arrLevels[i], funQuanZiExists(arrLevels[i + 1]));
+            }
+            return strWhere;
         }
 
         /// <summary>
@@ -76,7 +83,7 @@ namespace UI.DBWeb
         }
 
         /// <summary>
-        /// 一页联系人（ReporterList.Page 从 1 起、Count 每页条数、Sort 为列名或表达式 [desc]，缺省为新增在前）；列 ReporterID、ReporterName、Vip、
+        /// 一页联系人（ReporterList.Page 从 1 起、Count 每页条数、Sort 为列名或表达式 [desc]，空值如 SQL Server 排在最小处，缺省为新增在前）；列 ReporterID、ReporterName、Vip、
         /// Sex、Duty、Department、Mobile、Tel_O、Email、LinkRes、Alignment、TableName、CommunicationTime、PositionSort、Cooperation、addname、
         /// addtime、updatename、GroupNum、IsCheckFlag
         /// </summary>
@@ -88,7 +95,7 @@ namespace UI.DBWeb
                 + "department as \"Department\",mobile as \"Mobile\",tel_o as \"Tel_O\",email as \"Email\",number as \"LinkRes\",alignment as \"Alignment\","
                 + "tablename as \"TableName\",communicationtime as \"CommunicationTime\",positionsort as \"PositionSort\",cooperation as \"Cooperation\","
                 + "addname,addtime,updatename,groupnum as \"GroupNum\",ischeckflag as \"IsCheckFlag\" from (" + strReporterInner + strWhere + ") t order by "
-                + (Regex.IsMatch(strSort, @"^[\w\s().]+$") ? strSort + "," : "") + "reporterid desc limit " + iCount + " offset " + Math.Max(0, (iPage - 1) * iCount),
+                + (Regex.IsMatch(strSort, @"^[\w\s().]+$") ? strSort + (strSort.EndsWith(" desc") ? " nulls last," : " nulls first,") : "") + "reporterid desc limit " + iCount + " offset " + Math.Max(0, (iPage - 1) * iCount),
                 values.ToArray());
         }
 

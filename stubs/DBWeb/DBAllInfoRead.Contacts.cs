@@ -31,7 +31,7 @@ namespace UI.DBWeb
         };
 
         /// <summary>
-        /// 新增或修改一个联系人（strTableName：reporter 记者，Author 撰稿人；insert_id、insert_time 为最后更新人、时间），一条语句内同时重写跟踪行业
+        /// 新增或修改一个联系人（strTableName：reporter 记者，Author 撰稿人，新增时分类为联系人、撰稿人；insert_id、insert_time 为最后更新人、时间），一条语句内同时重写跟踪行业
         /// （List.AttentionID "3-7-"）、绑定机构（List.MList）、撰稿人的熟悉稿件类型（List.WirterFeature "a;b;"）并记日志；
         /// 返回联系人编号，失败时抛出异常
         /// </summary>
@@ -40,11 +40,11 @@ namespace UI.DBWeb
             string[][] cols = arrPersonColumns.Where(c => nv[c[0]] != null).ToArray();
             object[] values = cols.Select(c => (object)nv[c[0]])
                 .Concat(new object[] { nv["List.AttentionID"] ?? "", nv["List.MList"] ?? "", nv["List.WirterFeature"] ?? "",
-                    strTableName, nv["List.ResourceID"] ?? "0" }).ToArray();
+                    strTableName, nv["List.ResourceID"] ?? "0", strTableName == "Author" ? "撰稿人" : "联系人" }).ToArray();
             int n = cols.Length;
             string strPerson = bInsert
-                ? "insert into ctabresource_person(" + string.Join(",", cols.Select(c => c[1])) + ",tablename) values("
-                    + string.Join(",", cols.Select((c, i) => "@p" + i)) + ",@p" + (n + 3) + ")"
+                ? "insert into ctabresource_person(" + string.Join(",", cols.Select(c => c[1])) + ",tablename,alignment) values("
+                    + string.Join(",", cols.Select((c, i) => "@p" + i)) + ",@p" + (n + 3) + ",@p" + (n + 5) + ")"
                 : "update ctabresource_person set " + string.Join(",", cols.Select((c, i) => c[1] + "=@p" + i))
                     + ",insert_time=now() where resource_id=cast(@p" + (n + 4) + " as int)";
             string strSql = "with p as (" + strPerson + " returning resource_id,resourcename,insert_id,insert_ip),"

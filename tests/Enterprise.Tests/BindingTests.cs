@@ -114,10 +114,10 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void UnbindingRemovesTheTickedOutletFromTheContactsListAndTheDatabase()
+        public void UnbindingRemovesTheTickedOutletFromTheContactsListAndTheDatabaseAndForgetsTheTicks()
         {
             Seed();
-            Db.Exec("insert into ctabresource_organization(resourceid,organizationid) values(1,'2')");
+            Db.Exec("insert into ctabresource_organization(resourceid,organizationid) values(1,'2'),(2,'1')");
             using (FMainRoot main = new FMainRoot())
             {
                 FBinding frm = Open(main);
@@ -130,6 +130,13 @@ namespace Enterprise.Tests
                 Find<Button>(frm, "btnFree").PerformClick();
                 Assert.Equal(new[] { "经济日报" }, dgInfo.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["OrganizationName"].Value).ToArray());
                 Assert.Equal(0, Count("2"));
+                Assert.Equal(2, Count("1"));
+
+                // the outlet's list starts with no ticks: unbinding 张三 leaves 李四 bound to 经济日报
+                Click(uc, "DGInsitution_CellMouseClick", Mouse(1, 0));
+                Click(uc, "DGInfoList_CellContentClick", Cell(0, 0));
+                Find<Button>(frm, "btnFree").PerformClick();
+                Assert.Equal(new[] { "李四" }, dgInfo.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ReporterName"].Value).ToArray());
                 Assert.Equal(1, Count("1"));
             }
         }

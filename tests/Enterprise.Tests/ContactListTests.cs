@@ -142,6 +142,10 @@ namespace Enterprise.Tests
                 Assert.Equal("手机号 ↓", grid.Columns[col].HeaderText);
                 Call(u, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(col, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal("13800000001", grid.Rows[0].Cells["Mobile"].Value);
+
+                Find<ComboBox>(u, "cBoxQuery").SelectedIndex = 2;
+                Find<Button>(u, "button1").PerformClick();
+                Assert.Equal(new[] { "钱宇" }, Names(grid));
             }
         }
 
@@ -378,6 +382,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void CircleQueryMatchesTheMostSpecificLevelChosen()
+        {
+            Db.Exec("insert into ctabmyquanzilist(reporterid,quanzitypeid,quanzivalueid,quanzivaluename) values(1,'项目','D001-A001','甲银行发布会'),(2,'项目','D001-A001','甲银行发布会'),(3,'行业','A','金融'),(4,'员工','u2','李四')");
+            Func<string, string, string[]> find = (keys, values) =>
+            {
+                NameValueCollection nv = new NameValueCollection { { "ReporterList.Page", "1" }, { "ReporterList.Count", "10" }, { "ReporterList.Sort", "reporterid" } };
+                string[] k = keys.Split(','), v = values.Split(',');
+                for (int i = 0; i < k.Length; i++) nv.Set("ReporterList." + k[i], v[i]);
+                return new DBAllInfoRead().getNewQuanZiByLinkManByEntity(nv).Rows.Cast<DataRow>().Select(r => (string)r["ReporterName"]).ToArray();
+            };
+            Assert.Equal(new[] { "王伟", "赵丽" }, find("Attention,Client,Pro,Dep,Name", "A,001,D001-A001,,"));
+            Assert.Equal(new[] { "王五" }, find("Attention,Client,Pro", "A,,"));
+            Assert.Equal(new[] { "钱宇" }, find("Dep,Name", "D001,u2"));
+        }
+
+        [Fact]
         public void ListFiltersAndUsageQueryFollowTheirKeys()
         {
             DBAllInfoRead db = new DBAllInfoRead();
@@ -394,6 +414,8 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { "赵丽" }, list(new[] { "ErrorFlag", "1" }));
             Assert.Equal(new[] { "王伟", "王五" }, list(new[] { "Sex", "编辑记者" }));
             Assert.Equal(new[] { "王伟", "王五", "孙七" }, list(new[] { "Sex", "男" }));
+            Assert.Equal("王五", list(new[] { "Del", "0", "Sort", "CommunicationTime desc" })[0]);
+            Assert.Equal("王五", list(new[] { "Del", "0", "Sort", "CommunicationTime" }).Last());
             NameValueCollection usage = new NameValueCollection { { "ReporterList.Page", "1" }, { "ReporterList.Count", "10" }, { "ReporterList.Client", "001" }, { "ReporterList.Dep", "D001" }, { "ReporterList.Name", "u2" } };
             Assert.Equal("王五", db.getNewQuanZiProUnit(usage).Rows.Cast<DataRow>().Single()["ReporterName"]);
             usage.Set("ReporterList.Name", "admin");

@@ -164,7 +164,7 @@ namespace Enterprise.Tests
                 ((Button)Find(panel, "btnOK")).PerformClick();
                 Db.WaitFor(() => messages.Count > 1);
                 Assert.Equal("保存成功", messages[1]);
-                Assert.Equal("钱七 Author 13700000000", Scalar("select resourcename||' '||tablename||' '||mobile from ctabresource_person"));
+                Assert.Equal("钱七 Author 撰稿人 13700000000", Scalar("select resourcename||' '||tablename||' '||alignment||' '||mobile from ctabresource_person"));
                 Assert.Equal("评论", Scalar("select composefeature from tableextendwriter"));
                 Assert.Equal("新增 撰稿 钱七", Scalar("select type||' '||tablecname||' '||objectname from updatelog"));
             }

@@ -1421,12 +1421,12 @@ namespace UI.Model
             DataRow dr;
             dr = dt.NewRow();
             dr["TableName"] = "reporter";
-            dr["Alignment"] = "媒体联系人";
+            dr["Alignment"] = "联系人";
             dt.Rows.Add(dr);
 
             dr = dt.NewRow();
             dr["TableName"] = "Author";
-            dr["Alignment"] = "撰稿";
+            dr["Alignment"] = "撰稿人";
             dt.Rows.Add(dr);
 
             dr = dt.NewRow();

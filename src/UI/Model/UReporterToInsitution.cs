@@ -665,6 +665,7 @@ namespace UI.Model
         {
             try
             {
+                arrayListInfo.Clear();
                 if (strFlag == "A")
                 {
                     gbInfo.Text = "资源信息"; gbInfo.Tag = "0";
@@ -795,8 +796,7 @@ namespace UI.Model
                             baseParam.Set("ReporterList" + i + ".Flag", "0");
                         }
                         // A non-empty reply lists the removed IDs separated by "+", and
-                        // funDoRemove drops those rows from the grid. arrayListInfo is not cleared
-                        // here.
+                        // funDoRemove drops those rows from the grid and clears the ticks.
                         string strmessage = objDB.delReporterToOrganizationByEntity(baseParam);
                         if (strmessage.Trim().Length > 0)
                         {
@@ -842,7 +842,7 @@ namespace UI.Model
         /// <summary>
         /// Removes, for each non-empty "+"-separated ID, the first info row whose cell 1 holds that
         /// ID. Cell 1 is the ID column only because the tick column sits at index 0. IDs with no
-        /// matching row are ignored.
+        /// matching row are ignored. The ticked list is cleared afterwards.
         /// </summary>
         private void funDoRemove(string strDes)
         {
@@ -865,6 +865,7 @@ namespace UI.Model
                         }
                     }
                 }
+                arrayListInfo.Clear();
             }
             catch (System.Exception ex)
             {
