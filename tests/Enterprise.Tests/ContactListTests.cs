@@ -57,6 +57,14 @@ namespace Enterprise.Tests
 
         static T Find<T>(Control c, string name) where T : Control { return (T)c.Controls.Find(name, true)[0]; }
 
+        /// <summary>Contact names on the first page of a list member, given ReporterList.* keys and values in pairs.</summary>
+        static string[] FirstPage(Func<NameValueCollection, DataTable> member, params string[] keys)
+        {
+            NameValueCollection nv = new NameValueCollection { { "ReporterList.Page", "1" }, { "ReporterList.Count", "10" }, { "ReporterList.Sort", "reporterid" } };
+            for (int i = 0; i < keys.Length; i += 2) nv.Set("ReporterList." + keys[i], keys[i + 1]);
+            return member(nv).Rows.Cast<DataRow>().Select(r => (string)r["ReporterName"]).ToArray();
+        }
+
         static DataTable Query(string sql) { return DBSqlHelper.funFillTable(sql); }
 
         static string[] Names(DataGridView grid, string column = "ReporterName")
@@ -385,28 +393,17 @@ namespace Enterprise.Tests
         public void CircleQueryMatchesTheMostSpecificLevelChosen()
         {
             Db.Exec("insert into ctabmyquanzilist(reporterid,quanzitypeid,quanzivalueid,quanzivaluename) values(1,'项目','D001-A001','甲银行发布会'),(2,'项目','D001-A001','甲银行发布会'),(3,'行业','A','金融'),(4,'员工','u2','李四')");
-            Func<string, string, string[]> find = (keys, values) =>
-            {
-                NameValueCollection nv = new NameValueCollection { { "ReporterList.Page", "1" }, { "ReporterList.Count", "10" }, { "ReporterList.Sort", "reporterid" } };
-                string[] k = keys.Split(','), v = values.Split(',');
-                for (int i = 0; i < k.Length; i++) nv.Set("ReporterList." + k[i], v[i]);
-                return new DBAllInfoRead().getNewQuanZiByLinkManByEntity(nv).Rows.Cast<DataRow>().Select(r => (string)r["ReporterName"]).ToArray();
-            };
-            Assert.Equal(new[] { "王伟", "赵丽" }, find("Attention,Client,Pro,Dep,Name", "A,001,D001-A001,,"));
-            Assert.Equal(new[] { "王五" }, find("Attention,Client,Pro", "A,,"));
-            Assert.Equal(new[] { "钱宇" }, find("Dep,Name", "D001,u2"));
+            Func<NameValueCollection, DataTable> find = new DBAllInfoRead().getNewQuanZiByLinkManByEntity;
+            Assert.Equal(new[] { "王伟", "赵丽" }, FirstPage(find, "Attention", "A", "Client", "001", "Pro", "D001-A001", "Dep", "", "Name", ""));
+            Assert.Equal(new[] { "王五" }, FirstPage(find, "Attention", "A", "Client", "", "Pro", ""));
+            Assert.Equal(new[] { "钱宇" }, FirstPage(find, "Dep", "D001", "Name", "u2"));
         }
 
         [Fact]
         public void ListFiltersAndUsageQueryFollowTheirKeys()
         {
             DBAllInfoRead db = new DBAllInfoRead();
-            Func<string[], string[]> list = keys =>
-            {
-                NameValueCollection nv = new NameValueCollection { { "ReporterList.Page", "1" }, { "ReporterList.Count", "10" }, { "ReporterList.Sort", "reporterid" } };
-                for (int i = 0; i < keys.Length; i += 2) nv.Set("ReporterList." + keys[i], keys[i + 1]);
-                return db.getReporterListAllInfo(nv).Rows.Cast<DataRow>().Select(r => (string)r["ReporterName"]).ToArray();
-            };
+            Func<string[], string[]> list = keys => FirstPage(db.getReporterListAllInfo, keys);
             Assert.Equal(new[] { "孙七" }, list(new[] { "Del", "1" }));
             Assert.Equal(new[] { "钱宇" }, list(new[] { "Del", "0", "Bing", "1" }));
             Assert.Equal(new[] { "赵丽" }, list(new[] { "Work", "1" }));
