@@ -18,6 +18,14 @@ namespace PelsaVia.DBWeb
         /// </summary>
         public DataTable queryComm(NameValueCollection nv, string[] fields)
         {
+            // 表名为空的查询不访问数据库，答以所问字段的空表
+            if (string.IsNullOrWhiteSpace(nv["List.Table"]))
+            {
+                DataTable dtEmpty = new DataTable("Table");
+                foreach (string strField in fields)
+                    dtEmpty.Columns.Add(strField);
+                return dtEmpty;
+            }
             return DBSqlHelper.funFieldTable(DBSqlHelper.funFillTable("select " + nv["List.Select"] + " from " + nv["List.Table"]), fields);
         }
 

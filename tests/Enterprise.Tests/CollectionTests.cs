@@ -250,6 +250,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AMembersCircleSearchKeepsTheClickedClientAndLabelsItsFirstRow()
+        {
+            Db.Exec("insert into taborgan values('BB01','北京媒介一部',2)");
+            Db.Exec("insert into tabclient(id,name,industryid09) values('202','某食品公司','B')");
+            Db.Exec("update ctabcommunication_event set remark='BB01-B2020-001-00001' where resource_id=2");
+            using (FrmMyCollection frm = Open())
+            {
+                TreeView tree = Find<TreeView>(frm, "TVCommGroup");
+                Db.WaitFor(() => tree.Nodes.Count == 2);
+                TreeNode client = tree.Nodes["A"].Nodes["101"];
+                Call(frm, "TVCommGroup_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(client, MouseButtons.Left, 1, 0, 0));
+                Call(frm, "button1_Click", null, EventArgs.Empty);
+                DataGridView grid = Find<DataGridView>(frm, "DGCommGroup");
+                Assert.Equal(new[] { "赵记者 北京分部 北京媒介一部 汽车 某汽车公司 张三" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResourceName"].Value + " " + r.Cells["MLabel"].Value).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AManagersClickOnAMemberListsTheMembersFolders()
+        {
+            Folder("汽车记者", "Y0100");
+            Settings.Default.UserID = "Y0036";
+            using (FrmMyCollection frm = Open())
+            {
+                Click(frm, "张三(Y0100)");
+                Assert.Equal(new[] { "汽车记者" }, Node(frm, "张三(Y0100)").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+            }
+        }
+
+        [Fact]
         public void ExportAFoldersContactsToExcel()
         {
             Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报')");

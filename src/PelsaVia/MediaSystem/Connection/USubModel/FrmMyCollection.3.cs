@@ -776,6 +776,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 else
                 {
                     getAllNodeTag(e.Node, ref nodeInfo, false);
+                    selectNode.NodeInfo = nodeInfo;
                     if (e.Node.Level == 0)
                     {
                         funCommGroupResource(e.Node.Name, 0);

@@ -749,6 +749,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     // same miss is not queried again.
                     DicCode.Add(sMemberID, sMemberID);
                 }
+                DicCode.TryGetValue(sMemberID, out MemberID);
             }
 
 
@@ -800,6 +801,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     {
                         DicCode.Add(MemberNo, MemberNo);
                     }
+                    DicCode.TryGetValue(MemberNo, out DeptID);
                 }
                 //取得行业名称
                 if (this.DicCode.ContainsKey(Industry))
@@ -820,6 +822,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     {
                         DicCode.Add(Industry, Industry);
                     }
+                    DicCode.TryGetValue(Industry, out IndustryID);
                 }
 
                 //取得客户名字
@@ -839,6 +842,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     {
                         DicCode.Add(Client, Client);
                     }
+                    DicCode.TryGetValue(Client, out ClientID);
                 }
                 //取得媒介姓名
                 if (this.DicCode.ContainsKey(sMemberID))
@@ -857,6 +861,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     {
                         DicCode.Add(sMemberID, sMemberID);
                     }
+                    DicCode.TryGetValue(sMemberID, out MemberID);
                 }
 
             }
