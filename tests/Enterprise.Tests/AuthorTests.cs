@@ -196,6 +196,11 @@ namespace Enterprise.Tests
                         .Concat(Get<ListBox>(add, "listBoxAttention1").Items.Cast<DataRowView>().Select(r => r[1].ToString()))
                         .Concat(Get<ListBox>(add, "listBoxType1").Items.Cast<DataRowView>().Select(r => r[1].ToString())).ToArray();
                     Get<TextBox>(add, "txtCompany").Text = "丁报";
+                    foreach (string box in new[] { "txtBirth", "txtEmail" })   // entered and left empty: the grey hint comes back
+                    {
+                        Raise(Get<TextBox>(add, box), "OnEnter", EventArgs.Empty);
+                        Raise(Get<TextBox>(add, box), "OnLeave", EventArgs.Empty);
+                    }
                     AnswerOk();
                     Get<Button>(add, "btnChange").PerformClick();
                     f.Close();
@@ -203,8 +208,8 @@ namespace Enterprise.Tests
                 ClickCell(dgv, 3, 0);
                 Assert.Equal(new[] { "张三", "简介甲", "汽车", "通信", "新闻稿" }, chosen);
             }
-            Assert.Equal(new[] { "丁报", ",1,2,", ",新闻稿,", "简介甲", "admin" },
-                Row("select company,seewellarea,dowelltype,intro,update_id from ctabauthor where authorid=1"));
+            Assert.Equal(new[] { "丁报", ",1,2,", ",新闻稿,", "简介甲", "admin", "", "" },
+                Row("select company,seewellarea,dowelltype,intro,update_id,birthday,email from ctabauthor where authorid=1"));
         }
 
         [Fact]

@@ -1,7 +1,7 @@
 namespace Budget.Properties.Properties
 {
     /// <summary>
-    /// 程序设置：登录用户、数据库连接、文件服务器目录（读自 Enterprise.exe.config）
+    /// 程序设置：登录用户、数据库连接、文件服务器目录、文档服务器地址（读自 Enterprise.exe.config）
     /// </summary>
     internal sealed partial class Settings : System.Configuration.ApplicationSettingsBase
     {
@@ -37,6 +37,15 @@ namespace Budget.Properties.Properties
         {
             get { return ((string)(this["FileStore"])); }
             set { this["FileStore"] = value; }
+        }
+
+        /// <summary>文档服务器地址（协议与主机部分）</summary>
+        [System.Configuration.ApplicationScopedSetting()]
+        [System.Configuration.DefaultSettingValue("http://localhost:8089")]
+        public string DocServer
+        {
+            get { return ((string)(this["DocServer"])); }
+            set { this["DocServer"] = value; }
         }
     }
 }

@@ -708,12 +708,13 @@ namespace UI.Model
 
         private void txtBirth_Leave(object sender, EventArgs e)
         {
-            // Leaving the box empty puts the grey hint back. Any other text sets Tag "1" so that
-            // it gets saved.
+            // Leaving the box empty puts the grey hint back with Tag "0". Any other text sets
+            // Tag "1" so that it gets saved.
             if (txtBirth.Text.Trim().Length == 0)
             {
                 txtBirth.Text = "例如:2009-02-03";
                 txtBirth.ForeColor =Color.Silver;
+                txtBirth.Tag = "0";
             }
             else
             {
@@ -733,12 +734,13 @@ namespace UI.Model
 
         private void txtEmail_Leave(object sender, EventArgs e)
         {
-            // An empty box gets the hint back, and non-empty text is marked for saving with Tag
-            // "1".
+            // An empty box gets the hint back with Tag "0", and non-empty text is marked for
+            // saving with Tag "1".
             if (txtEmail.Text.Trim().Length == 0)
             {
                 txtEmail.Text = "两个邮箱用英文分号隔开";
                 txtEmail.ForeColor = Color.Silver;
+                txtEmail.Tag = "0";
             }
             else
             {

@@ -138,7 +138,7 @@ namespace PelsaVia.Contract.USubModel
                 web.Height = pictureBox1.Height;
                 web.Location = pictureBox1.Location;
                 web.ScrollBarsEnabled = false;
-                String url = "http://doc.example/docindex/mediashare/mediaFile/AdminHeadPic.jsp?ID=";
+                String url = Budget.Properties.Properties.Settings.Default.DocServer + "/docindex/mediashare/mediaFile/AdminHeadPic.jsp?ID=";
                 web.Navigate(url + this + ".jpg");
                 web.IsWebBrowserContextMenuEnabled = false;
                 this.Controls.Add(web);

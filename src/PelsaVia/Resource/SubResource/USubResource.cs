@@ -124,7 +124,7 @@ namespace PelsaVia.Resource.SubResource
                 myweb.Height = pictureBox1.Height;
                 myweb.Location = pictureBox1.Location;
                 myweb.ScrollBarsEnabled = false;
-                string getPhotoAddr = "http://docs.example/mediashare/mediaFile/MediaImage.jsp?ID=";
+                string getPhotoAddr = Settings.Default.DocServer + "/mediashare/mediaFile/MediaImage.jsp?ID=";
                 myweb.Navigate(getPhotoAddr + strResourceID + ".jpg");
                 myweb.IsWebBrowserContextMenuEnabled = false;
                 this.Controls.Add(myweb);
@@ -967,9 +967,9 @@ namespace PelsaVia.Resource.SubResource
                 strPath = openFileDialog1.FileName;
                 pictureBox1.Image = Image.FromFile(strPath);
                 WebClient fileUploader = new WebClient();
-                Uri uri = new Uri("http://docs.example/mediashare/mediaFile/Upfile.jsp?File=" + strResourceID + ".jpg&&Floder=MediaLog");
+                Uri uri = new Uri(Settings.Default.DocServer + "/mediashare/mediaFile/Upfile.jsp?File=" + strResourceID + ".jpg&&Floder=MediaLog");
                 fileUploader.UploadFile(uri, strPath);
-                string urlString = "http://docs.example/mediashare/mediaFile/MediaImage.jsp?ID=";
+                string urlString = Settings.Default.DocServer + "/mediashare/mediaFile/MediaImage.jsp?ID=";
                 myweb.Navigate(urlString + strResourceID + ".jpg");
             }
             if (openFileDialog1.CheckFileExists)
