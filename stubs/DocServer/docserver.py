@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # 代替文档 Web 服务器（mediashare/mediaFile/*.jsp）：该服务器无法取得，此处只做被调用页面的实际工作。
 # Upfile.jsp 把 WebClient.UploadFile 的 multipart POST 存为 FileStore 目录下 Floder 目录中的 File 文件；
-# MediaImage.jsp、AdminHeadPic.jsp 答以 FileStore 中名为 ID 的已存图片（没有时 404）。
+# MediaImage.jsp 答以 FileStore 中名为 ID 的已存图片，AdminHeadPic.jsp 答以名为 ID 去掉 .jpg 的头像（没有时 404）。
 # 用法：python3 stubs/DocServer/docserver.py [FileStore 目录，默认 filestore] [端口，默认 8089]
 import glob
 import os
@@ -44,7 +44,10 @@ class DocHandler(BaseHTTPRequestHandler):
         name, args = self.page()
         found = []
         if name in ('MediaImage.jsp', 'AdminHeadPic.jsp') and args.get('ID'):
-            pattern = os.path.join(glob.escape(STORE), '**', glob.escape(os.path.basename(args['ID'])))
+            stored = os.path.basename(args['ID'])
+            if name == 'AdminHeadPic.jsp':  # 头像按编号存放（stubs/RPC），ID 为 "编号.jpg"
+                stored = os.path.splitext(stored)[0]
+            pattern = os.path.join(glob.escape(STORE), '**', glob.escape(stored))
             found = glob.glob(pattern, recursive=True)
         if not found:
             return self.answer(404)

@@ -20,19 +20,22 @@ namespace Enterprise.Tests
     /// <summary>Outlets: the outlet list, the outlet record with its files, merging, the outlet selection list.</summary>
     public class OutletsTests
     {
-        /// <summary>Closes the dialogs that open while a test runs (message boxes, and any form the test names), keeping what they showed.</summary>
+        /// <summary>Closes the dialogs that open while a test runs (message boxes, and any form the test names), keeping what they showed; a button named press is clicked instead where the dialog has it.</summary>
         sealed class Dialogs : IDisposable
         {
             public readonly List<string> Texts = new List<string>();
             readonly Timer timer = new Timer { Interval = 50 };
-            public Dialogs(Func<Form, string> readOther = null)
+            public Dialogs(Func<Form, string> readOther = null, string press = null)
             {
                 timer.Tick += delegate
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                     {
                         string text = f.GetType().Name == "MessageBoxForm" ? (string)Get(f, "msgbox_text") : readOther?.Invoke(f);
-                        if (text != null) { Texts.Add(text); f.Close(); }
+                        if (text == null) continue;
+                        Texts.Add(text);
+                        Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == press);
+                        if (button != null) button.PerformClick(); else f.Close();
                     }
                 };
                 timer.Start();
@@ -223,6 +226,28 @@ namespace Enterprise.Tests
                 Assert.True(done.Contains("北方日报") && done.Contains("南方日报") && again.Contains("北方日报") && again.Contains("南方日报"), string.Join("|", dialogs.Texts));
             }
             Assert.Equal(new object[] { "1", "2" }, Query("select organizationid from ctabmembercollectionorganization where memberid='admin' order by 1").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+        }
+
+        [Fact]
+        public void DeleteTheRightClickedOutletThroughTheRowMenu()
+        {
+            Outlet("1", "北方日报");
+            Outlet("2", "南方日报");
+            Outlet("3", "东方日报");
+            using (Dialogs dialogs = new Dialogs(press: "OK"))
+            using (FMainRoot frm = new FMainRoot())
+            {
+                frm.Show();
+                UResource u = OpenFromMenu<UResource>(frm, "媒体列表");
+                DataGridView grid = Find<DataGridView>(u, "DGClientList");
+                Func<string[]> ids = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["MediaID"].Value).ToArray();
+                string[] before = ids();
+                Call(u, "DGClientList_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(1, 1, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+                ((ContextMenuStrip)Get(u, "DgContextMenu")).Items.Cast<ToolStripItem>().Single(t => t.Text == "删除").PerformClick();
+                Assert.Equal(new[] { "是否要将该选择项删除?" }, dialogs.Texts);
+                Assert.Equal(new[] { before[0], before[2] }, ids());
+                Assert.Equal(new object[] { before[1] }, Query("select organization_id from ctaborganization where del=1").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+            }
         }
 
         [Fact]

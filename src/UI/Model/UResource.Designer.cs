@@ -302,6 +302,7 @@ namespace UI.Model
             this.toolAdd,
             this.toolEdit,
             this.toolCollection,
+            this.toolDel,
             this.toolCombine});
             this.DgContextMenu.Name = "DgContextMenu";
             this.DgContextMenu.Size = new System.Drawing.Size(119, 48);

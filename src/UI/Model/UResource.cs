@@ -651,7 +651,7 @@ namespace UI.Model
             }
             else
             {
-                String strReporterID = DGClientList.Rows[RowIndex].Cells["MediaID"].Value.ToString();
+                String strReporterID = DGClientList.Rows[intRowIndex].Cells["MediaID"].Value.ToString();
 
                 System.Collections.Specialized.NameValueCollection nv = new System.Collections.Specialized.NameValueCollection();
                 nv.Set("Info.Del", "1");
@@ -659,7 +659,7 @@ namespace UI.Model
                 String re = objDB.updateMediaDel(nv);
                 if (re.Trim().Equals("1"))
                 {
-                    ((DataRowView)DGClientList.Rows[RowIndex].DataBoundItem).Delete();
+                    ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
                 }
                 else
                 {

@@ -29,6 +29,7 @@ namespace PelsaVia.Contract.USubModel
         private string strPath = "";
         private ArrayList arUploadFiles = new ArrayList();
         private String uuid = String.Empty;
+        private WebBrowser web = new WebBrowser();//显示联系人头像
         public enum Flag
         {
             IsNo=0,
@@ -133,13 +134,10 @@ namespace PelsaVia.Contract.USubModel
         {
             try
             {
-                WebBrowser web = new WebBrowser();
                 web.Width = pictureBox1.Width;
                 web.Height = pictureBox1.Height;
                 web.Location = pictureBox1.Location;
                 web.ScrollBarsEnabled = false;
-                String url = Budget.Properties.Properties.Settings.Default.DocServer + "/docindex/mediashare/mediaFile/AdminHeadPic.jsp?ID=";
-                web.Navigate(url + this + ".jpg");
                 web.IsWebBrowserContextMenuEnabled = false;
                 this.Controls.Add(web);
                 web.BringToFront();
@@ -241,6 +239,11 @@ namespace PelsaVia.Contract.USubModel
                         txtQQ.Text = row["QQ"].ToString();
                         txtAttention.Text = row["Attention"].ToString();
                         uuid = row["Photo"].ToString();
+                        if (uuid != "")
+                        {
+                            String url = Budget.Properties.Properties.Settings.Default.DocServer + "/docindex/mediashare/mediaFile/AdminHeadPic.jsp?ID=";
+                            web.Navigate(url + uuid + ".jpg");
+                        }
                         txtTime.Text = row["Insert_Time"].ToString();
                         // txtUserID first holds the raw inserter ID. funGetOtherData uses that ID
                         // to look up the name, then rewrites the box as "Name(ID)", for example
