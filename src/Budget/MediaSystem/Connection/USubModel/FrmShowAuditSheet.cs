@@ -71,6 +71,7 @@ namespace Budget.MediaSystem.Connection.USubModel
                     this.txtBoxUsage.Text = dt.Rows[0]["AppReason"].ToString();
                     this.strAuditSheetID = dt.Rows[0]["IID"].ToString();
                     this.strDynamicPassword = dt.Rows[0]["AuditID"].ToString();
+                    this.strAuditFlag = dt.Rows[0]["AuditFlag"].ToString();
                 }
             }
             catch (Exception)
@@ -206,7 +207,7 @@ namespace Budget.MediaSystem.Connection.USubModel
             this.groupBox2.Dock = DockStyle.Top;
             this.groupBox2.Location = new Point(0, 254);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new Size(676, 26);
+            this.groupBox2.Size = new Size(676, 88);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "动态认证口令";
@@ -255,7 +256,7 @@ namespace Budget.MediaSystem.Connection.USubModel
             this.txtBoxClient.TabIndex = 25;
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(676, 253);
+            this.ClientSize = new Size(676, 360);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox1);
