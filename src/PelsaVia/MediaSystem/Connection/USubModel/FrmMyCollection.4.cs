@@ -248,6 +248,8 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                         && !e.Node.Tag.ToString().Equals("OtherFlag=-1")
                         && !e.Node.Tag.ToString().Equals("AuditSheet"))
                 {
+                    strTempSelectNodeTag = e.Node.Tag.ToString().Trim();
+                    strTempSelectNodeName = e.Node.Text.Trim();
                     if (!myTVMenu.Items.Contains(this.toolMyMenuEdit))
                     {
                         myTVMenu.Items.Add(toolMyMenuEdit);
@@ -506,7 +508,10 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 
             //获取拖拽到位置
             Point p = TVMyCollection.PointToClient(new Point(e.X, e.Y));
-            TreeNode NodeTo = getTreeNodeRoot(TVMyCollection.GetNodeAt(p));
+            TreeNode nodeAt = TVMyCollection.GetNodeAt(p);
+            if (nodeAt == null)
+                return;
+            TreeNode NodeTo = getTreeNodeRoot(nodeAt);
             TreeNode NodeSender = new TreeNode();
             TreeNode NodeSelect = new TreeNode();
             if (dragFlag == DragFlag.IsTreeView)
