@@ -334,32 +334,42 @@ namespace UI
             switch ((sender as ComboBox).Name)
             {
                 case "cPro":
-                    // Only the value is gated by the radio button; the display text below is
-                    // overwritten whenever any combo changes, so strSelectText can belong to a
-                    // different category than strSelectType and strSelectValue.
+                    // Both the value and the display text are gated by the radio button, so
+                    // strSelectText stays in the same category as strSelectType and
+                    // strSelectValue.
                     if (radioPro.Checked)
+                    {
                         strSelectValue = this.cPro.SelectedValue.ToString();
-                    strSelectText = this.cPro.Text.ToString();
+                        strSelectText = this.cPro.Text.ToString();
+                    }
                     break;
                 case "cDept":
                     if (radioDep.Checked)
+                    {
                         strSelectValue = this.cDept.SelectedValue.ToString();
-                    strSelectText = this.cDept.Text.ToString();
+                        strSelectText = this.cDept.Text.ToString();
+                    }
                     break;
                 case "cBus":
                     if (radioBus.Checked)
+                    {
                         strSelectValue = this.cBus.SelectedValue.ToString();
-                    strSelectText = this.cBus.Text.ToString();
+                        strSelectText = this.cBus.Text.ToString();
+                    }
                     break;
                 case "cClient":
                     if (radioClient.Checked) 
+                    {
                         strSelectValue = this.cClient.SelectedValue.ToString();
-                    strSelectText = this.cClient.Text.ToString();
+                        strSelectText = this.cClient.Text.ToString();
+                    }
                     break;
                 case "cStaff":
                     if (radioStaff.Checked)
+                    {
                         strSelectValue = this.cStaff.SelectedValue.ToString();
-                    strSelectText = this.cStaff.Text.ToString();
+                        strSelectText = this.cStaff.Text.ToString();
+                    }
                     break;
                 default:
                     break;
