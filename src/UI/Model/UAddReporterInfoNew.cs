@@ -1824,11 +1824,11 @@ namespace UI.Model
             // in. Both tables must come from the same FuncQueryData run.
             foreach (DataRow DR in DTNew.Rows)
             {
-                // Substring(0, 10) needs Insert_Time text of at least 10 characters. A shorter
-                // value throws here, and DBNull.ToString() gives an empty string, which is
-                // shorter. The row value is overwritten, so a second pass over the same DTNew cuts
-                // it again.
-                DR["Insert_Time"] = DR["Insert_Time"] == null ? "" : DR["Insert_Time"].ToString().Substring(0, 10);
+                // Insert_Time text longer than 10 characters is cut to its first 10. A missing or
+                // shorter value is left as it is. The row value is overwritten, so a second pass
+                // over the same DTNew cuts it again.
+                if (DR["Insert_Time"] != DBNull.Value && DR["Insert_Time"].ToString().Length > 10)
+                    DR["Insert_Time"] = DR["Insert_Time"].ToString().Substring(0, 10);
                 // Only staff whose name was resolved are listed. Each entry has the form
                 // "ID-Name(first 10 chars of time) ".
                 if (DR["MemberName"].ToString().Length > 0)
