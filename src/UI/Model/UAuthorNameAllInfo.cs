@@ -127,6 +127,7 @@ namespace UI.Model
             catch (Exception ex)
             {
                 string strTemp = ex.Message.ToString();
+                throw;
             }
 
         }

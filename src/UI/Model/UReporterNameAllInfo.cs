@@ -54,13 +54,12 @@ namespace UI.Model
                 Coll.Set("ReporterList.ReporterName", strReporterName);
                 Coll.Set("ReporterList.Mobile", strMobile);
                 DataTable dt = objDB.getReporterInfoByReporterName(Coll);
-                // Any error from the lookup is caught here, so the grid stays empty and the
-                // caller's message box is not shown.
                 DGClientList.DataSource = dt;
             }
             catch (Exception ex)
             {
                 string strerr = ex.Message.ToString();
+                throw;
             }
         }
         private void setDGStyle()
