@@ -426,9 +426,13 @@ namespace UI.Model
         {
             if (this.txtJunmPage.Text.Trim().Length > 0)
             {
-                for (int i = 0; i < this.txtJunmPage.Text.Trim().Length - 1; i++)
+                for (int i = 0; i < this.txtJunmPage.Text.Trim().Length; i++)
                 {
-                    int temp = int.Parse(this.txtJunmPage.Text.Trim().Substring(i, 1));
+                    int temp;
+                    if (!int.TryParse(this.txtJunmPage.Text.Trim().Substring(i, 1), out temp))
+                    {
+                        return;
+                    }
                     if (temp > 9 || temp < 0)
                     {
                         return;

@@ -2371,11 +2371,15 @@ namespace UI.Model
         {
             if (txtJunmPage.Text.Trim().Length > 0)
             {
-                for (int i = 0; i < txtJunmPage.Text.Trim().Length - 1; i++)
+                for (int i = 0; i < txtJunmPage.Text.Trim().Length; i++)
                 {
-                    // Each character must parse as a digit. A non-digit makes int.Parse throw, and
-                    // nothing here catches it.
-                    int a = int.Parse(txtJunmPage.Text.Trim().Substring(i, 1));
+                    // Each character must parse as a digit. A non-digit ends the jump without
+                    // changing the page.
+                    int a;
+                    if (!int.TryParse(txtJunmPage.Text.Trim().Substring(i, 1), out a))
+                    {
+                        return;
+                    }
                     if (a > 9 || a < 0)
                     {
                         return;
@@ -3092,7 +3096,29 @@ namespace UI.Model
                             objQueryInsert.Set("ReporterList.Sort", sortStr + " desc");
                             strColumn = strColumn + " ↓";
                         }
-                        DataTable dt = objDB.getReporterListAllInfo(objQueryInsert);
+                        DataTable dt;
+                        string strMemberId = Settings.Default.UserID;
+                        switch (strMemberId.Substring(0, 1))
+                        {
+                            case "G":/*广州调用该方法*/
+                                objQueryInsert.Set("ReporterList.MemberID", strMemberId);
+                                objQueryInsert.Set("ReporterList.DataBase", "budgetnew10GZ");
+                                dt = objDB.getReporterListAllInfoClient(objQueryInsert);
+                                break;
+                            case "S":/*上海调用该方法*/
+                                objQueryInsert.Set("ReporterList.MemberID", strMemberId);
+                                objQueryInsert.Set("ReporterList.DataBase", "budgetnew10SH");
+                                dt = objDB.getReporterListAllInfoClient(objQueryInsert);
+                                break;
+                            case "X":
+                                objQueryInsert.Set("ReporterList.MemberID", strMemberId);
+                                objQueryInsert.Set("ReporterList.DataBase", "budgetnew10XFY");
+                                dt = objDB.getReporterListAllInfoClient(objQueryInsert);
+                                break;
+                            default:
+                                dt = objDB.getReporterListAllInfo(objQueryInsert);
+                                break;
+                        }
                         // Clearing the columns drops the two inserted checkbox columns. setDGStyle
                         // then adds them back at index 0, which shifts the indexes of the bound
                         // columns.
@@ -3107,6 +3133,7 @@ namespace UI.Model
                         // The arrow is written after setDGStyle, because setDGStyle resets every
                         // HeaderText from its fixed captions.
                         DGClientList.Columns[e.ColumnIndex].HeaderText = strColumn;
+                        checkReporterListInfo();
                     }
                 }
             }
