@@ -241,16 +241,16 @@ namespace UI.Model
         {
             String strNumber = getRowNumbers();
             String pageAllNumber = "";
-            // When the filter matches no rows, nothing below runs. strPageNumber, strRowsNumber
-            // and both labels keep the values from the previous search.
+            // When the filter matches no rows, strPageNumber and both labels are set to 0.
             if (int.Parse(strNumber) > 0)
             {
                 // Page count is a ceiling division. For example, 45 rows at 20 per page gives 45 /
                 // 20 = 2, remainder 5, so 3 pages. 40 rows gives exactly 2 pages.
                 String _pageNum = "20";
-                // A non-empty row box overrides the default of 20. The same rule is repeated in
-                // showInfoByPage, so the count shown and the page fetched agree on page size.
-                if (this.txtRowNumber.Text.Length > 0)
+                // A positive whole number in the row box overrides the default of 20. The same rule
+                // is repeated in showInfoByPage, so the count shown and the page fetched agree.
+                int rowCount;
+                if (int.TryParse(this.txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     _pageNum = this.txtRowNumber.Text.Trim();
                 }
@@ -268,6 +268,13 @@ namespace UI.Model
                 labPageNumber.Text = "共" + pageAllNumber + "页";
                 this.labTotalNumber.Text = "共" + strNumber + "条记录";
             }
+            else
+            {
+                this.strPageNumber = "0";
+                this.strRowsNumber = strNumber;
+                this.labPageNumber.Text = "共0页";
+                this.labTotalNumber.Text = "共0条记录";
+            }
 
         }
 
@@ -279,7 +286,8 @@ namespace UI.Model
                 // Set replaces any existing value, so the page number and page size always
                 // override whatever getChooseNameValue put under these keys.
                 nv.Set("ClientList.Page", pageCount);                
-                if (txtRowNumber.Text.Trim().Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     nv.Set("ClientList.Count", this.txtRowNumber.Text.Trim());
                 }
@@ -415,7 +423,7 @@ namespace UI.Model
         private void linkButtonL_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             setPageAllNumber();
-            // When the last count matched no rows, strPageNumber is still "0" or a stale total,
+            // When the last count matched no rows, strPageNumber is "0",
             // and that value is requested as the page.
             strPageCount = strPageNumber;
             showInfoByPage(strPageCount);

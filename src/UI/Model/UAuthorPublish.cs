@@ -312,21 +312,20 @@ namespace UI.Model
         private void setPageAllNumber()
         {
             // Total pages are found by rounding up, for example 45 rows at 20 per page give 45 /
-            // 20 = 2 with a remainder, so 3 pages. With 0 rows, the labels and strPageNumber keep
-            // their old values.
+            // 20 = 2 with a remainder, so 3 pages. With 0 rows, the labels and strPageNumber are
+            // set to 0.
             string strCountNumber = getRowNumbers();
             string strPageNum = "";
             if (int.Parse(strCountNumber) > 0)
             {
-                // Rows per page default to 20 when the custom row box is empty; the same default
-                // is used in showInfoByPage.
+                // Rows per page default to 20 when the custom row box holds no positive whole
+                // number; the same default is used in showInfoByPage.
                 string strRows = "20";
-                if (txtRowNumber.Text.Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     strRows = txtRowNumber.Text.Trim();
                 }
-                // A row box of "0" or a non-number makes int.Parse or the division throw, and the
-                // paging handlers do not catch it.
                 if (int.Parse(strCountNumber) % int.Parse(strRows) > 0)
                 {
                     strPageNum = ((int.Parse(strCountNumber) / int.Parse(strRows)) + 1).ToString();
@@ -340,6 +339,13 @@ namespace UI.Model
                 labPageNumber.Text = "共" + strPageNum + "页";
                 labTotalNumber.Text = "共" + strCountNumber + "条记录";
             }
+            else
+            {
+                strPageNumber = "0";
+                strRowsNumber = strCountNumber;
+                labPageNumber.Text = "共0页";
+                labTotalNumber.Text = "共0条记录";
+            }
         }
         //根据某个页码显示信息
         private void showInfoByPage(string pageCount)
@@ -348,7 +354,8 @@ namespace UI.Model
             {
                 NameValueCollection nameValue = getChooseNameValue();
                 nameValue.Set("ClientList.Page", pageCount);
-                if (txtRowNumber.Text.Trim().Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     nameValue.Set("ClientList.Count", txtRowNumber.Text.Trim());
                 }

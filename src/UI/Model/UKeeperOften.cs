@@ -205,8 +205,8 @@ namespace UI.Model
 		
 		/// <summary>
 		/// Page count is the ceiling of rows over page size, e.g. 45 rows at 20 per page gives 3
-		/// pages and 40 rows gives 2. With zero rows the stored counts and labels are left
-		/// unchanged. A non-numeric or zero page size throws.
+		/// pages and 40 rows gives 2. With zero rows the counts and labels are set to 0. A page
+		/// size that is not a positive whole number counts as 20.
 		/// </summary>
 		private void setPageAllNumber()
 		{
@@ -217,7 +217,8 @@ namespace UI.Model
 			{
 				// Counting uses 20 rows per page by default, as showInfoByPage requests.
 				string RowsPerPage="20";
-				if(txtRowNumber.Text.Length>0)
+				int rowCount;
+				if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
 				{
 					RowsPerPage=txtRowNumber.Text.Trim();
 				}
@@ -237,6 +238,13 @@ namespace UI.Model
 				labPageNumber.Text="共"+PageNumber+"页";
 				labTotalNumber.Text="共"+RowNumbers+"条记录";
 			}
+			else
+			{
+				strPageNumber = "0";
+				strRowsNumber = RowNumbers;
+				labPageNumber.Text = "共0页";
+				labTotalNumber.Text = "共0条记录";
+			}
 		}
 
 
@@ -251,7 +259,8 @@ namespace UI.Model
 				NameValueCollection strNameValue=getChooseNameValue();
 				strNameValue.Set("ClientList.Page",pageCount);
 				
-				if(txtRowNumber.Text.Trim().Length>0)
+				int rowCount;
+				if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
 				{
 					strNameValue.Set("ClientList.Count",txtRowNumber.Text.Trim());
 				}
@@ -334,7 +343,7 @@ namespace UI.Model
 		private void linkButtonL_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			setPageAllNumber();
-			// With no rows strPageNumber is still its initial 0, so page 0 is requested.
+			// With no rows strPageNumber is 0, so page 0 is requested.
 			strPageCount = strPageNumber;
 			showInfoByPage(strPageCount);
 			labCurrentPage.Text="当前第"+strPageCount+"页";

@@ -1910,8 +1910,7 @@ namespace UI.Model
         {
             string num = getRowNumbers();
             string pagenumber = "";
-            // When the count is 0, the page labels and strPageNumber keep their previous values.
-            // Only the context menu below is rebuilt.
+            // When the count is 0, the page labels and strPageNumber are set to 0.
             if (int.Parse(num) > 0)
             {
                 string rowsNumber = "20";
@@ -1940,6 +1939,13 @@ namespace UI.Model
                 labCount.Text = "当前显示" + rowsNumber + " 条";
                 labPageNumber.Text = "共" + pagenumber + "页";
                 labTotalNumber.Text = "共" + num + "条记录";
+            }
+            else
+            {
+                strPageNumber = "0";
+                strRowsNumber = num;
+                labPageNumber.Text = "共0页";
+                labTotalNumber.Text = "共0条记录";
             }
 
             // The menu shows "增加" for live contacts and "恢复联系人" (restore) for deleted ones. When

@@ -246,14 +246,15 @@ namespace UI.Model
             string strNumber = getRowNumbers();
             string strpages = "";
             // Page count is the ceiling of total rows over rows per page: 45 rows at 20 per page
-            // gives 2 full pages plus 5 left over, so 3 pages. When the total is 0 this block is
-            // skipped, so strPageNumber and the labels keep their previous values.
+            // gives 2 full pages plus 5 left over, so 3 pages. When the total is 0, strPageNumber
+            // and the labels are set to 0.
             if (int.Parse(strNumber) > 0)
             {
                 // The default of 20 rows must match the default sent in showInfoByPage, or the
                 // page count will not agree with the rows actually shown.
                 string strRow = "20";
-                if (txtRowNumber.Text.Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     strRow = txtRowNumber.Text.Trim();
                 }
@@ -270,6 +271,13 @@ namespace UI.Model
                 labPageNumber.Text = "共" + strpages + "页";
                 labTotalNumber.Text = "共" + strNumber + "条记录";
             }
+            else
+            {
+                strPageNumber = "0";
+                strRowsNumber = strNumber;
+                labPageNumber.Text = "共0页";
+                labTotalNumber.Text = "共0条记录";
+            }
         }
         /// <summary>
         /// 根据当前页面文档，设置表格数据
@@ -282,10 +290,11 @@ namespace UI.Model
                 // The page number and page size go into the same collection as the filter values,
                 // so one query carries both filters and paging.
                 tmpnv.Set("ClientList.Page", pageCount);
-                if (txtRowNumber.Text.Trim().Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
-                    // A non-empty row count box overrides the default page size of 20. The text is
-                    // passed as typed, and setPageAllNumber parses the same text with int.Parse.
+                    // A positive whole number in the row count box overrides the default page size
+                    // of 20, as in setPageAllNumber.
                     tmpnv.Set("ClientList.Count", txtRowNumber.Text.Trim());
                 }
                 else
@@ -445,8 +454,7 @@ namespace UI.Model
         private void linkButtonPre_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             setPageAllNumber();
-            // When the row count is zero, strPageNumber is not updated by setPageAllNumber and
-            // keeps its earlier value.
+            // When the row count is zero, setPageAllNumber sets strPageNumber to "0".
             if (int.Parse(strPageNumber) > 0)
             {
                 // Page 1 is the lower bound; Previous does nothing on the first page.
@@ -479,7 +487,7 @@ namespace UI.Model
         private void linkButtonL_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             setPageAllNumber();
-            // When there are no rows, strPageNumber keeps its earlier value, which starts as "0".
+            // When there are no rows, setPageAllNumber sets strPageNumber to "0".
             // Last page then requests that page.
             strPageCount = strPageNumber;
             showInfoByPage(strPageCount);

@@ -181,8 +181,8 @@ namespace UI.Model
         void setPageAllNumber()
         {
             // Recomputes the page total from the live row count, the current filter and the
-            // rows-per-page box. When the count is zero the block is skipped, so strPageNumber,
-            // strRowsNumber and both labels keep their previous values.
+            // rows-per-page box. When the count is zero, strPageNumber and both
+            // labels are set to 0.
             string strNumber = getRowNumbers();
             string pageNumber = "";
             if (int.Parse(strNumber) > 0)
@@ -190,7 +190,8 @@ namespace UI.Model
                 // This default of 20 must match the one in showInfoByPage, or the page total and
                 // the rows actually fetched per page would disagree.
                 string pageNumberPage = "20";
-                if (txtRowNumber.Text.Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     pageNumberPage = txtRowNumber.Text.Trim();
                 }
@@ -210,6 +211,13 @@ namespace UI.Model
                 labPageNumber.Text = "共" + pageNumber + "页";
                 labTotalNumber.Text = "共" + strNumber + "条记录";
             }
+            else
+            {
+                strPageNumber = "0";
+                strRowsNumber = strNumber;
+                labPageNumber.Text = "共0页";
+                labTotalNumber.Text = "共0条记录";
+            }
         }
         #endregion
         #region//showInfoByPage
@@ -225,7 +233,8 @@ namespace UI.Model
                 // The page number is sent as text exactly as given. An empty string sets the
                 // parameter but skips the query, leaving the grid as it was.
                 c.Set("ClientList.Page", pageCount);
-                if (txtRowNumber.Text.Trim().Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     c.Set("ClientList.Count", txtRowNumber.Text.Trim());
                 }
@@ -362,7 +371,7 @@ namespace UI.Model
         {
             setPageAllNumber();
             // Takes the total just computed as the target page. If there are no rows, that is
-            // whatever total was last stored.
+            // "0".
             strPageCount = strPageNumber;
             showInfoByPage(strPageCount);
             labCurrentPage.Text = "当前第" + strPageCount + "页";

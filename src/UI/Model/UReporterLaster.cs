@@ -192,14 +192,14 @@ namespace UI.Model
 			string text = "";
 			if (int.Parse(strRowNumbers) > 0)
 			{
-				// The default of 20 is the one showInfoByPage sends when txtRowNumber is empty.
+				// The default of 20 is the one showInfoByPage sends when txtRowNumber holds no
+				// positive whole number.
 				string text2 = "20";
-				if (this.txtRowNumber.Text.Length > 0)
+				int rowCount;
+				if (int.TryParse(this.txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
 				{
 					text2 = this.txtRowNumber.Text.Trim();
 				}
-				// A page size of zero or a non-numeric txtRowNumber makes int.Parse or the
-				// division throw here.
 				if (int.Parse(strRowNumbers) % int.Parse(text2) > 0)
 				{
 					text = (int.Parse(strRowNumbers) / int.Parse(text2) + 1).ToString();
@@ -213,6 +213,13 @@ namespace UI.Model
 				this.labPageNumber.Text = "共" + text + "页";
 				this.labTotalNumber.Text = "共" + strRowNumbers + "条记录";
 			}
+			else
+			{
+				this.strPageNumber = "0";
+				this.strRowsNumber = strRowNumbers;
+				this.labPageNumber.Text = "共0页";
+				this.labTotalNumber.Text = "共0条记录";
+			}
 		}
 
 		/// <summary>
@@ -225,7 +232,8 @@ namespace UI.Model
 			{
 				NameValueCollection nameValueCollection = this.getChooseNameValue();
 				nameValueCollection.Set("ClientList.Page", pageCount);
-				if (this.txtRowNumber.Text.Trim().Length > 0)
+				int rowCount;
+				if (int.TryParse(this.txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
 				{
 					nameValueCollection.Set("ClientList.Count", this.txtRowNumber.Text.Trim());
 				}

@@ -1623,8 +1623,7 @@
             string strRows = getRowNumbers();
 
             string strPageCount1 = "";
-            // With zero rows, strPageNumber and the labels keep their previous values, so the
-            // paging links still act on the last non-empty result.
+            // With zero rows, strPageNumber and the labels are set to 0.
             if (int.Parse(strRows) > 0)
             {
                 string strRowNumbers = "20";
@@ -1663,6 +1662,13 @@
                 strRowsNumber = strRows;
                 labPageNumber.Text = "共" + strPageCount1 + "页";
                 labTotalNumber.Text = "共" + strRows + "条记录";
+            }
+            else
+            {
+                strPageNumber = "0";
+                strRowsNumber = strRows;
+                labPageNumber.Text = "共0页";
+                labTotalNumber.Text = "共0条记录";
             }
 
             // AddRange runs on every call, so the menu items are added again each time paging or

@@ -208,21 +208,19 @@ namespace UI.Model
         {
             string strAllNumber = getRowNumbers();
             string strPageAllNumber = "";
-            // When the count is zero, strPageNumber, strRowsNumber and both labels keep their
-            // previous values. A filter that matches nothing therefore still shows the old totals.
+            // When the count is zero, strPageNumber and both labels are set to 0.
             if (int.Parse(strAllNumber) > 0)
             {
                 // Default page size is 20. This must match the default that showInfoByPage sends
                 // as ClientList.Count, or the page count and the fetched pages disagree.
                 string strCount = "20";
-                if (txtRowNumber.Text.Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     strCount = txtRowNumber.Text.Trim();
                 }
                 // Ceiling division of total rows by page size. For example, 45 rows at 20 per page
                 // gives 45 % 20 = 5 > 0, so 45 / 20 + 1 = 3 pages. 40 rows gives exactly 2 pages.
-                // A page size of "0" or a non-numeric one throws here, and no caller of this
-                // method catches it except FunBingDataGrid.
                 if (int.Parse(strAllNumber) % int.Parse(strCount) > 0)
                 {
                     strPageAllNumber = ((int.Parse(strAllNumber) / int.Parse(strCount)) + 1).ToString();
@@ -236,6 +234,13 @@ namespace UI.Model
                 labPageNumber.Text = "共" + strPageAllNumber + "页";
                 labTotalNumber.Text = "共" + strAllNumber + "条记录";
             }
+            else
+            {
+                strPageNumber = "0";
+                strRowsNumber = strAllNumber;
+                labPageNumber.Text = "共0页";
+                labTotalNumber.Text = "共0条记录";
+            }
             
         }
         /// <summary>
@@ -248,7 +253,8 @@ namespace UI.Model
             {
                 System.Collections.Specialized.NameValueCollection list = getChooseNameValue();
                 list.Set("ClientList.Page", pageCount);   //添加查询条件
-                if (txtRowNumber.Text.Trim().Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     list.Set("ClientList.Count", txtRowNumber.Text.Trim());    //设置行长度
                 }
@@ -356,7 +362,7 @@ namespace UI.Model
         private void linkButtonL_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             setPageAllNumber();
-            // With zero matching rows on first load, strPageNumber stays "0", so the query asks
+            // With zero matching rows, strPageNumber is "0", so the query asks
             // for page "0".
             strPageCount = strPageNumber;
             showInfoByPage(strPageCount);

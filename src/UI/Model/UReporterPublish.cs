@@ -589,19 +589,16 @@ namespace UI.Model
         {
             string strRowNumber = getRowNumbers();
             string strPage = "";
-            // With zero matching rows, strPageNumber, strRowsNumber and the labels keep their
-            // previous values.
+            // With zero matching rows, strPageNumber and the labels are set to 0.
             if (
                 Int32.Parse(strRowNumber) > 0)
             {
                 string strP = "20";
-                if (txtRowNumber.Text.Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     strP = txtRowNumber.Text.Trim();
                 }
-                // The page size is parsed from txtRowNumber, so non-numeric text throws and "0"
-                // divides by zero. Callers rely on the surrounding try blocks or on the exception
-                // reaching the event.
                 if (Int32.Parse(strRowNumber) % Int32.Parse(strP) > 0)
                 {
                     strPage = ((Int32.Parse(strRowNumber) / Int32.Parse(strP)) + 1).ToString();
@@ -615,6 +612,13 @@ namespace UI.Model
                 this.labPageNumber.Text = "共" + strPage + "页";
                 this.labTotalNumber.Text = "共" + strRowNumber + "条记录";
             }
+            else
+            {
+                this.strPageNumber = "0";
+                this.strRowsNumber = strRowNumber;
+                this.labPageNumber.Text = "共0页";
+                this.labTotalNumber.Text = "共0条记录";
+            }
         }
         /// <summary>
         /// Loads one page into the grid. Page and size are passed as strings in the collection, and
@@ -627,7 +631,8 @@ namespace UI.Model
             {
                 System.Collections.Specialized.NameValueCollection nameValue = getChooseNameValue();
                 nameValue.Set("ClientList.Page", pageCount);
-                if (txtRowNumber.Text.Trim().Length > 0)
+                int rowCount;
+                if (int.TryParse(txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     nameValue.Set("ClientList.Count", txtRowNumber.Text.Trim());
                 }

@@ -209,15 +209,14 @@ namespace UI.Model
             string rowsNumber = getRowNumbers();
             string pageNumber = "";
 
-            // With zero rows the labels and stored totals keep their previous values.
+            // With zero rows the labels and stored totals are set to 0.
             if(int.Parse(rowsNumber)>0)
             {
                 // The default of 20 per page matches the one showInfoByPage sends.
                 string strRowCount = "20";
-                if(this.txtRowNumber.Text.Length>0)
+                int rowCount;
+                if (int.TryParse(this.txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
-                    // A non-numeric or zero value here makes int.Parse or the division throw, and
-                    // nothing in this method catches it.
                     strRowCount = this.txtRowNumber.Text.Trim();
                 }
                 if(int.Parse(rowsNumber)%int.Parse(strRowCount)>0)
@@ -234,6 +233,13 @@ namespace UI.Model
 
                 this.labPageNumber.Text = "共"+pageNumber+"页";
                 this.labTotalNumber.Text = "共"+rowsNumber+"条记录";
+            }
+            else
+            {
+                this.strPageNumber = "0";
+                this.strRowsNumber = rowsNumber;
+                this.labPageNumber.Text = "共0页";
+                this.labTotalNumber.Text = "共0条记录";
             }
         }
         
@@ -254,7 +260,8 @@ namespace UI.Model
                 // Page number and page size are passed to the data layer through the
                 // "ClientList.Page" and "ClientList.Count" keys.
                 nvc.Set("ClientList.Page",pageCount);
-                if(this.txtRowNumber.Text.Trim().Length>0)
+                int rowCount;
+                if (int.TryParse(this.txtRowNumber.Text.Trim(), out rowCount) && rowCount > 0)
                 {
                     nvc.Set("ClientList.Count",this.txtRowNumber.Text.Trim());
                 }

@@ -391,6 +391,13 @@ namespace UI.Model
                 labPageNumber.Text = "共" + PageNumber + "页";
                 labTotalNumber.Text = "共" + RowNumber + "条记录";
             }
+            else
+            {
+                strPageNumber = "0";
+                strRowsNumber = RowNumber;
+                labPageNumber.Text = "共0页";
+                labTotalNumber.Text = "共0条记录";
+            }
         }
 
         /// <summary>
