@@ -66,12 +66,12 @@ namespace UI.DBWeb
         }
 
         /// <summary>
-        /// 按编号（Reporter.ReporterID）取联系人（列 Reportername、Mobile、Sex、Birthday、Birth、Duty、Tel_H、Tel_O、Postcode_H、Department、Address_o、Postcode_o）
+        /// 按编号（Reporter.ReporterID）取联系人（列 Reportername、Mobile、Sex、Birthday、Birth、Duty、Tel_H、Tel_O、Postcode_H、Fax、Email、Address_H、Department、Address_o、Postcode_o）
         /// </summary>
         public DataTable getReporterInfoById(NameValueCollection nv)
         {
             return funFillTable("select resourcename as \"Reportername\",mobile as \"Mobile\",sex as \"Sex\",birthday as \"Birthday\",birthday as \"Birth\","
-                + "duty as \"Duty\",tel_h as \"Tel_H\",tel_o as \"Tel_O\",postcode_h as \"Postcode_H\",department as \"Department\","
+                + "duty as \"Duty\",tel_h as \"Tel_H\",tel_o as \"Tel_O\",postcode_h as \"Postcode_H\",fax as \"Fax\",email as \"Email\",address_h as \"Address_H\",department as \"Department\","
                 + "address_o as \"Address_o\",postcode_o as \"Postcode_o\" from ctabresource_person where resource_id::text=@p0", nv["Reporter.ReporterID"]);
         }
 

@@ -1412,11 +1412,11 @@ namespace UI.Model
                         DGClientList.DataSource = objDT;
 
                         // The insert handler caches the new account so that Edit and Delete can
-                        // send its old values. It never sets strPayee, so a later Delete or Edit
-                        // sends whatever Payee was cached before.
+                        // send its old values.
                         bankInfo.strReporterID = strReporterID;
                         bankInfo.strSubBank = txtSubBank.Text;
                         bankInfo.strPersonal = strPersonal;
+                        bankInfo.strPayee = txtPayee.Text;
                         bankInfo.strMainBank = comBoxBank.Text;
                         bankInfo.strBankAccount = txtMBankAccount.Text.Replace("-", " ");
                         bankInfo.strID = txtID.Text;
@@ -1605,12 +1605,13 @@ namespace UI.Model
                         strPersonal = "1";
                     }
 
-                    // The click handler never fills strPayee, strID or strIDCode in bankInfo, so
-                    // Edit and Delete send the earlier values of those fields.
+                    // The click handler never fills strID or strIDCode in bankInfo, so Edit and
+                    // Delete send the earlier values of those fields.
                     strAddReporterID = strReporterID;
                     bankInfo.strReporterID = strAddReporterID;
                     bankInfo.strSubBank = txtSubBank.Text;
                     bankInfo.strPersonal = strPersonal;
+                    bankInfo.strPayee = txtPayee.Text;
                     bankInfo.strMainBank = comBoxBank.Text;
                     bankInfo.strBankAccount = txtMBankAccount.Text.Replace("-", " ");
                 }

@@ -654,6 +654,9 @@ namespace UI.Model
                     this.txtTel_H.Text = dt.Rows[0]["Tel_H"].ToString();
                     this.txtTel_O.Text = dt.Rows[0]["Tel_O"].ToString();
                     this.txtPostCodeH.Text = dt.Rows[0]["Postcode_H"].ToString();
+                    this.txtFax.Text = dt.Rows[0]["Fax"].ToString();
+                    this.txtEmail.Text = dt.Rows[0]["Email"].ToString();
+                    this.txtAddressH.Text = dt.Rows[0]["Address_H"].ToString();
                     this.txtDepartment.Text = dt.Rows[0]["Department"].ToString();
                     this.txtAddress.Text = dt.Rows[0]["Address_o"].ToString();
                     this.txtPostCode.Text = dt.Rows[0]["Postcode_o"].ToString();
@@ -1300,6 +1303,7 @@ namespace UI.Model
                         bankInfo.strReporterID = strAddReporterID;
                         bankInfo.strSubBank = this.txtSubBank.Text;
                         bankInfo.strPersonal = Personal;
+                        bankInfo.strPayee = this.txtPayee.Text;
                         bankInfo.strMainBank = this.comBoxBank.Text;
                         bankInfo.strBankAccount = this.txtBankAccount.Text; 
                         
@@ -1329,7 +1333,7 @@ namespace UI.Model
                 // The row to delete is identified by strAddReporterID together with the bankInfo
                 // snapshot taken from the last grid click or insert. The reply "1" means success.
                 System.Collections.Specialized.NameValueCollection nv = new System.Collections.Specialized.NameValueCollection();
-                    nv.Set("ReporterList.LReporterName", strAddReporterID);
+                    nv.Set("ReporterList.LReporterName", strFlag != "0" ? strAddReporterID : strReporterID);
                     nv.Set("ReporterList.LPayee", bankInfo.strPayee);
                     nv.Set("ReporterList.LMainBank", bankInfo.strMainBank);
                     nv.Set("ReporterList.LSubBank", bankInfo.strSubBank);
@@ -1383,7 +1387,7 @@ namespace UI.Model
                 // The new values come from the input fields, and the "L" keys give the old values
                 // from bankInfo to locate the row. The reply "0" means the update failed.
                 System.Collections.Specialized.NameValueCollection nv = new System.Collections.Specialized.NameValueCollection();
-                nv.Set("ReporterList.LReporterName", strAddReporterID);
+                nv.Set("ReporterList.LReporterName", strFlag != "0" ? strAddReporterID : strReporterID);
                 nv.Set("ReporterList.Payee", this.txtPayee.Text);
                 nv.Set("ReporterList.MainBank", this.comBoxBank.Text);
                 nv.Set("ReporterList.SubBank", this.txtSubBank.Text);
@@ -1480,6 +1484,7 @@ namespace UI.Model
                     bankInfo.strReporterID = strAddReporterID;  
                     bankInfo.strSubBank = this.txtSubBank.Text;
                     bankInfo.strPersonal = strPersonal;
+                    bankInfo.strPayee = this.txtPayee.Text;
                     bankInfo.strMainBank = this.comBoxBank.Text;
                     bankInfo.strBankAccount = this.txtBankAccount.Text;
 
