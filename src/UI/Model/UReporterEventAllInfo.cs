@@ -372,8 +372,7 @@ namespace UI.Model
             // This local hides the current-page field of the same name; only strPageNumber and
             // strRowsNumber are written back.
             string strPageCount = "";
-            // With zero matching rows nothing is updated, so the labels and strPageNumber keep
-            // their previous values.
+            // With zero matching rows the totals, the page count and their labels are set to 0.
             if (int.Parse(strRowsName) > 0)
             {
                 // Rows that fit in the grid: with a 489-pixel grid, a 23-pixel header and 23-pixel
@@ -400,6 +399,13 @@ namespace UI.Model
                 strRowsNumber = strRowsName;
                 labPageNumber.Text = "共" + strPageCount + "页";
                 labTotalNumber.Text = "共" + strRowsName + "条记录";
+            }
+            else
+            {
+                strPageNumber = "0";
+                strRowsNumber = "0";
+                labPageNumber.Text = "共0页";
+                labTotalNumber.Text = "共0条记录";
             }
         }
 
@@ -647,8 +653,7 @@ namespace UI.Model
         private void linkButtonL_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             setPageAllNumber();
-            // With no rows, strPageNumber may still be "0" from start-up, so "page 0" is requested
-            // and shown.
+            // With no rows, strPageNumber is "0", so "page 0" is requested and shown.
             strPageCount = strPageNumber;
             showInfoByPage(strPageCount);
             labCurrentPage.Text = "当前第" + strPageCount + "页";
@@ -1338,6 +1343,7 @@ namespace UI.Model
                 cBoxClient.DataSource = dtClient;
                 cBoxClient.DisplayMember = "ClientName";
                 cBoxClient.ValueMember = "ClientID";
+                strClientID = "";
             }
             catch (Exception ex)
             {
