@@ -177,8 +177,11 @@ namespace Enterprise.Tests
                 Menu(frm, "toolRemoveFromCollection");
                 Db.WaitFor(() => grid.Rows.Count == 1 && grid.Columns.Contains("checkBox"));
                 Assert.Contains("钱编辑 收藏到 汽车记者", dialogs.Texts[0]);
+                Click(frm, "我的收藏夹");
+                Menu(frm, "toolMyMenuRemove");
             }
             Assert.Equal(new object[] { 2 }, Query("select resourceid from ctabmembercollectionresource").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
+            Assert.Equal(1, Query("select * from ctabmygroup").Rows.Count);
         }
 
         [Fact]

@@ -127,9 +127,15 @@ namespace Enterprise.Tests
                 Assert.Equal(3, grid.Rows.Count);
                 Call(u, "linkButtonLast_LinkClicked", null);
                 Assert.Equal(new[] { "王伟" }, Names(grid));
+                Find<TextBox>(u, "txtJunmPage").Text = "1a";
+                Call(u, "linkButtonJump_LinkClicked", null);
+                Assert.Equal(new[] { "王伟" }, Names(grid));
                 Assert.Equal("联系人", grid.Columns["ReporterName"].HeaderText);
                 Assert.False(grid.Columns["ReporterID"].Visible);
 
+                Find<TextBox>(u, "txtReporterName").Text = "无此人";
+                Find<Button>(u, "button1").PerformClick();
+                Assert.Equal("共0条记录", Find<Label>(u, "labTotalNumber").Text);
                 Find<TextBox>(u, "txtReporterName").Text = "王";
                 Find<Button>(u, "button1").PerformClick();
                 Assert.Equal(new[] { "王五", "王伟" }, Names(grid));
@@ -233,6 +239,7 @@ namespace Enterprise.Tests
             {
                 Find<ComboBox>(f, "cBus").SelectedIndex = 1;
                 Find<RadioButton>(f, "radioBus").Checked = true;
+                Find<ComboBox>(f, "cClient").SelectedIndex = Find<ComboBox>(f, "cClient").Items.Count - 1;
                 Call(f, "pictureBox1_Click", EventArgs.Empty);
             }))
             {

@@ -264,8 +264,10 @@ namespace Enterprise.Tests
                 DataGridView grid = Find<DataGridView>(u, "DGClientList");
                 Assert.Equal(2, grid.Rows.Count);
                 Find<TextBox>(u, "txtItem").Text = "北方";
+                Find<TextBox>(u, "txtRowNumber").Text = "ab";
                 Find<Button>(u, "button1").PerformClick();
                 Assert.Equal("北方日报", grid.Rows.Cast<DataGridViewRow>().Single().Cells["MediaCName"].Value);
+                Assert.Equal("共1页", Find<Label>(u, "labPageNumber").Text);
                 Assert.Equal("媒体名称", grid.Columns[1].HeaderText);
                 Call(u, "DGClientList_CellMouseClick", grid, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal(new[] { "北方日报" }, dialogs.Texts);
