@@ -305,6 +305,39 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ThePendingSheetTakesItsDynamicPassword()
+        {
+            int g = Folder("饮料记者", "Y0200");
+            Db.Exec("insert into ctabauditsheet(iid,auditid,memberid,auditflag,groupid,appmemberid) values(7,'pw1','Y0200',1,@p0,'Y0100')", g);
+            Db.Exec("insert into ctabauditreason(iid,appreason) values(7,'新品发布')");
+            bool inside = false;
+            using (Dialogs dialogs = new Dialogs(f =>
+            {
+                if (f is FrmShowAuditSheet)
+                {
+                    inside = Find<Button>(f, "button1").Bottom <= Find<GroupBox>(f, "groupBox2").Height;
+                    Find<TextBox>(f, "textBox2").Text = "pw1";
+                    Find<Button>(f, "button1").PerformClick();
+                    f.Close();
+                }
+                if (f is FrmMyCollectionTip) f.Close();
+            }))
+            {
+                using (FrmMyCollection frm = Open())
+                {
+                    Click(frm, "申请中的收藏夹");
+                    Click(frm, "李四(Y0200)");
+                    Pump();
+                    Click(frm, "饮料记者");
+                    Menu(frm, "toolAppRank");
+                }
+                Assert.Equal(new[] { "认证成功" }, dialogs.Texts);
+            }
+            Assert.True(inside);
+            Assert.Equal(2, Query("select auditflag from ctabauditsheet").Rows[0][0]);
+        }
+
+        [Fact]
         public void TheTipCountsSheetsWaitingAppliedApprovedWithinADayAndRefused()
         {
             int g1 = Folder("甲", "Y0200"), g2 = Folder("乙", "Y0200"), g3 = Folder("丙", "Y0200"), g4 = Folder("丁", "Y0200"), mine = Folder("我的", "Y0100");
