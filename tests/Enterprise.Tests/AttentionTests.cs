@@ -12,7 +12,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Job 11: attention (tracked industry) to client industry, checked-contact counts, client picker.
+    /// Attention (tracked industry) to client industry, checked-contact counts, client picker.
     /// </summary>
     public class AttentionTests
     {

@@ -10,7 +10,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Authors (job 8): the author list from the main menu, the author record (FAuthorReChange -> UAddAuthor) for
+    /// Authors: the author list from the main menu, the author record (FAuthorReChange -> UAddAuthor) for
     /// editing and adding, an author's pieces (FAuthorPublish -> UAuthorPublish) and the name look-up (FAuthorName).
     /// </summary>
     public class AuthorTests

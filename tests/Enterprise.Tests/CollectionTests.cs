@@ -16,7 +16,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>My collection (job 6): folders, contacts and outlets in them, audit sheets, export.</summary>
+    /// <summary>My collection: folders, contacts and outlets in them, audit sheets, export.</summary>
     public class CollectionTests
     {
         /// <summary>Answers message boxes with Yes (keeping their texts) and hands every other new form to act once.</summary>

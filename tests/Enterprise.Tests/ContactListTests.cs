@@ -18,7 +18,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Contact lists (jobs 2 and 3): UListKeeper and UReporterListAllFunction with the windows they open.</summary>
+    /// <summary>Contact lists: UListKeeper and UReporterListAllFunction with the windows they open.</summary>
     public class ContactListTests
     {
         /// <summary>Closes message boxes (keeping their texts) and hands every other modal form, once, to act (run after it is shown).</summary>

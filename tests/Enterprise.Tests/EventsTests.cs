@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Events and communications (job 10): UReporterEvent, UReporterEventAllInfo and their detail windows.</summary>
+    /// <summary>Events and communications: UReporterEvent, UReporterEventAllInfo and their detail windows.</summary>
     public class EventsTests
     {
         /// <summary>

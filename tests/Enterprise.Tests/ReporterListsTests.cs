@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Enterprise.Tests
 {
-    /// <summary>Job 9: looked-up, frequent and recent contacts, maintenance records, a contact's publications.</summary>
+    /// <summary>Looked-up, frequent and recent contacts, maintenance records, a contact's publications.</summary>
     public class ReporterListsTests
     {
         public ReporterListsTests()

@@ -14,7 +14,7 @@ using Xunit;
 namespace Enterprise.Tests
 {
     /// <summary>
-    /// Statistics window (job 5): FrmShowSummary as UListKeeper's summary button opens it, its tabs, pie and export,
+    /// Statistics window: FrmShowSummary as UListKeeper's summary button opens it, its tabs, pie and export,
     /// and the four views of its favourites pane.
     /// </summary>
     public class SummaryTests
