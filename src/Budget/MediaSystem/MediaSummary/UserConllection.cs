@@ -363,7 +363,9 @@ namespace Budget.MediaSystem.MediaSummary
                         setDGCellValue(dataGridView1, ii, "Head", ddrr["Name"].ToString(), 70, "0", Color.Silver, Color.Red);
                         ii++;
                     }
-                    // The total label goes to index ii-1, the last index given to a region row.
+                    // The total label is given index ii-1, as is the last region row. setDGCellValue
+                    // adds a new row for any index not below the row count, and each region row was
+                    // added one place lower, so the total still gets a row of its own.
                     setDGCellValue(dataGridView1, ii-1, "Head", "总计", 70, "0", Color.Silver, Color.Blue);
                 }
             }
