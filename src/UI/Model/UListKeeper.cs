@@ -1986,6 +1986,40 @@ namespace UI.Model
 
         }
 
+        /// <summary>
+        /// Loads one page of contacts. The first character of the member ID picks a regional
+        /// database. Each regional branch also passes the member ID, and any other prefix uses the
+        /// default query without a member filter.
+        /// </summary>
+        private DataTable funGetReporterList(NameValueCollection objQueryInsert)
+        {
+            DataTable dt = new DataTable();
+            string strMemberId = Settings.Default.UserID;
+            switch (strMemberId.Substring(0, 1))
+            {
+                case "G":/*广州调用该方法*/
+
+                    objQueryInsert.Set("ReporterList.MemberID", strMemberId);
+                    objQueryInsert.Set("ReporterList.DataBase", "budgetnew10GZ");
+                    dt = objDB.getReporterListAllInfoClient(objQueryInsert);
+                    break;
+                case "S":/*上海调用该方法*/
+                    objQueryInsert.Set("ReporterList.MemberID", strMemberId);
+                    objQueryInsert.Set("ReporterList.DataBase", "budgetnew10SH");
+                    dt = objDB.getReporterListAllInfoClient(objQueryInsert);
+                    break;
+                case "X":
+                    objQueryInsert.Set("ReporterList.MemberID", strMemberId);
+                    objQueryInsert.Set("ReporterList.DataBase", "budgetnew10XFY");
+                    dt = objDB.getReporterListAllInfoClient(objQueryInsert);
+                    break;
+                default:
+                    dt = objDB.getReporterListAllInfo(objQueryInsert);
+                    break;
+            }
+            return dt;
+        }
+
         private void showInfoByPage(string pageCount)
         {
             try
@@ -2017,33 +2051,7 @@ namespace UI.Model
                         objQueryInsert.Set("ReporterList.Sort", "");
                     }
 
-                    DataTable dt = new DataTable();
-                    string strMemberId = Settings.Default.UserID;
-                    // The first character of the member ID picks a regional database. Each
-                    // regional branch also passes the member ID, and any other prefix uses the
-                    // default query without a member filter.
-                    switch (strMemberId.Substring(0, 1))
-                    {
-                        case "G":/*广州调用该方法*/
-
-                            objQueryInsert.Set("ReporterList.MemberID", strMemberId);
-                            objQueryInsert.Set("ReporterList.DataBase", "budgetnew10GZ");
-                            dt = objDB.getReporterListAllInfoClient(objQueryInsert);
-                            break;
-                        case "S":/*上海调用该方法*/
-                            objQueryInsert.Set("ReporterList.MemberID", strMemberId);
-                            objQueryInsert.Set("ReporterList.DataBase", "budgetnew10SH");
-                            dt = objDB.getReporterListAllInfoClient(objQueryInsert);
-                            break;
-                        case "X":
-                            objQueryInsert.Set("ReporterList.MemberID", strMemberId);
-                            objQueryInsert.Set("ReporterList.DataBase", "budgetnew10XFY");
-                            dt = objDB.getReporterListAllInfoClient(objQueryInsert);
-                            break;
-                        default:
-                            dt = objDB.getReporterListAllInfo(objQueryInsert);
-                            break;
-                    }
+                    DataTable dt = funGetReporterList(objQueryInsert);
                     // Removing child controls before rebinding clears any editing control left
                     // over from the previous page.
                     DGClientList.Controls.Clear();
@@ -3102,29 +3110,7 @@ namespace UI.Model
                             objQueryInsert.Set("ReporterList.Sort", sortStr + " desc");
                             strColumn = strColumn + " ↓";
                         }
-                        DataTable dt;
-                        string strMemberId = Settings.Default.UserID;
-                        switch (strMemberId.Substring(0, 1))
-                        {
-                            case "G":/*广州调用该方法*/
-                                objQueryInsert.Set("ReporterList.MemberID", strMemberId);
-                                objQueryInsert.Set("ReporterList.DataBase", "budgetnew10GZ");
-                                dt = objDB.getReporterListAllInfoClient(objQueryInsert);
-                                break;
-                            case "S":/*上海调用该方法*/
-                                objQueryInsert.Set("ReporterList.MemberID", strMemberId);
-                                objQueryInsert.Set("ReporterList.DataBase", "budgetnew10SH");
-                                dt = objDB.getReporterListAllInfoClient(objQueryInsert);
-                                break;
-                            case "X":
-                                objQueryInsert.Set("ReporterList.MemberID", strMemberId);
-                                objQueryInsert.Set("ReporterList.DataBase", "budgetnew10XFY");
-                                dt = objDB.getReporterListAllInfoClient(objQueryInsert);
-                                break;
-                            default:
-                                dt = objDB.getReporterListAllInfo(objQueryInsert);
-                                break;
-                        }
+                        DataTable dt = funGetReporterList(objQueryInsert);
                         // Clearing the columns drops the two inserted checkbox columns. setDGStyle
                         // then adds them back at index 0, which shifts the indexes of the bound
                         // columns.
