@@ -449,7 +449,8 @@ namespace UI.Model
                 setPageAllNumber();
                 // A page number above the recounted total is ignored. The current page and its
                 // label stay unchanged.
-                if (int.Parse(this.txtJunmPage.Text.Trim()) > int.Parse(this.strPageNumber))
+                int jumpPage;
+                if (!int.TryParse(this.txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(this.strPageNumber))
                 {
                     return;
                 }

@@ -474,8 +474,7 @@ namespace UI.Model
         {
             if (txtJunmPage.Text.Trim().Length > 0)
             {
-                // Accepts only the digits 0–9, so negatives and signs are rejected; "0" passes and
-                // asks for page 0.
+                // Accepts only the digits 0–9, so negatives and signs are rejected.
                 for (int i = 0; i < txtJunmPage.Text.Trim().Length; i++)
                 {
                     char b = txtJunmPage.Text.Trim()[i];
@@ -486,7 +485,8 @@ namespace UI.Model
                 }
                 setPageAllNumber();
                 // Pages above the total are ignored without a message.
-                if (int.Parse(txtJunmPage.Text.Trim()) > int.Parse(strPageNumber))
+                int jumpPage;
+                if (!int.TryParse(txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(strPageNumber))
                 {
                     return;
                 }

@@ -362,8 +362,9 @@ namespace UI.Model
 					}
 				}
 				setPageAllNumber();
-				// Only pages above the total are rejected; 0 or lower passes through to the query.
-				if(int.Parse(txtJunmPage.Text.Trim()) > int.Parse(strPageNumber))
+				// Pages below 1, above the total or too large for an int are rejected.
+				int jumpPage;
+				if(!int.TryParse(txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(strPageNumber))
 				{
 					return;
 				}

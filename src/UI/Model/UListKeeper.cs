@@ -2401,7 +2401,8 @@ namespace UI.Model
                 }
                 setPageAllNumber();
                 // Pages beyond the total are ignored, and the current page stays the same.
-                if (int.Parse(txtJunmPage.Text.Trim()) > int.Parse(strPageNumber))
+                int jumpPage;
+                if (!int.TryParse(txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(strPageNumber))
                 {
                     return;
                 }

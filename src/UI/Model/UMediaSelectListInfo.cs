@@ -514,7 +514,8 @@ namespace UI.Model
                 // the current filters, not against the count from the last load.
                 setPageAllNumber();
                 // A page beyond the last one is ignored and the current page stays as it is.
-                if (int.Parse(txtJunmPage.Text.Trim()) > int.Parse(strPageNumber))
+                int jumpPage;
+                if (!int.TryParse(txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(strPageNumber))
                 {
                     return;
                 }

@@ -398,7 +398,8 @@ namespace UI.Model
                 setPageAllNumber();
                 // A page beyond the total is ignored. The total is recomputed first so the check
                 // uses the current filter.
-                if (int.Parse(txtJunmPage.Text.Trim()) > int.Parse(strPageNumber))
+                int jumpPage;
+                if (!int.TryParse(txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(strPageNumber))
                 {
                     return;
                 }

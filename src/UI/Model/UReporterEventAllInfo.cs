@@ -679,7 +679,8 @@ namespace UI.Model
                     }
                 }
                 setPageAllNumber();
-                if (int.Parse(txtJunmPage.Text.Trim()) > int.Parse(strPageNumber)) return;
+                int jumpPage;
+                if (!int.TryParse(txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(strPageNumber)) return;
                 // The page is loaded before strPageCount is changed, so a failed load still leaves
                 // the typed page as current.
                 showInfoByPage(txtJunmPage.Text.Trim());

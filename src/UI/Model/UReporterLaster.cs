@@ -320,7 +320,7 @@ namespace UI.Model
 		}
 
 		/// <summary>
-		/// Accepts only digit-only input not above the page count; "0" passes both checks.
+		/// Accepts only digit-only input from 1 to the page count.
 		/// </summary>
 		private void linkButtonJump_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
@@ -334,7 +334,8 @@ namespace UI.Model
 					}
 				}
 				this.setPageAllNumber();
-				if (int.Parse(this.txtJunmPage.Text.Trim()) > int.Parse(this.strPageNumber))
+				int jumpPage;
+				if (!int.TryParse(this.txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(this.strPageNumber))
 				{
 					return;
 				}

@@ -2158,9 +2158,7 @@
         {
             if (txtJunmPage.Text.Trim().Length > 0)
             {
-                // Only digits 0 to 9 are accepted, so negative or signed input is rejected. "0"
-                // still passes and is sent as page 0, and a value too large for an int makes
-                // int.Parse throw.
+                // Only digits 0 to 9 are accepted, so negative or signed input is rejected.
                 for (int i = 0; i < txtJunmPage.Text.Trim().Length; i++)
                 {
                     char c = txtJunmPage.Text.Trim()[i];
@@ -2172,7 +2170,8 @@
                 setPageAllNumber();
                 // Pages beyond the total are refused. The current page is updated only after the
                 // fetch succeeds.
-                if (int.Parse(txtJunmPage.Text.Trim()) > int.Parse(strPageNumber))
+                int jumpPage;
+                if (!int.TryParse(txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(strPageNumber))
                 {
                     return;
                 }

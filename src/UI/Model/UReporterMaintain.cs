@@ -374,8 +374,7 @@ namespace UI.Model
             if (txtJunmPage.Text.Trim().Length > 0)
             {
                 // Every character must be an ASCII digit. This rejects signs, spaces inside the
-                // text, and letters before int.Parse runs. Very long digit strings can still
-                // overflow int.Parse.
+                // text, and letters before int.Parse runs.
                 for (int i = 0; i < txtJunmPage.Text.Trim().Length; i++)
                 {
                     char chk = txtJunmPage.Text.Trim()[i];
@@ -385,9 +384,9 @@ namespace UI.Model
                     }
                 }
                 setPageAllNumber();
-                // Pages above the total are ignored, but "0" passes this check and is requested
-                // as-is.
-                if (int.Parse(txtJunmPage.Text.Trim()) > int.Parse(strPageNumber))
+                // Pages below 1 or above the total are ignored.
+                int jumpPage;
+                if (!int.TryParse(txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(strPageNumber))
                 {
                     return;
                 }

@@ -780,7 +780,8 @@ namespace UI.Model
                     }
                 }
                 setPageAllNumber();
-                if (Int32.Parse(txtJunmPage.Text.Trim()) > Int32.Parse(strPageNumber))
+                int jumpPage;
+                if (!int.TryParse(txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > Int32.Parse(strPageNumber))
                 {
                     return;
                 }

@@ -355,8 +355,7 @@ namespace UI.Model
         {
             if(this.txtJunmPage.Text.Trim().Length>0)
             {
-                // Accepts ASCII digits only, which rules out signs and blanks; an all-digit value
-                // too large for int still makes int.Parse throw.
+                // Accepts ASCII digits only, which rules out signs and blanks.
                 for(int i=0;i<this.txtJunmPage.Text.Trim().Length;i++)
                 {
                     char a = this.txtJunmPage.Text.Trim()[i];
@@ -369,8 +368,9 @@ namespace UI.Model
 
                 setPageAllNumber();
 
-                // Only the upper bound is checked; a value of 0 is still accepted and requested.
-                if(int.Parse(this.txtJunmPage.Text.Trim())>int.Parse(strPageNumber))
+                // Pages below 1, above the total or too large for an int are not requested.
+                int jumpPage;
+                if(!int.TryParse(this.txtJunmPage.Text.Trim(), out jumpPage) || jumpPage < 1 || jumpPage > int.Parse(strPageNumber))
                 {
                     return;
                 }
