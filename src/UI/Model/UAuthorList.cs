@@ -659,9 +659,8 @@ namespace UI.Model
 
         private void button1_Click(object sender, EventArgs e)
         {
-            // Unlike the load path, this does not reset labCurrentPage, so it keeps showing the
-            // previous page number until a page link is used.
             strPageCount = "1";
+            this.labCurrentPage.Text = "当前第1页";
             showInfoByPage(strPageCount);
             setPageAllNumber();
         }
@@ -674,6 +673,7 @@ namespace UI.Model
                 // selections, so those filters still apply.
                 this.txtItem.Text = "";
                 strPageCount = "1";
+                this.labCurrentPage.Text = "当前第1页";
                 showInfoByPage(strPageCount);
                 setPageAllNumber();
             }

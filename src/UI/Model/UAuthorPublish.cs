@@ -563,6 +563,7 @@ namespace UI.Model
         private void button1_Click(object sender, EventArgs e)
         {
             strPageCount = "1";
+            labCurrentPage.Text = "当前第1页";
             //根据页码显示信息
             showInfoByPage(strPageCount);
             //设置总记录数，页数等
@@ -579,6 +580,7 @@ namespace UI.Model
             {
                 txtItem.Text = "";
                 strPageCount = "1";
+                labCurrentPage.Text = "当前第1页";
                 //根据页码显示信息
                 showInfoByPage(strPageCount);
                 //设置总记录数，页数等

@@ -2601,6 +2601,7 @@ namespace UI.Model
             // nothing to re-mark.
             arrayListReporter.Clear();
             strPageCount = "1";
+            labCurrentPage.Text = "当前第1页";
             DGClientList.Columns.Clear();
             DGClientList.DataSource = null;
             // The order matters here. Data must be bound before setDGStyle, which looks up columns
@@ -3460,6 +3461,7 @@ namespace UI.Model
                 // not wait for the merge to finish.
                 cpr.Show();
                 strPageCount = "1";
+                labCurrentPage.Text = "当前第1页";
                 DGClientList.Columns.Clear();
                 DGClientList.DataSource = null;
                 showInfoByPage(strPageCount);

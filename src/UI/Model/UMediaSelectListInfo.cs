@@ -616,6 +616,7 @@ namespace UI.Model
             // A new search always starts at page 1, because the old page may not exist under the
             // new filters.
             strPageCount = "1";
+            labCurrentPage.Text = "当前第1页";
             // Rows are loaded before the totals are counted. Each step builds its own filter
             // collection from the controls, so both use the same filters.
             showInfoByPage(strPageCount);
@@ -640,6 +641,7 @@ namespace UI.Model
                 // Reset returns to page 1 before reloading, so an old page number is not applied
                 // to the unfiltered result.
                 strPageCount = "1";
+                labCurrentPage.Text = "当前第1页";
                 showInfoByPage(strPageCount);
                 setPageAllNumber();
             }

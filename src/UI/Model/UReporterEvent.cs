@@ -498,6 +498,7 @@ namespace UI.Model
             // A new filter can yield fewer pages, so the view goes back to page 1 before the total
             // is recomputed.
             strPageCount = "1";
+            labCurrentPage.Text = "当前第1页";
             showInfoByPage(strPageCount);
             setPageAllNumber();
         }
@@ -514,6 +515,7 @@ namespace UI.Model
                 // filters, so all of this reporter's events return.
                 txtItem.Text = "";
                 strPageCount = "1";
+                labCurrentPage.Text = "当前第1页";
                 showInfoByPage(strPageCount);
                 setPageAllNumber();
             }

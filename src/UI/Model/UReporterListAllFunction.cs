@@ -2418,6 +2418,7 @@
         private void button1_Click(object sender, EventArgs e)
         {
             strPageCount = "1";
+            labCurrentPage.Text = "当前第1页";
             // The columns are cleared first, so the checkBox column that setDGStyle inserts at
             // index 0 is not added a second time on each filter.
             DGClientList.Columns.Clear();

@@ -462,8 +462,7 @@ namespace UI.Model
         private void button1_Click(object sender, EventArgs e)
         {
             strPageCount = "1";
-            // The filter button and the reload link both reset to page 1, but do not update
-            // labCurrentPage.
+            labCurrentPage.Text = "当前第1页";
             showInfoByPage(strPageCount);
             setPageAllNumber();
         }
@@ -475,6 +474,7 @@ namespace UI.Model
                 // Reloading clears only the keyword. The two combo boxes keep their selections.
                 txtItem.Text = "";
                 strPageCount = "1";
+                labCurrentPage.Text = "当前第1页";
                 showInfoByPage(strPageCount);
                 setPageAllNumber();
 

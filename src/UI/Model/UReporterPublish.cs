@@ -860,6 +860,7 @@ namespace UI.Model
         private void button1_Click(object sender, EventArgs e)
         {
             strPageCount = "1";
+            this.labCurrentPage.Text = "当前第1页";
             showInfoByPage(strPageCount);
             setPageAllNumber();
         }
@@ -874,6 +875,7 @@ namespace UI.Model
             {
                 txtItem.Text = "";
                 strPageCount = "1";
+                this.labCurrentPage.Text = "当前第1页";
                 showInfoByPage(strPageCount);
                 setPageAllNumber();
             }

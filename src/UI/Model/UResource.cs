@@ -729,6 +729,7 @@ namespace UI.Model
         private void button1_Click(object sender, EventArgs e)
         {
             strPageCount = "1";
+            labCurrentPage.Text = "当前第1页";
             DGClientList.Columns.Clear();
             DGClientList.DataSource = null;
             showInfoByPage(strPageCount);
