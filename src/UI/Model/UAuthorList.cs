@@ -605,11 +605,11 @@ namespace UI.Model
                     nv.Set("Info.AuthorID", authorID);
                     String ret = objDB.updateAuthor(nv);
                     // The grid row is removed only when the service returns exactly "1" after
-                    // trimming. The total and page labels are not recounted here. The removal waits
+                    // trimming, and the total and page labels are then recounted. The removal waits
                     // until the grid has finished handling this click, which still reads the row.
                     if (ret.Trim().Equals("1"))
                     {
-                        this.BeginInvoke(new MethodInvoker(() => ((DataRowView)this.DGClientList.Rows[e.RowIndex].DataBoundItem).Delete()));
+                        this.BeginInvoke(new MethodInvoker(() => { ((DataRowView)this.DGClientList.Rows[e.RowIndex].DataBoundItem).Delete(); setPageAllNumber(); }));
                     }
                     else {
                         MessageBox.Show("删除失败");

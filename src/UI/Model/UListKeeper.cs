@@ -2758,6 +2758,7 @@ namespace UI.Model
             if (flag.Trim().Equals("1"))
             {
                 ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
+                setPageAllNumber();
             }
             else
             {
@@ -2816,6 +2817,7 @@ namespace UI.Model
                 // The row removed is the one recorded when the context menu opened, not the one
                 // currently selected.
                 ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
+                setPageAllNumber();
             }
             else
             {

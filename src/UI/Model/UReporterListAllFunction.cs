@@ -2731,8 +2731,9 @@
                 if (strResult.Trim().Equals("1"))
                 {
                     // Only a reply of "1" counts as success. The row is then removed locally
-                    // instead of re-querying, so the totals on the labels go stale.
+                    // instead of re-querying, and the totals on the labels are recounted.
                     ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
+                    setPageAllNumber();
                 }
                 else
                 {
@@ -2776,6 +2777,7 @@
                 if (strResult.Trim().Equals("1"))
                 {
                     ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
+                    setPageAllNumber();
                 }
                 else
                 {

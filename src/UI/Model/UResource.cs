@@ -668,6 +668,7 @@ namespace UI.Model
                 if (re.Trim().Equals("1"))
                 {
                     ((DataRowView)DGClientList.Rows[intRowIndex].DataBoundItem).Delete();
+                    setPageAllNumber();
                 }
                 else
                 {
