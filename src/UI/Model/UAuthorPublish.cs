@@ -48,8 +48,8 @@ namespace UI.Model
         /// </summary>
         public string strAuthorID = "";
         /// <summary>
-        /// Set to 1 on the first grid paint so the paid icons are filled in once; it is never
-        /// reset, so pages loaded later keep whatever image cells they have.
+        /// Set to 1 on the first grid paint so the paid icons are filled in once; showInfoByPage
+        /// resets it after each bind, so pages loaded later get their icons too.
         /// </summary>
         private int intFlag = 0;
         /// <summary>
@@ -377,6 +377,7 @@ namespace UI.Model
                     {
                         DGClientList.DataSource = dt;
                     }
+                    intFlag = 0;
                 }
             }
             catch (System.Exception ex)
@@ -605,7 +606,7 @@ namespace UI.Model
         {
             try
             {
-                // Runs on the first paint only: rows marked "已付" in Status get one icon, all
+                // Runs on the first paint after a bind only: rows marked "已付" in Status get one icon, all
                 // others get the other. A null Status throws and stops the loop.
                 if (intFlag == 0)//页面加载时候便利显示结果表，加载一次
                 {

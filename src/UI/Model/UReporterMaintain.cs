@@ -14,7 +14,7 @@ namespace UI.Model
         private string strRowsNumber = "0"; //行数
         public string strReporterID = "";   //记者ID
         /// <summary>
-        /// 0 until the first paint fills the status icons, then 1.
+        /// 0 after each bind until the first paint fills the status icons, then 1.
         /// </summary>
         private int intFlag = 0;            //处理状态单次操作
         private Color color;
@@ -277,6 +277,7 @@ namespace UI.Model
                     {
                         DGClientList.DataSource = dt;
                     }
+                    intFlag = 0;
                 }
             }
             catch (Exception ex)
@@ -504,9 +505,8 @@ namespace UI.Model
         {
             // Paints the payment icon into the image column of every row, choosing by the hidden Status
             // column: "已付" gets one image, any other value the other. intFlag is set to 1 before
-            // the loop and never reset in this class, so this runs on the first paint only. Rows
-            // bound later by paging or filtering keep whatever that column shows. A null Status value
-            // throws inside the loop and stops the remaining rows.
+            // the loop and reset by showInfoByPage after each bind, so this runs on the first paint
+            // after a bind only. A null Status value throws inside the loop and stops the remaining rows.
             try
             {
                 if (intFlag == 0)

@@ -653,6 +653,7 @@ namespace UI.Model
                     {
                         DGClientList.DataSource = DT;
                     }
+                    intFlag = 0;
                 }
             }
             catch (Exception e)
@@ -899,8 +900,8 @@ namespace UI.Model
 
         /// <summary>
         /// Sets the payment icon from the "Status" text once, on the first paint after binding.
-        /// intFlag is never reset here, so rows loaded by later paging or filtering keep whatever
-        /// is in that cell.
+        /// showInfoByPage resets intFlag after each bind, so rows loaded by paging or filtering
+        /// get their icons too.
         /// </summary>
         private void DGClientList_Paint(object sender, PaintEventArgs e)
         {
