@@ -3073,10 +3073,7 @@ namespace UI.Model
                     }
                     else
                     {
-                        // Unlike showInfoByPage, this row count does not subtract the 50-pixel
-                        // margin. A sorted page can therefore hold a few more rows than a normal
-                        // page of the same height.
-                        int rowsNumber = (DGClientList.Height - DGClientList.ColumnHeadersHeight) / DGClientList.RowTemplate.Height;
+                        int rowsNumber = (DGClientList.Height - DGClientList.ColumnHeadersHeight - 50) / DGClientList.RowTemplate.Height;
                         objQueryInsert.Set("ReporterList.Count", rowsNumber.ToString());
                     }
                     if (strPageCount.Length > 0)

@@ -1023,7 +1023,7 @@ namespace UI.Model
                     }
                     else
                     {
-                        nv.Set("ReporterList.Count", "20");//当前条
+                        nv.Set("ReporterList.Count", ((DGClientList.Height - DGClientList.ColumnHeadersHeight - 20) / DGClientList.RowTemplate.Height).ToString());//当前条
                     }
                     if (strPageCount.Length > 0)
                     {
