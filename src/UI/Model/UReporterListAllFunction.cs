@@ -3038,6 +3038,7 @@
                             intColumnSortFlag = e.ColumnIndex;
                             setDGStyle();
                         DGClientList.Columns[e.ColumnIndex].HeaderText = strTextName;
+                        checkReporterListInfo();
 
 
                     }

@@ -1050,6 +1050,7 @@ namespace UI.Model
                         DataTable DT = objDB.getMediaNewAllInfoByEntity(nv);
                         funBindGrid(DT);
                         intColumnSortFlag = e.ColumnIndex;
+                        checkReporterListInfo();
                     }
                 }
             }
