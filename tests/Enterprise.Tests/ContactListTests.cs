@@ -164,6 +164,29 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AHeaderSortKeepsThePageSizeAndTheTicks()
+        {
+            Db.Exec("insert into ctabresource_person(resource_id,resourcename,mobile,alignment,tablename,del,ischeckflag) select i,'联系人'||i,'139'||i,'联系人','reporter',0,0 from generate_series(6,65) i");
+            using (FMainRoot frm = new FMainRoot())
+            {
+                UListKeeper u = Open<UListKeeper>(frm, "联系人列表");
+                DataGridView grid = Find<DataGridView>(u, "DGClientList");
+                int size = grid.Rows.Count;
+                Call(u, "linkButtonLast_LinkClicked", null);
+                Call(u, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns["Mobile"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(size, grid.Rows.Count);
+
+                UReporterListAllFunction all = Open<UReporterListAllFunction>(frm, "联系人列表（全部功能）");
+                grid = Find<DataGridView>(all, "DGClientList");
+                Find<TextBox>(all, "txtRowNumber").Text = "100";
+                Find<Button>(all, "button1").PerformClick();
+                Tick(all, "王伟");
+                Call(all, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns["Mobile"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(new[] { "王伟" }, grid.Rows.Cast<DataGridViewRow>().Where(r => true.Equals(r.Cells["checkBox"].Value)).Select(r => r.Cells["ReporterName"].Value).ToArray());
+            }
+        }
+
+        [Fact]
         public void MarkingAContactAsWrongStoresTheFlag()
         {
             using (FMainRoot frm = new FMainRoot())

@@ -101,12 +101,20 @@ namespace Enterprise.Tests
                 Assert.Equal(10, grid.Rows.Count);
                 Call(u, "linkButtonL_LinkClicked", null, null);
                 Assert.Equal(6, grid.Rows.Count);
+                foreach (string page in new[] { "0", "12345678901", "２" })
+                {
+                    Find<TextBox>(u, "txtJunmPage").Text = page;
+                    Call(u, "linkButtonJump_LinkClicked", null, null);
+                    Assert.Equal("当前第3页", Find<Label>(u, "labCurrentPage").Text);
+                }
+                Assert.Equal(6, grid.Rows.Count);
                 Assert.Equal("媒体名称", grid.Columns["MediaCName"].HeaderText);
                 Assert.False(grid.Columns["MediaID"].Visible);
                 Find<TextBox>(u, "txtMediaName").Text = "北方";
                 Find<Button>(u, "button1").PerformClick();
                 Assert.Equal("北方日报", grid.Rows.Cast<DataGridViewRow>().Single().Cells["MediaCName"].Value);
                 Assert.Equal("日报", grid.Rows[0].Cells["SubDivisionName"].Value);
+                Assert.Equal("当前第1页", Find<Label>(u, "labCurrentPage").Text);
             }
         }
 
