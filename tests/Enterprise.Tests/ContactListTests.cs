@@ -216,6 +216,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AfterTheDeletedFilterTheRowMenuOffersNoRestoreForLiveContacts()
+        {
+            using (FMainRoot frm = new FMainRoot())
+            {
+                UListKeeper u = Open<UListKeeper>(frm, "联系人列表");
+                ToolStripItemCollection items = ((ContextMenuStrip)Get(u, "DgContextMenu")).Items;
+                Find<CheckBox>(u, "cBoxIsDel").Checked = true;
+                Find<Button>(u, "button1").PerformClick();
+                Assert.DoesNotContain((ToolStripItem)Get(u, "toolAdd"), items.Cast<ToolStripItem>());
+                Find<CheckBox>(u, "cBoxIsDel").Checked = false;
+                Find<Button>(u, "button1").PerformClick();
+                Assert.DoesNotContain((ToolStripItem)Get(u, "toolEdit"), items.Cast<ToolStripItem>());
+            }
+        }
+
+        [Fact]
         public void AdminWindowsListTheirRows()
         {
             Dictionary<string, string[]> lists = new Dictionary<string, string[]>();

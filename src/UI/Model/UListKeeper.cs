@@ -1952,10 +1952,12 @@ namespace UI.Model
             // the unbound filter is on, both are offered.
             if (!cBoxIsDel.Checked)
             {
+                DgContextMenu.Items.Remove(this.toolEdit);
                 DgContextMenu.Items.AddRange(new ToolStripItem[] { this.toolAdd });
             }
             else
             {
+                DgContextMenu.Items.Remove(this.toolAdd);
                 DgContextMenu.Items.AddRange(new ToolStripItem[] { this.toolEdit });
             }
             if (cBoxIsSelect.Checked)

@@ -1671,15 +1671,17 @@
                 labTotalNumber.Text = "共0条记录";
             }
 
-            // AddRange runs on every call, so the menu items are added again each time paging or
-            // filtering recomputes the totals. When cBoxIsSelect is checked, a second set of items
-            // is added after the first.
+            // The menu shows "增加" and the other items for live contacts and "恢复联系人" (restore)
+            // for deleted ones; the item of the other filter is taken out first. When cBoxIsSelect
+            // is checked, both are offered.
             if (!cBoxIsDel.Checked)
             {
+                DgContextMenu.Items.Remove(toolEdit);
                 DgContextMenu.Items.AddRange(new ToolStripItem[] { toolAdd, toolQuanZi, toolDel, toolCancel,toolVip,toolBing });
             }
             else
             {
+                DgContextMenu.Items.Remove(toolAdd);
                 DgContextMenu.Items.AddRange(new ToolStripItem[] { toolEdit });
             }
             if (cBoxIsSelect.Checked)
