@@ -292,6 +292,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AHeaderSortOnTheCircleTabKeepsTheCirclesContacts()
+        {
+            Db.Exec("insert into ctabmyquanzilist(reporterid,quanzitypeid,quanzivalueid,quanzivaluename) values(1,'行业','A','金融'),(2,'行业','A','金融')");
+            using (FMainRoot frm = new FMainRoot())
+            {
+                UReporterListAllFunction u = Open<UReporterListAllFunction>(frm, "联系人列表（全部功能）");
+                DataGridView grid = Find<DataGridView>(u, "DGClientList");
+                ((TabControl)Get(u, "tabControl1")).SelectedTab = (TabPage)Get(u, "tabPage4");
+                Find<ComboBox>(u, "cBoxQAttention").SelectedIndex = 1;
+                Find<Button>(u, "button4").PerformClick();
+                Call(u, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns["Mobile"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(new[] { "赵丽", "王伟" }, Names(grid));
+            }
+        }
+
+        [Fact]
         public void AddingAContactToAFolderStoresItOnce()
         {
             using (FMainRoot frm = new FMainRoot())

@@ -1693,6 +1693,36 @@
 
         #region  显示内容到datagrid
 
+        /// <summary>
+        /// Runs the query of the selected tab; showInfoByPage and the header sort both call it.
+        /// </summary>
+        private DataTable funGetReporterList(NameValueCollection nvc)
+        {
+            DataTable dtSource = new DataTable();
+
+            //普通查询
+            if (tabControl1.SelectedTab == tabPage1)
+            {
+                dtSource = objDB.getReporterListAllInfo(nvc);
+            }
+            //我的圈子
+            if (tabControl1.SelectedTab == tabPage2)
+            {
+                dtSource = objDB.getNewMyQuanZi(nvc);
+            }
+            //按使用情况查询
+            if (tabControl1.SelectedTab == tabPage3)
+            {
+                dtSource = objDB.getNewQuanZiProUnit(nvc);
+            }
+            //按圈子查询
+            if (tabControl1.SelectedTab == tabPage4)
+            {
+                dtSource =objDB.getNewQuanZiByLinkManByEntity(nvc);
+            }
+            return dtSource;
+        }
+
         #region 显示相应页函数
         /// <summary>
         /// 显示相应页函数
@@ -1766,13 +1796,11 @@
                     }
 
 
-                    DataTable dtSource = new DataTable();
+                    DataTable dtSource = funGetReporterList(nvc);
 
                     //普通查询
                     if (tabControl1.SelectedTab == tabPage1)
                     {
-                        dtSource = objDB.getReporterListAllInfo(nvc);
-
                         bool boolCheckBox = checkList.Checked;
                         if (boolCheckBox)
                         {
@@ -1786,7 +1814,6 @@
                     //我的圈子
                     if (tabControl1.SelectedTab == tabPage2)
                     {
-                        dtSource = objDB.getNewMyQuanZi(nvc);
                         bool boolCheckBoxQuan = checkQuanZi.Checked;
                         if (boolCheckBoxQuan)
                         {
@@ -1801,7 +1828,6 @@
                     //按使用情况查询
                     if (tabControl1.SelectedTab == tabPage3)
                     {
-                        dtSource = objDB.getNewQuanZiProUnit(nvc);
                         bool boolCheckBoxSear = cBoxSCheck.Checked;
                         if (boolCheckBoxSear)
                         {
@@ -1816,8 +1842,6 @@
                     //按圈子查询
                     if (tabControl1.SelectedTab == tabPage4)
                     {
-                        dtSource =objDB.getNewQuanZiByLinkManByEntity(nvc);
-                        
                         bool boolCheckBoxSear = checkQuery.Checked;
                         if (boolCheckBoxSear)
                         {
@@ -3025,9 +3049,7 @@
                         }
 
 
-                        // The query is always the plain-search query, whatever tab is selected.
-                        // The criteria come from the selected tab's builder.
-                        DataTable dtSource = objDB.getReporterListAllInfo(nvc);
+                        DataTable dtSource = funGetReporterList(nvc);
 
                             DGClientList.Columns.Clear();
                             DGClientList.DataSource = dtSource;
