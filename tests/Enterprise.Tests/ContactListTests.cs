@@ -400,6 +400,7 @@ namespace Enterprise.Tests
         [Fact]
         public void BindFunctionOpensTheBindingWindowOnTheTickedContacts()
         {
+            Db.Exec("update ctabresource_person set duty='主编',department='新闻部' where resource_id=1");
             using (FMainRoot frm = new FMainRoot())
             {
                 UReporterListAllFunction u = Open<UReporterListAllFunction>(frm, "联系人列表（全部功能）");
@@ -408,6 +409,7 @@ namespace Enterprise.Tests
                 FBinding binding = frm.OwnedForms.OfType<FBinding>().Single();
                 Application.DoEvents();
                 Assert.Equal(new[] { "王伟", "钱宇" }, Names(Find<DataGridView>(binding, "DGReporter")));
+                Assert.Equal(new[] { "男", "主编", "新闻部" }, new[] { "Sex", "Duty", "Department" }.Select(c => Names(Find<DataGridView>(binding, "DGReporter"), c)[0]).ToArray());
             }
         }
 

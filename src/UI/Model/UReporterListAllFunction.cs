@@ -3261,6 +3261,9 @@
                         rpInfo.strAlignment = strAlignment;
                         rpInfo.strMobile = mobile;
                         rpInfo.strNumber = strMedia;
+                        rpInfo.strSex = DGClientList.Rows[e.RowIndex].Cells["Sex"].Value.ToString();
+                        rpInfo.strDuty = DGClientList.Rows[e.RowIndex].Cells["Duty"].Value.ToString();
+                        rpInfo.strDepartment = DGClientList.Rows[e.RowIndex].Cells["Department"].Value.ToString();
 
                         arrayListReporter.Add(rpInfo);
                     }
