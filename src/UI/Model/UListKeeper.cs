@@ -2601,6 +2601,7 @@ namespace UI.Model
             // A new search empties the selection. As a result, checkReporterListInfo below has
             // nothing to re-mark.
             arrayListReporter.Clear();
+            this.labMessageRows.Visible = false;
             strPageCount = "1";
             DGClientList.Columns.Clear();
             DGClientList.DataSource = null;

@@ -3080,6 +3080,7 @@
             // Switching tabs drops every selected contact, because the ReporterIDs belong to the
             // previous query. The grid's check marks remain until the next rebind.
             arrayListReporter.Clear();
+            labMessageRows.Visible = false;
         }
         
         /// <summary>
