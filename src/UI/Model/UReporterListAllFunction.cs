@@ -1423,18 +1423,18 @@
                 DataRow dr;
                 DataTable dtType = objDB.getQuanZiType();
                  dr = dtType.NewRow();
-                // The leading blank row makes index 0 mean "any". The same table is shared by
-                // three combo boxes, which may also share one currency position.
+                // The leading blank row makes index 0 mean "any". Each of the three combo boxes
+                // gets its own copy of the table.
                 dtType.Rows.InsertAt(dr, 0);
                 cBoxQAttention.DataSource = dtType;
                 cBoxQAttention.ValueMember = "IndustryID";
                 cBoxQAttention.DisplayMember = "IndustryName";
 
 
-                cBoxSAttention.DataSource = dtType;
+                cBoxSAttention.DataSource = dtType.Copy();
                 cBoxSAttention.ValueMember = "IndustryID";
                 cBoxSAttention.DisplayMember = "IndustryName";
-                cBoxAttention.DataSource = dtType;
+                cBoxAttention.DataSource = dtType.Copy();
                 cBoxAttention.ValueMember = "IndustryID";
                 cBoxAttention.DisplayMember = "IndustryName";
 
@@ -1447,7 +1447,7 @@
                 cQDept.DataSource = dtDept;
                 cQDept.DisplayMember = "Name";
                 cQDept.ValueMember = "ID";
-                cBoxDepart.DataSource = dtDept;
+                cBoxDepart.DataSource = dtDept.Copy();
                 cBoxDepart.DisplayMember = "Name";
                 cBoxDepart.ValueMember = "ID";
                 dtTypeBingBument = dtDept;
@@ -1458,7 +1458,7 @@
                 cBoxStaff.DataSource = dtStaff;
                 cBoxStaff.DisplayMember = "UserName";
                 cBoxStaff.ValueMember = "CTabMember_ID";
-                cQBoxStaff.DataSource = dtStaff;
+                cQBoxStaff.DataSource = dtStaff.Copy();
                 cQBoxStaff.DisplayMember = "UserName";
                 cQBoxStaff.ValueMember = "CTabMember_ID";
                 dtTypeBingStaff = dtStaff;
@@ -3297,7 +3297,7 @@
             if (cBoxAttention.SelectedIndex > 0)
             {
                 // This reads the selected item from cBoxSAttention, not from cBoxAttention. Both
-                // are bound to the same dtType, so a given index refers to the same row in either.
+                // are bound to copies of dtType, so a given index refers to the same row in either.
                 DataRowView dtRow = (DataRowView)(cBoxSAttention.Items[cBoxAttention.SelectedIndex]);
 
                 DataTable dtComp = objDB.getNewQuanZiKeHu(dtRow[0].ToString());
