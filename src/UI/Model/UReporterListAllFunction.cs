@@ -1350,7 +1350,7 @@
                 string strProjectName = "";
 
                 // Department names are joined with two spaces, and staff, industry and client
-                // names with ";". Project IDs and names are concatenated with no separator.
+                // names with ";", as are project IDs and names.
                 // Unknown type values are skipped.
                 for (int i = 0; i <= dtb.Rows.Count - 1; i++)
                 {
@@ -1369,8 +1369,8 @@
                             strClient = strClient + dtb.Rows[i]["QuanziValueName"] + ";";
                             break;
                         case "项目":
-                            strProjectID = strProjectID + dtb.Rows[i]["QuanziValueID"].ToString();
-                            strProjectName = strProjectName + dtb.Rows[i]["QuanziValueName"].ToString();
+                            strProjectID = strProjectID + dtb.Rows[i]["QuanziValueID"].ToString() + ";";
+                            strProjectName = strProjectName + dtb.Rows[i]["QuanziValueName"].ToString() + ";";
                             break;
                     }
                 }
