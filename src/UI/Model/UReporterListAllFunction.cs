@@ -3118,8 +3118,8 @@
         private int funVipSet(string strReporterID, string strVip)
         {
 
-            // The default of 1 means a thrown exception, or a value other than 是 or 否, still
-            // reports success.
+            // The default of 1 means a value other than 是 or 否 still reports success; a thrown
+            // exception counts as a failure.
             int i = 1;
             try
             {
@@ -3152,6 +3152,7 @@
             catch (Exception exp)
             {
                 string strEx = exp.Message.ToString();
+                i = 0;
             }
             return i;
         }
