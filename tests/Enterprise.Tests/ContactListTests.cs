@@ -239,6 +239,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AfterTheDeletedFilterTheRowMenuOffersNoRestoreForLiveContacts()
+        {
+            using (FMainRoot frm = new FMainRoot())
+            {
+                UListKeeper u = Open<UListKeeper>(frm, "联系人列表");
+                ToolStripItemCollection items = ((ContextMenuStrip)Get(u, "DgContextMenu")).Items;
+                Find<CheckBox>(u, "cBoxIsDel").Checked = true;
+                Find<Button>(u, "button1").PerformClick();
+                Assert.DoesNotContain((ToolStripItem)Get(u, "toolAdd"), items.Cast<ToolStripItem>());
+                Find<CheckBox>(u, "cBoxIsDel").Checked = false;
+                Find<Button>(u, "button1").PerformClick();
+                Assert.DoesNotContain((ToolStripItem)Get(u, "toolEdit"), items.Cast<ToolStripItem>());
+            }
+        }
+
+        [Fact]
         public void AdminWindowsListTheirRows()
         {
             Dictionary<string, string[]> lists = new Dictionary<string, string[]>();
@@ -295,6 +311,22 @@ namespace Enterprise.Tests
                 ((TabControl)Get(u, "tabControl1")).SelectedTab = (TabPage)Get(u, "tabPage2");
                 Find<Button>(u, "button2").PerformClick();
                 Assert.Equal(new[] { "钱宇" }, Names(Find<DataGridView>(u, "DGClientList")));
+            }
+        }
+
+        [Fact]
+        public void AHeaderSortOnTheCircleTabKeepsTheCirclesContacts()
+        {
+            Db.Exec("insert into ctabmyquanzilist(reporterid,quanzitypeid,quanzivalueid,quanzivaluename) values(1,'行业','A','金融'),(2,'行业','A','金融')");
+            using (FMainRoot frm = new FMainRoot())
+            {
+                UReporterListAllFunction u = Open<UReporterListAllFunction>(frm, "联系人列表（全部功能）");
+                DataGridView grid = Find<DataGridView>(u, "DGClientList");
+                ((TabControl)Get(u, "tabControl1")).SelectedTab = (TabPage)Get(u, "tabPage4");
+                Find<ComboBox>(u, "cBoxQAttention").SelectedIndex = 1;
+                Find<Button>(u, "button4").PerformClick();
+                Call(u, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns["Mobile"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal(new[] { "赵丽", "王伟" }, Names(grid));
             }
         }
 
@@ -391,6 +423,7 @@ namespace Enterprise.Tests
         [Fact]
         public void BindFunctionOpensTheBindingWindowOnTheTickedContacts()
         {
+            Db.Exec("update ctabresource_person set duty='主编',department='新闻部' where resource_id=1");
             using (FMainRoot frm = new FMainRoot())
             {
                 UReporterListAllFunction u = Open<UReporterListAllFunction>(frm, "联系人列表（全部功能）");
@@ -399,6 +432,7 @@ namespace Enterprise.Tests
                 FBinding binding = frm.OwnedForms.OfType<FBinding>().Single();
                 Application.DoEvents();
                 Assert.Equal(new[] { "王伟", "钱宇" }, Names(Find<DataGridView>(binding, "DGReporter")));
+                Assert.Equal(new[] { "男", "主编", "新闻部" }, new[] { "Sex", "Duty", "Department" }.Select(c => Names(Find<DataGridView>(binding, "DGReporter"), c)[0]).ToArray());
             }
         }
 

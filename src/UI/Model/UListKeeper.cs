@@ -1952,10 +1952,12 @@ namespace UI.Model
             // the unbound filter is on, both are offered.
             if (!cBoxIsDel.Checked)
             {
+                DgContextMenu.Items.Remove(this.toolEdit);
                 DgContextMenu.Items.AddRange(new ToolStripItem[] { this.toolAdd });
             }
             else
             {
+                DgContextMenu.Items.Remove(this.toolAdd);
                 DgContextMenu.Items.AddRange(new ToolStripItem[] { this.toolEdit });
             }
             if (cBoxIsSelect.Checked)
@@ -2600,6 +2602,7 @@ namespace UI.Model
             // A new search empties the selection. As a result, checkReporterListInfo below has
             // nothing to re-mark.
             arrayListReporter.Clear();
+            this.labMessageRows.Visible = false;
             strPageCount = "1";
             labCurrentPage.Text = "当前第1页";
             DGClientList.Columns.Clear();

@@ -1350,7 +1350,7 @@
                 string strProjectName = "";
 
                 // Department names are joined with two spaces, and staff, industry and client
-                // names with ";". Project IDs and names are concatenated with no separator.
+                // names with ";", as are project IDs and names.
                 // Unknown type values are skipped.
                 for (int i = 0; i <= dtb.Rows.Count - 1; i++)
                 {
@@ -1369,8 +1369,8 @@
                             strClient = strClient + dtb.Rows[i]["QuanziValueName"] + ";";
                             break;
                         case "项目":
-                            strProjectID = strProjectID + dtb.Rows[i]["QuanziValueID"].ToString();
-                            strProjectName = strProjectName + dtb.Rows[i]["QuanziValueName"].ToString();
+                            strProjectID = strProjectID + dtb.Rows[i]["QuanziValueID"].ToString() + ";";
+                            strProjectName = strProjectName + dtb.Rows[i]["QuanziValueName"].ToString() + ";";
                             break;
                     }
                 }
@@ -1423,18 +1423,18 @@
                 DataRow dr;
                 DataTable dtType = objDB.getQuanZiType();
                  dr = dtType.NewRow();
-                // The leading blank row makes index 0 mean "any". The same table is shared by
-                // three combo boxes, which may also share one currency position.
+                // The leading blank row makes index 0 mean "any". Each of the three combo boxes
+                // gets its own copy of the table.
                 dtType.Rows.InsertAt(dr, 0);
                 cBoxQAttention.DataSource = dtType;
                 cBoxQAttention.ValueMember = "IndustryID";
                 cBoxQAttention.DisplayMember = "IndustryName";
 
 
-                cBoxSAttention.DataSource = dtType;
+                cBoxSAttention.DataSource = dtType.Copy();
                 cBoxSAttention.ValueMember = "IndustryID";
                 cBoxSAttention.DisplayMember = "IndustryName";
-                cBoxAttention.DataSource = dtType;
+                cBoxAttention.DataSource = dtType.Copy();
                 cBoxAttention.ValueMember = "IndustryID";
                 cBoxAttention.DisplayMember = "IndustryName";
 
@@ -1447,7 +1447,7 @@
                 cQDept.DataSource = dtDept;
                 cQDept.DisplayMember = "Name";
                 cQDept.ValueMember = "ID";
-                cBoxDepart.DataSource = dtDept;
+                cBoxDepart.DataSource = dtDept.Copy();
                 cBoxDepart.DisplayMember = "Name";
                 cBoxDepart.ValueMember = "ID";
                 dtTypeBingBument = dtDept;
@@ -1458,7 +1458,7 @@
                 cBoxStaff.DataSource = dtStaff;
                 cBoxStaff.DisplayMember = "UserName";
                 cBoxStaff.ValueMember = "CTabMember_ID";
-                cQBoxStaff.DataSource = dtStaff;
+                cQBoxStaff.DataSource = dtStaff.Copy();
                 cQBoxStaff.DisplayMember = "UserName";
                 cQBoxStaff.ValueMember = "CTabMember_ID";
                 dtTypeBingStaff = dtStaff;
@@ -1671,15 +1671,17 @@
                 labTotalNumber.Text = "共0条记录";
             }
 
-            // AddRange runs on every call, so the menu items are added again each time paging or
-            // filtering recomputes the totals. When cBoxIsSelect is checked, a second set of items
-            // is added after the first.
+            // The menu shows "增加" and the other items for live contacts and "恢复联系人" (restore)
+            // for deleted ones; the item of the other filter is taken out first. When cBoxIsSelect
+            // is checked, both are offered.
             if (!cBoxIsDel.Checked)
             {
+                DgContextMenu.Items.Remove(toolEdit);
                 DgContextMenu.Items.AddRange(new ToolStripItem[] { toolAdd, toolQuanZi, toolDel, toolCancel,toolVip,toolBing });
             }
             else
             {
+                DgContextMenu.Items.Remove(toolAdd);
                 DgContextMenu.Items.AddRange(new ToolStripItem[] { toolEdit });
             }
             if (cBoxIsSelect.Checked)
@@ -1690,6 +1692,36 @@
         #endregion
 
         #region  显示内容到datagrid
+
+        /// <summary>
+        /// Runs the query of the selected tab; showInfoByPage and the header sort both call it.
+        /// </summary>
+        private DataTable funGetReporterList(NameValueCollection nvc)
+        {
+            DataTable dtSource = new DataTable();
+
+            //普通查询
+            if (tabControl1.SelectedTab == tabPage1)
+            {
+                dtSource = objDB.getReporterListAllInfo(nvc);
+            }
+            //我的圈子
+            if (tabControl1.SelectedTab == tabPage2)
+            {
+                dtSource = objDB.getNewMyQuanZi(nvc);
+            }
+            //按使用情况查询
+            if (tabControl1.SelectedTab == tabPage3)
+            {
+                dtSource = objDB.getNewQuanZiProUnit(nvc);
+            }
+            //按圈子查询
+            if (tabControl1.SelectedTab == tabPage4)
+            {
+                dtSource =objDB.getNewQuanZiByLinkManByEntity(nvc);
+            }
+            return dtSource;
+        }
 
         #region 显示相应页函数
         /// <summary>
@@ -1764,13 +1796,11 @@
                     }
 
 
-                    DataTable dtSource = new DataTable();
+                    DataTable dtSource = funGetReporterList(nvc);
 
                     //普通查询
                     if (tabControl1.SelectedTab == tabPage1)
                     {
-                        dtSource = objDB.getReporterListAllInfo(nvc);
-
                         bool boolCheckBox = checkList.Checked;
                         if (boolCheckBox)
                         {
@@ -1784,7 +1814,6 @@
                     //我的圈子
                     if (tabControl1.SelectedTab == tabPage2)
                     {
-                        dtSource = objDB.getNewMyQuanZi(nvc);
                         bool boolCheckBoxQuan = checkQuanZi.Checked;
                         if (boolCheckBoxQuan)
                         {
@@ -1799,7 +1828,6 @@
                     //按使用情况查询
                     if (tabControl1.SelectedTab == tabPage3)
                     {
-                        dtSource = objDB.getNewQuanZiProUnit(nvc);
                         bool boolCheckBoxSear = cBoxSCheck.Checked;
                         if (boolCheckBoxSear)
                         {
@@ -1814,8 +1842,6 @@
                     //按圈子查询
                     if (tabControl1.SelectedTab == tabPage4)
                     {
-                        dtSource =objDB.getNewQuanZiByLinkManByEntity(nvc);
-                        
                         bool boolCheckBoxSear = checkQuery.Checked;
                         if (boolCheckBoxSear)
                         {
@@ -3025,9 +3051,7 @@
                         }
 
 
-                        // The query is always the plain-search query, whatever tab is selected.
-                        // The criteria come from the selected tab's builder.
-                        DataTable dtSource = objDB.getReporterListAllInfo(nvc);
+                        DataTable dtSource = funGetReporterList(nvc);
 
                             DGClientList.Columns.Clear();
                             DGClientList.DataSource = dtSource;
@@ -3059,6 +3083,7 @@
             // Switching tabs drops every selected contact, because the ReporterIDs belong to the
             // previous query. The grid's check marks remain until the next rebind.
             arrayListReporter.Clear();
+            labMessageRows.Visible = false;
         }
         
         /// <summary>
@@ -3096,8 +3121,8 @@
         private int funVipSet(string strReporterID, string strVip)
         {
 
-            // The default of 1 means a thrown exception, or a value other than 是 or 否, still
-            // reports success.
+            // The default of 1 means a value other than 是 or 否 still reports success; a thrown
+            // exception counts as a failure.
             int i = 1;
             try
             {
@@ -3130,6 +3155,7 @@
             catch (Exception exp)
             {
                 string strEx = exp.Message.ToString();
+                i = 0;
             }
             return i;
         }
@@ -3240,6 +3266,9 @@
                         rpInfo.strAlignment = strAlignment;
                         rpInfo.strMobile = mobile;
                         rpInfo.strNumber = strMedia;
+                        rpInfo.strSex = DGClientList.Rows[e.RowIndex].Cells["Sex"].Value.ToString();
+                        rpInfo.strDuty = DGClientList.Rows[e.RowIndex].Cells["Duty"].Value.ToString();
+                        rpInfo.strDepartment = DGClientList.Rows[e.RowIndex].Cells["Department"].Value.ToString();
 
                         arrayListReporter.Add(rpInfo);
                     }
@@ -3272,7 +3301,7 @@
             if (cBoxAttention.SelectedIndex > 0)
             {
                 // This reads the selected item from cBoxSAttention, not from cBoxAttention. Both
-                // are bound to the same dtType, so a given index refers to the same row in either.
+                // are bound to copies of dtType, so a given index refers to the same row in either.
                 DataRowView dtRow = (DataRowView)(cBoxSAttention.Items[cBoxAttention.SelectedIndex]);
 
                 DataTable dtComp = objDB.getNewQuanZiKeHu(dtRow[0].ToString());
