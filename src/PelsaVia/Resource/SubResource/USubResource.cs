@@ -204,7 +204,7 @@ namespace PelsaVia.Resource.SubResource
                 funLoadFormData();
                 if (strSeat == "7" || strSeat == "11")
                 {
-                    btnLog.Visible = false;
+                    btnLog.Visible = true;
                 }
                 btnChange.Visible = true;
 
