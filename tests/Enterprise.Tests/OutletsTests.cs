@@ -126,6 +126,7 @@ namespace Enterprise.Tests
                     Find<ComboBox>(frm, "cBoxType").SelectedIndex = 1;
                     Find<ComboBox>(frm, "cBoxSubType").SelectedIndex = 2;
                     Find<TextBox>(frm, "txtPublishArea").Text = "华北";
+                    Find<TextBox>(frm, "txtMainType").Text = "4K";
                     Find<Button>(frm, "btnOK").PerformClick();
                     Db.WaitFor(() => dialogs.Texts.Count == 2);
                     Assert.Equal("保存成功", dialogs.Texts[1]);
@@ -142,7 +143,7 @@ namespace Enterprise.Tests
                     Db.WaitFor(() => dialogs.Texts.Count == 3);
                     Assert.Equal("保存成功", dialogs.Texts[2]);
                 }
-                Assert.Equal("中山路1号", Query("select address from ctaborganization where organization_id=@p0", dr[0]).Rows[0][0]);
+                Assert.Equal(new object[] { "中山路1号", "4K" }, Query("select address,pageletternum from ctaborganization where organization_id=@p0", dr[0]).Rows[0].ItemArray);
                 Assert.Equal(new object[] { "新增", "更新" }, Query("select type from updatelog where objectid=@p0 order by id", dr[0]).Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
             }
         }
@@ -187,7 +188,8 @@ namespace Enterprise.Tests
         {
             Outlet("9101", "北方日报");
             Outlet("9102", "北方日报社", "1", "北京市");
-            Db.Exec("update ctaborganization set address='中山路1号' where organization_id='9102'");
+            Db.Exec("update ctaborganization set address='中山路1号',launcharea='华北' where organization_id='9102'");
+            Db.Exec("update ctaborganization set pageletternum='4K' where organization_id='9101'");
             Db.Exec("insert into ctabresource_organization(resourceid,organizationid) values(1,'9101'),(1,'9102'),(2,'9102')");
             Db.Exec("insert into ctabmembercollectionorganization(memberid,organizationid) values('admin','9102')");
             using (Dialogs dialogs = new Dialogs())
@@ -200,7 +202,7 @@ namespace Enterprise.Tests
                 Db.WaitFor(() => dialogs.Texts.Count > 0);
                 Assert.Equal(new[] { "合并成功" }, dialogs.Texts);
             }
-            Assert.Equal(new object[] { "北方日报", "中山路1号", "2", 0, 1 }, Query("select a.organizationcname,a.address,a.subdivision_id,a.del,b.del from ctaborganization a,ctaborganization b where a.organization_id='9101' and b.organization_id='9102'").Rows[0].ItemArray);
+            Assert.Equal(new object[] { "北方日报", "中山路1号", "2", "4K", "华北", 0, 1 }, Query("select a.organizationcname,a.address,a.subdivision_id,a.pageletternum,a.launcharea,a.del,b.del from ctaborganization a,ctaborganization b where a.organization_id='9101' and b.organization_id='9102'").Rows[0].ItemArray);
             Assert.Equal(new object[] { 1, 2 }, Query("select resourceid from ctabresource_organization where organizationid='9101' order by 1").Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
             Assert.Equal(1, Query("select * from ctabmembercollectionorganization where organizationid='9101'").Rows.Count);
         }

@@ -205,11 +205,12 @@ namespace PelsaVia.Resource
                     item.Set("List.PublishArea", dr["PublishArea"].ToString());
                     item.Set("List.PublishCity", dr["PublishCity"].ToString());
                     item.Set("List.PublishMode", dr["PublishMode"].ToString());
+                    item.Set("List.LaunchArea", dr["Launcharea"].ToString());
                     item.Set("List.CoreReader", dr["CoreReader"].ToString());
                     item.Set("List.Intro", dr["Intro"].ToString());
                     item.Set("List.Intro_E", dr["IntroE"].ToString());
                     item.Set("List.Pagenum", dr["Pagenum"].ToString());
-                    item.Set("List.Pageletternum","");
+                    item.Set("List.Pageletternum", dr["Pageletternum"].ToString());
                     item.Set("List.PublishCycle", dr["publishcycle"].ToString());
                 }
                 item.Set("List.MediaOldID",valueold);

@@ -224,9 +224,9 @@ namespace PelsaVia.Resource.SubResource
                     string strcodename =
                          " CName,EName,Governingbody,FrontFor,Intro,MediaLogo,Insert_ID,Insert_Time,SubID,PublishCity,PublishArea,IntroE,Launcharea,proprieter,";
                     strcodename +=
-                        "ChiefEditor,TelE,Fax,PostCode,Address,Web,RPrice,PublishDate,CoreReader,PublishMode,Circulation,Pagenum,Publishcycle,Mediasortname";
+                        "ChiefEditor,TelE,Fax,PostCode,Address,Web,RPrice,PublishDate,CoreReader,PublishMode,Circulation,Pagenum,Publishcycle,Mediasortname,Pageletternum";
                     nvc.Set("List.Select",
-                       "organizationcname as cname,organizationename as ename,governingbody,frontfor,intro,medialogo,insert_id,insert_time,t1.subdivision_id as SubID,publishcity,publishareacity as publisharea,intro_e as introE,launcharea,proprieter,chiefeditor,telephoneexchange as telE,fax,postcode,address,webaddress as web,retailprice RPrice,publishdate,corereader,publishmode,circulation,pagenum,publishcycle,mediasortname");
+                       "organizationcname as cname,organizationename as ename,governingbody,frontfor,intro,medialogo,insert_id,insert_time,t1.subdivision_id as SubID,publishcity,publishareacity as publisharea,intro_e as introE,launcharea,proprieter,chiefeditor,telephoneexchange as telE,fax,postcode,address,webaddress as web,retailprice RPrice,publishdate,corereader,publishmode,circulation,pagenum,publishcycle,mediasortname,pageletternum");
                     nvc.Set("List.Table",
                             "  CTabOrganization t1 left join CTabOrganization_Media t2 on t1.organization_id=t2.media_id  left join MediaSubdivision on MediaSubdivision.subdivision_id=t1.subdivision_id WHERE (t1.organization_id= '" +
                             SqlText(strResourceID) + "') ");
@@ -281,6 +281,7 @@ namespace PelsaVia.Resource.SubResource
                         this.txtMainWeb.Text = dr["Web"].ToString();
                         this.txtPublishMode.Text = dr["PublishMode"].ToString();
                         this.txtPublishCount.Text = dr["Pagenum"].ToString();
+                        this.txtMainType.Text = dr["Pageletternum"].ToString();
                         this.txtCycAndPDate.Text = dr["publishcycle"].ToString();
                         this.DTPSTime.Text = dr["PublishDate"].ToString();
                         uuid = dr["MediaLogo"].ToString();
