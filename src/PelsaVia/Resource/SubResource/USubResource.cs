@@ -960,6 +960,11 @@ namespace PelsaVia.Resource.SubResource
 
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            if (strResourceID == "")
+            {
+                MessageBox.Show("请先保存");
+                return;
+            }
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "All files (*.jpg)|*.jpg|All files (*.bmp)|*.bmp";
             openFileDialog1.InitialDirectory = "c:\\";
