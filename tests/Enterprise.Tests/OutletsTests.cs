@@ -208,6 +208,36 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void MergingTwoTickedOutletsReloadsTheList()
+        {
+            Outlet("1", "北方日报");
+            Outlet("2", "北方日报社");
+            Outlet("3", "南方日报");
+            Outlet("4", "东方日报");
+            using (Dialogs dialogs = new Dialogs(f =>
+            {
+                if (!(f is FrmCombiningResource) || ((USubResource)Get(f, "subResource2")).dtGet1.Rows.Count == 0) return null;
+                RadioButton keep = Find<RadioButton>(f, "radioButton1");
+                if (!keep.Checked) { keep.Checked = true; Find<Button>(f, "button1").PerformClick(); return null; }
+                return (FrmCombiningResource.InitFlag)Get(f, "initFlag") == FrmCombiningResource.InitFlag.isNo ? f.Text : null;
+            }))
+            using (FMainRoot frm = new FMainRoot())
+            {
+                frm.Show();
+                UResource u = OpenFromMenu<UResource>(frm, "媒体列表");
+                DataGridView grid = Find<DataGridView>(u, "DGClientList");
+                Func<string[]> ids = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["MediaID"].Value).ToArray();
+                foreach (string id in new[] { "1", "2" })
+                    Call(u, "DGClientList_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["checkBox"].Index, Array.IndexOf(ids(), id)));
+                ((ContextMenuStrip)Get(u, "DgContextMenu")).Items.Cast<ToolStripItem>().Single(t => t.Text == "合并资源").PerformClick();
+                Assert.Equal(new[] { "合并成功", "合并资源" }, dialogs.Texts);
+                Assert.Equal(new[] { "1", "3", "4" }, ids().OrderBy(i => i).ToArray());
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => true.Equals(r.Cells["checkBox"].Value));
+                Assert.False(Find<Label>(u, "labMessage").Visible);
+            }
+        }
+
+        [Fact]
         public void AddTickedOutletsToMyCollection()
         {
             Outlet("1", "北方日报");

@@ -1222,6 +1222,8 @@ namespace UI.Model
                 frmCombiningResource.strResourceBotton = media2.MediaID;
                 frmCombiningResource.ShowDialog();
                 this.arrayListMedia.Clear();
+                labMessage.Visible = false;
+                button1_Click(null, null);
             }
         }
 
