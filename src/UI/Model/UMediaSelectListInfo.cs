@@ -665,8 +665,8 @@ namespace UI.Model
         /// </summary>
         private void comBoxMainType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The placeholder at index 0 is skipped, so picking "主分类" leaves the sub-category list
-            // as it is.
+            // Picking the placeholder "主分类" at index 0 puts the sub-category back to its first
+            // entry (at load the sub-category box is not bound yet).
             if (comBoxMainType.SelectedIndex > 0 && comBoxMainType.Text != "主分类")
             {
                 // The old table is cleared before it is replaced, so stale sub-categories are gone
@@ -684,6 +684,10 @@ namespace UI.Model
                 comBoxSubType.DataSource = dtb;
                 comBoxSubType.DisplayMember = "SubdivisionName";
                 comBoxSubType.ValueMember = "Subdivision_Id";
+            }
+            else if (comBoxSubType.Items.Count > 0)
+            {
+                comBoxSubType.SelectedIndex = 0;
             }
         }
         #endregion

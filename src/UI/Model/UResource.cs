@@ -1151,6 +1151,10 @@ namespace UI.Model
                 comBoxSubType.DisplayMember = "SubdivisionName";
                 comBoxSubType.ValueMember = "Subdivision_Id";
             }
+            else if (comBoxSubType.Items.Count > 0)
+            {
+                comBoxSubType.SelectedIndex = 0;
+            }
         }
 
         /// <summary>
