@@ -195,7 +195,7 @@ namespace PelsaVia.Connection.USubModel
                     string filepath = browserDialog.SelectedPath;
                     string filepath1 = DGClientList.Rows[e.RowIndex].Cells["Name"].Value.ToString();//服务器的地址
                     objDB.getServerPath(filepath1, filepath+"\\下载"+filepath1);//下载
-                    MessageBox.Show("保存在\\n" + filepath + "中\\n文件名为 下载" + filepath1);
+                    MessageBox.Show("保存在\n" + filepath + "中\n文件名为 下载" + filepath1);
 
             }
         }
