@@ -1155,6 +1155,10 @@ namespace UI.Model
                 comBoxSubType.DisplayMember = "SubdivisionName";
                 comBoxSubType.ValueMember = "Subdivision_Id";
             }
+            else if (comBoxSubType.Items.Count > 0)
+            {
+                comBoxSubType.SelectedIndex = 0;
+            }
         }
 
         /// <summary>
@@ -1226,6 +1230,8 @@ namespace UI.Model
                 frmCombiningResource.strResourceBotton = media2.MediaID;
                 frmCombiningResource.ShowDialog();
                 this.arrayListMedia.Clear();
+                labMessage.Visible = false;
+                button1_Click(null, null);
             }
         }
 
