@@ -283,6 +283,26 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AManagersQueryAtOpenAndTreeMenuKeepToFolders()
+        {
+            Folder("汽车记者", "Y0100", 1);
+            Settings.Default.UserID = "Y0036";
+            using (Dialogs dialogs = new Dialogs())
+            using (FrmMyCollection frm = Open())
+            {
+                Call(frm, "button1_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "赵记者" }, Find<DataGridView>(frm, "DGResourceCollection").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResourceName"].Value).ToArray());
+                ToolStripItemCollection menu = ((ContextMenuStrip)Get(frm, "myTVMenu")).Items;
+                Click(frm, "张三(Y0100)");
+                Pump();
+                Click(frm, "汽车记者");
+                Assert.True(menu.Contains((ToolStripItem)Get(frm, "toolMyMenuRemove")));
+                Click(frm, "示例公司一");
+                Assert.False(menu.Contains((ToolStripItem)Get(frm, "toolMyMenuRemove")) || menu.Contains((ToolStripItem)Get(frm, "toolMyMenuEdit")));
+            }
+        }
+
+        [Fact]
         public void ExportAFoldersContactsToExcel()
         {
             Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报')");

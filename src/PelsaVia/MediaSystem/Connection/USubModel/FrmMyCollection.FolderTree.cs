@@ -169,11 +169,11 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 }
                 else if (!checkNodeParentValue(e.Node, "AuditSheet"))
                 {
-                    if (!myTVMenu.Items.Contains(this.toolMyMenuEdit))
+                    if (e.Node.Level == 3 && !myTVMenu.Items.Contains(this.toolMyMenuEdit))
                     {
                         myTVMenu.Items.Add(toolMyMenuEdit);
                     }
-                    if (!myTVMenu.Items.Contains(this.toolMyMenuRemove))
+                    if (e.Node.Level == 3 && !myTVMenu.Items.Contains(this.toolMyMenuRemove))
                     {
                         myTVMenu.Items.Add(toolMyMenuRemove);
                     }

@@ -102,9 +102,10 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
         string uid=Budget.Properties.Properties.Settings.Default.UserID;
         if (uid.Equals("Y0036") || uid.Equals("Y0425") || uid.Equals("Y0093") || uid.Equals("Y0002"))
         {
+            int intGroupID;
             query1 = " and t2.memberid='" + selectNode.userName + "' ";
             query2 = string.IsNullOrEmpty(selectNode.userName) ? "" : " and t3.memberid='" + selectNode.userName + "' ";
-            query3 = string.IsNullOrEmpty(selectNode.NodeInfo) ? "": " and t4.iid=" + selectNode.NodeInfo;
+            query3 = int.TryParse(selectNode.NodeInfo, out intGroupID) ? " and t4.iid=" + selectNode.NodeInfo : "";
         }
         else
         {
