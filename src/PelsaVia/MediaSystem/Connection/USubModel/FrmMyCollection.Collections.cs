@@ -745,6 +745,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             {
                 string nodeInfo = _FormatProID;
                 selectNode.isTop = true;
+                selectNode.userName = "";
                 if (userid.Equals("Y0036") ||userid.Equals("Y0425") || userid.Equals("Y0093") || userid.Equals("Y0002"))
                 {
                     getAllNodeTag(e.Node, ref nodeInfo, true);

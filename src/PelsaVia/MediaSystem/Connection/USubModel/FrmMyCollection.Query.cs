@@ -103,7 +103,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
         if (uid.Equals("Y0036") || uid.Equals("Y0425") || uid.Equals("Y0093") || uid.Equals("Y0002"))
         {
             int intGroupID;
-            query1 = " and t2.memberid='" + selectNode.userName + "' ";
+            query1 = string.IsNullOrEmpty(selectNode.userName) ? "" : " and t2.memberid='" + selectNode.userName + "' ";
             query2 = string.IsNullOrEmpty(selectNode.userName) ? "" : " and t3.memberid='" + selectNode.userName + "' ";
             query3 = int.TryParse(selectNode.NodeInfo, out intGroupID) ? " and t4.iid=" + selectNode.NodeInfo : "";
         }
