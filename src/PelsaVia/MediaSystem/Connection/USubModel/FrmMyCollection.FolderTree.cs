@@ -108,7 +108,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 }
 
                 groupBox2.Text = "联系人--(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                funReadResourceCollectionData();
+                reLoadBaseInfo();
                 NameValueCollection nvc = new NameValueCollection();
                 string strColumn = "IID,GroupName,InsertTime,MyDescribe ";
                 nvc.Set("List.Select", "ctabmygroup.IID,GroupName,ctabmygroup.InsertTime,ctabmygroup.MyDescribe ");
@@ -187,7 +187,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                         selectNode.NodeInfo = "";
                         e.Node.Nodes.Clear();
                         groupBox2.Text = "联系人 --(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                        funReadResourceCollectionData();
+                        reLoadBaseInfo();
                         NameValueCollection nvc = new NameValueCollection();
                         string strColumn = "IID,GroupName,InsertTime,MyDescribe ";
                         nvc.Set("List.Select", "IID,GroupName,InsertTime,MyDescribe ");
@@ -210,7 +210,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                         strTempSelectNodeTag = e.Node.Tag.ToString();
                         strTempSelectNodeName = e.Node.Text;
                         groupBox2.Text = "联系人 --(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                        funReadResourceCollectionData();
+                        reLoadBaseInfo();
                     }
                 }
                 if (checkNodeParentValue(e.Node, "AuditSheet"))
@@ -240,7 +240,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     strTempSelectNodeTag = e.Node.Tag.ToString().Trim();
                     strTempSelectNodeName = e.Node.Text.Trim();
                     groupBox2.Text = "联系人--  --(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                    funReadResourceCollectionData();
+                    reLoadBaseInfo();
                 }
                 if (e.Node.Level == 0 && !e.Node.Tag.ToString().Equals("Other")
                         && !e.Node.Tag.ToString().Equals("OtherFlag=0-1")
@@ -394,7 +394,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                                         strTempSelectNodeName = e.Node.Text.Trim();
                                         showflagTemp = 1;
                                         groupBox2.Text = "联系人(申请时间（还剩 " + (24 - ts.Hours).ToString() + " 小时）--(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                                        funReadResourceCollectionData();
+                                        reLoadBaseInfo();
                                         if (myTVMenu.Items.Contains(toolAppRank))
                                         {
                                             myTVMenu.Items.Remove(toolAppRank);
@@ -557,6 +557,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             {
                 funLoadTreeData();
             }
+            funAddAuditSheet(strMemberID);
         }
 
         //编辑选中节点
@@ -575,6 +576,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             {
                 funLoadTreeData();
             }
+            funAddAuditSheet(strMemberID);
         }
         //删除选中节点
         private void toolMyMenuRemove_Click(object sender, EventArgs e)
@@ -622,6 +624,11 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 {
                     funLoadTreeData();
                 }
+                funAddAuditSheet(strMemberID);
+                strTempSelectNodeTag = "";
+                myTVMenu.Items.Remove(toolMyMenuEdit);
+                myTVMenu.Items.Remove(toolMyMenuRemove);
+                reLoadBaseInfo();
             }
         }
 
