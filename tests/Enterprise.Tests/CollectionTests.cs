@@ -303,6 +303,27 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void TicksAndTheirListsDoNotOutliveAReload()
+        {
+            Folder("汽车记者", "Y0100", 1, 2);
+            Folder("饮料记者", "Y0100", 1);
+            using (Dialogs dialogs = new Dialogs(f => f.Close()))
+            using (FrmMyCollection frm = Open())
+            {
+                DataGridView grid = ShowFolder(frm, "汽车记者", 2);
+                Tick(frm, "DGResourceCollection_CellContentClick", grid, grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["ResourceName"].Value == "赵记者").Index);
+                ShowFolder(frm, "饮料记者", 1);
+                Menu(frm, "toolRemoveFromCollection");
+                DataGridView circle = Find<DataGridView>(frm, "DGCommGroup");
+                Tick(frm, "DGCommGroup_CellContentClick", circle, 0);
+                Call(frm, "TVCommGroup_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(Find<TreeView>(frm, "TVCommGroup").Nodes["A"].Nodes["101"], MouseButtons.Left, 1, 0, 0));
+                Menu(frm, "toolStripMenuItem1");
+                Assert.Equal(new[] { "您没有选择信息" }, dialogs.Texts);
+            }
+            Assert.Equal(3, Query("select * from ctabmembercollectionresource").Rows.Count);
+        }
+
+        [Fact]
         public void ExportAFoldersContactsToExcel()
         {
             Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报')");

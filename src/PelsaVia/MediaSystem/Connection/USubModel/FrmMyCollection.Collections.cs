@@ -50,6 +50,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 if (DGResourceCollection.Columns.Count > 0)
                     DGResourceCollection.Columns.Clear();
                 DGResourceCollection.DataSource = dtResourceCollection;
+                funClearMyCollectionArrayList();
                 groupBox2.Text = groupBox2.Text.Substring(0, groupBox2.Text.Trim().IndexOf("共")) + "共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
 
                 if (DGResourceCollection.Columns.Contains("MemberID"))
@@ -163,6 +164,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 
         private void funLaodDGCommGroupCollectionDT()
         {
+            arrayListReporter.Clear();
             groupBox3.Text = "共性圈子 -(共" + DGCommGroup.Rows.Count.ToString() + "条)-";
 
             if (DGCommGroup.Columns.Contains("MemberID"))

@@ -239,10 +239,11 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 
             TempMessage = strMessageSuccess + strMessageError + strMessageAlreadyInsert;
             MessageBox.Show(TempMessage);
-            // The collection view is reloaded so new rows show, and the checked list is cleared so
-            // the next action starts empty.
+            // The collection view is reloaded so new rows show, and the checked list and its ticks
+            // are cleared so the next action starts empty.
             funReadResourceCollectionData();
             arrayListReporter.Clear();
+            foreach (DataGridViewRow dr in DGCommGroup.Rows) dr.Cells["checkBox"].Value = false;
 
         }
 
