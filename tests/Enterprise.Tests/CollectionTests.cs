@@ -324,6 +324,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ExportAFoldersOutletsToExcel()
+        {
+            int mine = Folder("汽车记者", "Y0100");
+            Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报')");
+            Db.Exec("insert into ctabmembercollectionorganization(memberid,organizationid,mygroup) values('Y0100','501',@p0)", mine);
+            string mail = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail");
+            if (Directory.Exists(mail)) Directory.Delete(mail, true);
+            using (Dialogs dialogs = new Dialogs())
+            using (FrmMyCollection frm = Open())
+            {
+                ShowFolder(frm, "汽车记者", 0);
+                DataGridView grid = Find<DataGridView>(frm, "DGOrganizationCollection");
+                Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+                Db.WaitFor(() => grid.Rows.Count == 1);
+                Menu(frm, "toolOrganizationOut");
+                Assert.Equal(new[] { "导出资源已发送到您的邮箱，请查收" }, dialogs.Texts);
+            }
+            string eml = File.ReadAllText(Directory.GetFiles(mail).Single(f => File.ReadAllText(f).Contains("To: zhang@mail.example")));
+            string xls = Regex.Match(eml, @"attachment;[^\n]*\r?\n(?:[^\r\n]+\r?\n)*\r?\n([A-Za-z0-9+/=\r\n]+)").Groups[1].Value;
+            HSSFSheet sheet = (HSSFSheet)new HSSFWorkbook(new MemoryStream(Convert.FromBase64String(xls))).GetSheetAt(0);
+            Assert.Equal(new[] { "资源", "北方日报" }, Enumerable.Range(0, 2).Select(i => sheet.GetRow(i).GetCell(0).StringCellValue).ToArray());
+        }
+
+        [Fact]
         public void ExportAFoldersContactsToExcel()
         {
             Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报')");

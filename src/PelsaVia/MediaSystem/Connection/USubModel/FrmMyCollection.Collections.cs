@@ -372,7 +372,10 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     compy = name;
                 }
                 string connet = "<h3>" + compy + ",申请导出媒介资源，详见附件 </h3><br><h3>导出人邮件地址为:" + email + "</h3><br><h3>文件密码为" + a + "</h3>";
-                funOutExcel(dgv, a, "信息", dir);
+                if (dgv == DGOrganizationCollection)
+                    funOutExcel(dgv, a, dir);
+                else
+                    funOutExcel(dgv, a, "信息", dir);
                 string conties2 = "<h3>附件为导出资源，文件已加密，密码请咨询媒体关系总监李老师（李华）。</h3>";
 
                 ClassUtil.funSendAutidIDAndAffix(connet, toEmail, dir);
@@ -394,9 +397,9 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 
                 MessageBox.Show("导出资源已发送到您的邮箱，请查收");
             }
-            catch (Exception)
+            catch (Exception err)
             {
-
+                MessageBox.Show("出异常了" + err.Message.ToString());
             }
         }
 
