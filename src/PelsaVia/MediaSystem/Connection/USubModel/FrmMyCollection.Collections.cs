@@ -560,7 +560,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                             DGResourceCollection.Rows[index].Selected = true;
                             foreach (DataGridViewColumn item in DGCommGroup.Columns)
                             {
-                                if(item.Name!="checkBox")
+                                if(item.Name!="checkBox" && DGResourceCollection.Columns.Contains(item.Name))
                                 DGResourceCollection.Rows[index].Cells[item.Name.ToString()].Value = DGCommGroup.Rows[(int)e.Data.GetData(typeof(int))].Cells[item.Name.ToString()].Value;
                             }
                             groupBox2.Text = groupBox2.Text.Substring(0, groupBox2.Text.Trim().IndexOf("共")) + "共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";

@@ -509,7 +509,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             //获取拖拽到位置
             Point p = TVMyCollection.PointToClient(new Point(e.X, e.Y));
             TreeNode nodeAt = TVMyCollection.GetNodeAt(p);
-            if (nodeAt == null)
+            if (nodeAt == null || dragFlag == DragFlag.IsDataTable)
                 return;
             TreeNode NodeTo = getTreeNodeRoot(nodeAt);
             TreeNode NodeSender = new TreeNode();
@@ -518,15 +518,6 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             {
                 NodeSender = getTreeNodeRoot((TreeNode)e.Data.GetData(typeof(TreeNode)));
                 NodeSelect = (TreeNode)e.Data.GetData(typeof(TreeNode));
-            }
-            if (dragFlag == DragFlag.IsDataTable)
-            {
-                string CID = DGCommGroup.Rows[(int)e.Data.GetData(typeof(int))].Cells["ResourceID"].Value.ToString();
-                string Cname = DGCommGroup.Rows[(int)e.Data.GetData(typeof(int))].Cells["ResourceName"].Value.ToString();
-                NodeSender = new TreeNode(Cname);
-                NodeSender.Tag = CID;
-                NodeSender.Name = CID;
-                NodeSelect = NodeSender;
             }
             if (!NodeSender.Equals(NodeTo) && !ContainsNode(NodeSelect, NodeTo))
             {
