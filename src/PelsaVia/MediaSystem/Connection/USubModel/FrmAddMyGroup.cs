@@ -120,7 +120,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             for (int i = 0; i < arrayList.Count; i++)
             {
                 j = 0;
-                string strForClientID = (arrayList[i] as string[])[0].Split('-').Length > 0 ? (arrayList[i] as string[])[0].Split('-')[0] : "";
+                string strForClientID = (arrayList[i] as string[])[0].Split('-').Length > 1 ? (arrayList[i] as string[])[0].Split('-')[1] : "";
                 ArrayList arrayIndustry = (txtIndustryID.Tag == null ? new ArrayList() : txtIndustryID.Tag as ArrayList);
                 for (int k = 0; k < arrayIndustry.Count; k++)
                 {
@@ -197,6 +197,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
         private void txtIndustryID_MouseClick(object sender, MouseEventArgs e)
         {
             funSelectIndustryID();
+            funRemoveItemInClient(txtClientID.Tag == null ? new ArrayList() : txtClientID.Tag as ArrayList);
         }
 
         private void txtClientID_MouseClick(object sender, MouseEventArgs e)
