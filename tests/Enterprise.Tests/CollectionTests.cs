@@ -283,6 +283,71 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AManagersQueryAtOpenAndTreeMenuKeepToFolders()
+        {
+            Folder("汽车记者", "Y0100", 1);
+            Settings.Default.UserID = "Y0036";
+            using (Dialogs dialogs = new Dialogs())
+            using (FrmMyCollection frm = Open())
+            {
+                Call(frm, "button1_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "赵记者" }, Find<DataGridView>(frm, "DGResourceCollection").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ResourceName"].Value).ToArray());
+                ToolStripItemCollection menu = ((ContextMenuStrip)Get(frm, "myTVMenu")).Items;
+                Click(frm, "张三(Y0100)");
+                Pump();
+                Click(frm, "汽车记者");
+                Assert.True(menu.Contains((ToolStripItem)Get(frm, "toolMyMenuRemove")));
+                Click(frm, "示例公司一");
+                Assert.False(menu.Contains((ToolStripItem)Get(frm, "toolMyMenuRemove")) || menu.Contains((ToolStripItem)Get(frm, "toolMyMenuEdit")));
+            }
+        }
+
+        [Fact]
+        public void TicksAndTheirListsDoNotOutliveAReload()
+        {
+            Folder("汽车记者", "Y0100", 1, 2);
+            Folder("饮料记者", "Y0100", 1);
+            using (Dialogs dialogs = new Dialogs(f => f.Close()))
+            using (FrmMyCollection frm = Open())
+            {
+                DataGridView grid = ShowFolder(frm, "汽车记者", 2);
+                Tick(frm, "DGResourceCollection_CellContentClick", grid, grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["ResourceName"].Value == "赵记者").Index);
+                ShowFolder(frm, "饮料记者", 1);
+                Menu(frm, "toolRemoveFromCollection");
+                DataGridView circle = Find<DataGridView>(frm, "DGCommGroup");
+                Tick(frm, "DGCommGroup_CellContentClick", circle, 0);
+                Call(frm, "TVCommGroup_NodeMouseClick", null, new TreeNodeMouseClickEventArgs(Find<TreeView>(frm, "TVCommGroup").Nodes["A"].Nodes["101"], MouseButtons.Left, 1, 0, 0));
+                Menu(frm, "toolStripMenuItem1");
+                Assert.Equal(new[] { "您没有选择信息" }, dialogs.Texts);
+            }
+            Assert.Equal(3, Query("select * from ctabmembercollectionresource").Rows.Count);
+        }
+
+        [Fact]
+        public void ExportAFoldersOutletsToExcel()
+        {
+            int mine = Folder("汽车记者", "Y0100");
+            Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报')");
+            Db.Exec("insert into ctabmembercollectionorganization(memberid,organizationid,mygroup) values('Y0100','501',@p0)", mine);
+            string mail = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail");
+            if (Directory.Exists(mail)) Directory.Delete(mail, true);
+            using (Dialogs dialogs = new Dialogs())
+            using (FrmMyCollection frm = Open())
+            {
+                ShowFolder(frm, "汽车记者", 0);
+                DataGridView grid = Find<DataGridView>(frm, "DGOrganizationCollection");
+                Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+                Db.WaitFor(() => grid.Rows.Count == 1);
+                Menu(frm, "toolOrganizationOut");
+                Assert.Equal(new[] { "导出资源已发送到您的邮箱，请查收" }, dialogs.Texts);
+            }
+            string eml = File.ReadAllText(Directory.GetFiles(mail).Single(f => File.ReadAllText(f).Contains("To: zhang@mail.example")));
+            string xls = Regex.Match(eml, @"attachment;[^\n]*\r?\n(?:[^\r\n]+\r?\n)*\r?\n([A-Za-z0-9+/=\r\n]+)").Groups[1].Value;
+            HSSFSheet sheet = (HSSFSheet)new HSSFWorkbook(new MemoryStream(Convert.FromBase64String(xls))).GetSheetAt(0);
+            Assert.Equal(new[] { "资源", "北方日报" }, Enumerable.Range(0, 2).Select(i => sheet.GetRow(i).GetCell(0).StringCellValue).ToArray());
+        }
+
+        [Fact]
         public void ExportAFoldersContactsToExcel()
         {
             Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报')");

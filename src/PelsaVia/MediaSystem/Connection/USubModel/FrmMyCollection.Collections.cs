@@ -50,6 +50,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 if (DGResourceCollection.Columns.Count > 0)
                     DGResourceCollection.Columns.Clear();
                 DGResourceCollection.DataSource = dtResourceCollection;
+                funClearMyCollectionArrayList();
                 groupBox2.Text = groupBox2.Text.Substring(0, groupBox2.Text.Trim().IndexOf("共")) + "共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
 
                 if (DGResourceCollection.Columns.Contains("MemberID"))
@@ -163,6 +164,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 
         private void funLaodDGCommGroupCollectionDT()
         {
+            arrayListReporter.Clear();
             groupBox3.Text = "共性圈子 -(共" + DGCommGroup.Rows.Count.ToString() + "条)-";
 
             if (DGCommGroup.Columns.Contains("MemberID"))
@@ -370,7 +372,10 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     compy = name;
                 }
                 string connet = "<h3>" + compy + ",申请导出媒介资源，详见附件 </h3><br><h3>导出人邮件地址为:" + email + "</h3><br><h3>文件密码为" + a + "</h3>";
-                funOutExcel(dgv, a, "信息", dir);
+                if (dgv == DGOrganizationCollection)
+                    funOutExcel(dgv, a, dir);
+                else
+                    funOutExcel(dgv, a, "信息", dir);
                 string conties2 = "<h3>附件为导出资源，文件已加密，密码请咨询媒体关系总监李老师（李华）。</h3>";
 
                 ClassUtil.funSendAutidIDAndAffix(connet, toEmail, dir);
@@ -392,9 +397,9 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
 
                 MessageBox.Show("导出资源已发送到您的邮箱，请查收");
             }
-            catch (Exception)
+            catch (Exception err)
             {
-
+                MessageBox.Show("出异常了" + err.Message.ToString());
             }
         }
 
@@ -555,7 +560,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                             DGResourceCollection.Rows[index].Selected = true;
                             foreach (DataGridViewColumn item in DGCommGroup.Columns)
                             {
-                                if(item.Name!="checkBox")
+                                if(item.Name!="checkBox" && DGResourceCollection.Columns.Contains(item.Name))
                                 DGResourceCollection.Rows[index].Cells[item.Name.ToString()].Value = DGCommGroup.Rows[(int)e.Data.GetData(typeof(int))].Cells[item.Name.ToString()].Value;
                             }
                             groupBox2.Text = groupBox2.Text.Substring(0, groupBox2.Text.Trim().IndexOf("共")) + "共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
@@ -745,6 +750,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             {
                 string nodeInfo = _FormatProID;
                 selectNode.isTop = true;
+                selectNode.userName = "";
                 if (userid.Equals("Y0036") ||userid.Equals("Y0425") || userid.Equals("Y0093") || userid.Equals("Y0002"))
                 {
                     getAllNodeTag(e.Node, ref nodeInfo, true);

@@ -108,7 +108,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 }
 
                 groupBox2.Text = "联系人--(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                funReadResourceCollectionData();
+                reLoadBaseInfo();
                 NameValueCollection nvc = new NameValueCollection();
                 string strColumn = "IID,GroupName,InsertTime,MyDescribe ";
                 nvc.Set("List.Select", "ctabmygroup.IID,GroupName,ctabmygroup.InsertTime,ctabmygroup.MyDescribe ");
@@ -169,11 +169,11 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 }
                 else if (!checkNodeParentValue(e.Node, "AuditSheet"))
                 {
-                    if (!myTVMenu.Items.Contains(this.toolMyMenuEdit))
+                    if (e.Node.Level == 3 && !myTVMenu.Items.Contains(this.toolMyMenuEdit))
                     {
                         myTVMenu.Items.Add(toolMyMenuEdit);
                     }
-                    if (!myTVMenu.Items.Contains(this.toolMyMenuRemove))
+                    if (e.Node.Level == 3 && !myTVMenu.Items.Contains(this.toolMyMenuRemove))
                     {
                         myTVMenu.Items.Add(toolMyMenuRemove);
                     }
@@ -187,7 +187,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                         selectNode.NodeInfo = "";
                         e.Node.Nodes.Clear();
                         groupBox2.Text = "联系人 --(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                        funReadResourceCollectionData();
+                        reLoadBaseInfo();
                         NameValueCollection nvc = new NameValueCollection();
                         string strColumn = "IID,GroupName,InsertTime,MyDescribe ";
                         nvc.Set("List.Select", "IID,GroupName,InsertTime,MyDescribe ");
@@ -210,7 +210,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                         strTempSelectNodeTag = e.Node.Tag.ToString();
                         strTempSelectNodeName = e.Node.Text;
                         groupBox2.Text = "联系人 --(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                        funReadResourceCollectionData();
+                        reLoadBaseInfo();
                     }
                 }
                 if (checkNodeParentValue(e.Node, "AuditSheet"))
@@ -240,7 +240,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                     strTempSelectNodeTag = e.Node.Tag.ToString().Trim();
                     strTempSelectNodeName = e.Node.Text.Trim();
                     groupBox2.Text = "联系人--  --(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                    funReadResourceCollectionData();
+                    reLoadBaseInfo();
                 }
                 if (e.Node.Level == 0 && !e.Node.Tag.ToString().Equals("Other")
                         && !e.Node.Tag.ToString().Equals("OtherFlag=0-1")
@@ -394,7 +394,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                                         strTempSelectNodeName = e.Node.Text.Trim();
                                         showflagTemp = 1;
                                         groupBox2.Text = "联系人(申请时间（还剩 " + (24 - ts.Hours).ToString() + " 小时）--(共 " + dtResourceCollection.Rows.Count.ToString() + " 条)-";
-                                        funReadResourceCollectionData();
+                                        reLoadBaseInfo();
                                         if (myTVMenu.Items.Contains(toolAppRank))
                                         {
                                             myTVMenu.Items.Remove(toolAppRank);
@@ -509,7 +509,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             //获取拖拽到位置
             Point p = TVMyCollection.PointToClient(new Point(e.X, e.Y));
             TreeNode nodeAt = TVMyCollection.GetNodeAt(p);
-            if (nodeAt == null)
+            if (nodeAt == null || dragFlag == DragFlag.IsDataTable)
                 return;
             TreeNode NodeTo = getTreeNodeRoot(nodeAt);
             TreeNode NodeSender = new TreeNode();
@@ -518,15 +518,6 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             {
                 NodeSender = getTreeNodeRoot((TreeNode)e.Data.GetData(typeof(TreeNode)));
                 NodeSelect = (TreeNode)e.Data.GetData(typeof(TreeNode));
-            }
-            if (dragFlag == DragFlag.IsDataTable)
-            {
-                string CID = DGCommGroup.Rows[(int)e.Data.GetData(typeof(int))].Cells["ResourceID"].Value.ToString();
-                string Cname = DGCommGroup.Rows[(int)e.Data.GetData(typeof(int))].Cells["ResourceName"].Value.ToString();
-                NodeSender = new TreeNode(Cname);
-                NodeSender.Tag = CID;
-                NodeSender.Name = CID;
-                NodeSelect = NodeSender;
             }
             if (!NodeSender.Equals(NodeTo) && !ContainsNode(NodeSelect, NodeTo))
             {
@@ -557,6 +548,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             {
                 funLoadTreeData();
             }
+            funAddAuditSheet(strMemberID);
         }
 
         //编辑选中节点
@@ -575,6 +567,7 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
             {
                 funLoadTreeData();
             }
+            funAddAuditSheet(strMemberID);
         }
         //删除选中节点
         private void toolMyMenuRemove_Click(object sender, EventArgs e)
@@ -622,6 +615,11 @@ namespace PelsaVia.MediaSystem.Connection.USubModel
                 {
                     funLoadTreeData();
                 }
+                funAddAuditSheet(strMemberID);
+                strTempSelectNodeTag = "";
+                myTVMenu.Items.Remove(toolMyMenuEdit);
+                myTVMenu.Items.Remove(toolMyMenuRemove);
+                reLoadBaseInfo();
             }
         }
 
