@@ -153,14 +153,15 @@ namespace UI.DBWeb
         }
 
         /// <summary>
-        /// 修改账号（ReporterList.X 为新值，ReporterList.LID 为账号编号；未传 ID、IDCode 时保留原值）：成功返回 "1"，失败返回 "0"
+        /// 修改账号（ReporterList.X 为新值，ReporterList.LID 为账号编号；未传 ID、IDCode、PassCode 时保留原值）：成功返回 "1"，失败返回 "0"
         /// </summary>
         public string updateBankInfo(NameValueCollection nv)
         {
             return funBankResult("update ctabresource_bank set payee=@p6,mainbank=@p7,subbank=@p8,personal=@p9,bankaccount=@p10,"
-                + "idname=coalesce(@p11::varchar,idname),idcode=coalesce(@p12::varchar,idcode)" + strBankWhere,
+                + "idname=coalesce(@p11::varchar,idname),idcode=coalesce(@p12::varchar,idcode),passcode=coalesce(@p13::varchar,passcode)" + strBankWhere,
                 funBankKeys(nv, "ReporterList.", nv["ReporterList.LID"]).Concat(new object[] { nv["ReporterList.Payee"], nv["ReporterList.MainBank"],
-                    nv["ReporterList.SubBank"], nv["ReporterList.Personal"], nv["ReporterList.BankAccount"], nv["ReporterList.ID"], nv["ReporterList.IDCode"] }).ToArray());
+                    nv["ReporterList.SubBank"], nv["ReporterList.Personal"], nv["ReporterList.BankAccount"], nv["ReporterList.ID"], nv["ReporterList.IDCode"],
+                    nv["ReporterList.PassCode"] }).ToArray());
         }
 
         /// <summary>

@@ -246,6 +246,30 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void BankAccountAddedAfterAClickIsTheOneEdited()
+        {
+            int id = Contact("钱六");
+            using (FReporterAllInfo frm = Open("0", id))
+            {
+                DataGridView grid = BankTab(frm);
+                Click(frm, grid, 0);
+                Find<ComboBox>(frm, "comBoxBank").SelectedIndex = 1;
+                Find<TextBox>(frm, "txtSubBank").Text = "海淀支行";
+                Find<Button>(frm, "btnInsert").PerformClick();
+                // the bank tab opened again keeps the boxes' bank and 对公/对私
+                TabControl tabs = Find<TabControl>(frm, "tabControl1");
+                tabs.SelectedTab = tabs.TabPages["tabPage1"];
+                BankTab(frm);
+                Find<TextBox>(frm, "txtPassCode").Text = "E123";
+                Find<Button>(frm, "btnEdit").PerformClick();
+                Assert.Equal("更新成功！", messages.Single());
+                Assert.Equal("朝阳支行 工商银行 0 |海淀支行 招商银行 0 E123",
+                    Scalar("select string_agg(subbank||' '||mainbank||' '||personal||' '||coalesce(passcode,''),'|' order by iid) from ctabresource_bank"));
+                Assert.Equal("E123", grid.Rows[1].Cells["PassCode"].Value);
+            }
+        }
+
+        [Fact]
         public void BankEditAndDeleteActOnTheClickedAccount()
         {
             int id = Contact("郑四");

@@ -817,12 +817,13 @@ namespace UI.Model
                 if (strIType == "Author")
                 {
                     // Setting SelectedValue raises SelectedIndexChanged, which runs
-                    // funLoadPanelValue. The explicit call below then runs it a second time.
+                    // funLoadPanelValue, so the explicit call below is left out for it.
                     cBoxIType.SelectedValue = "B";
                 }
                 DGClientList.ContextMenuStrip = contextDataGrid;
 
-                funLoadPanelValue();
+                if (strIType != "Author")
+                    funLoadPanelValue();
             }
             if (strFlag == "1")
             {
@@ -1303,9 +1304,9 @@ namespace UI.Model
                 return 0;
             }
 
-            // A MaskedTextBox shows its mask dashes and prompt characters even when no digits are
-            // typed, so its Text may not be empty here.
-            if (txtMBankAccount.Text.Trim().Length == 0)
+            // A MaskedTextBox shows its mask dashes even when no digits are typed, so they are
+            // taken out before the check.
+            if (txtMBankAccount.Text.Replace("-", "").Trim().Length == 0)
             {
                 MessageBox.Show("账号信息没有填写，请填写");
                 txtMBankAccount.Select();
@@ -1412,7 +1413,8 @@ namespace UI.Model
                         DGClientList.DataSource = objDT;
 
                         // The insert handler caches the new account so that Edit and Delete can
-                        // send its old values.
+                        // send its old values and its id.
+                        strIID = strTemp[1];
                         bankInfo.strReporterID = strReporterID;
                         bankInfo.strSubBank = txtSubBank.Text;
                         bankInfo.strPersonal = strPersonal;
@@ -1475,11 +1477,12 @@ namespace UI.Model
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            // The bank grid and the combo data are re-fetched each time the bank tab is opened.
+            // The bank grid is re-fetched each time the bank tab is opened; the combos are bound once.
             if (tabControl1.SelectedTab == tabPage2)
             {
                 FunBingDataGrid();
-                this.initBankDropList();
+                if (comBoxBank.DataSource == null)
+                    this.initBankDropList();
             }
             if (tabControl1.SelectedTab == TabPageRecord)
             {
@@ -1499,19 +1502,20 @@ namespace UI.Model
                 if (strAddReporterID == "" || strAddReporterID == null)
                 {
                     MessageBox.Show("您好，您没有权限更新信息，如果需要更新，请找相关负责人更新！");                    
-                    // This early return leaves btnEdit disabled.
+                    btnEdit.Enabled = true;
                     return;
                 }
                 nvPara.Set("ReporterList.LReporterName", strAddReporterID);
                 nvPara.Set("ReporterList.Payee", txtPayee.Text);
                 nvPara.Set("ReporterList.MainBank", comBoxBank.Text);
                 nvPara.Set("ReporterList.SubBank", txtSubBank.Text);
-                // Throws when nothing is selected in the combo. The catch then leaves btnEdit
-                // disabled.
+                // Throws when nothing is selected in the combo. The catch then enables btnEdit
+                // again.
                 nvPara.Set("ReporterList.Personal", comBoxBankPersonal.SelectedValue.ToString());
                 nvPara.Set("ReporterList.BankAccount", txtMBankAccount.Text.Replace("-"," "));
                 nvPara.Set("ReporterList.ID", txtID.Text);
                 nvPara.Set("ReporterList.IDCode", txtIDCode.Text);
+                nvPara.Set("ReporterList.PassCode", txtPassCode.Text);
 
                 nvPara.Set("ReporterList.LPayee", bankInfo.strPayee);
                 nvPara.Set("ReporterList.LMainBank", bankInfo.strMainBank);
@@ -1530,11 +1534,13 @@ namespace UI.Model
                 {                    
                     MessageBox.Show("更新成功！");
                     btnEdit.Enabled = true;
+                    FunBingDataGrid();
                 }
             }
             catch (Exception oErr)
             {
                 oErr.Message.ToString();
+                btnEdit.Enabled = true;
             }
         }
 
@@ -1825,23 +1831,15 @@ namespace UI.Model
             // in. Both tables must come from the same FuncQueryData run.
             foreach (DataRow DR in DTNew.Rows)
             {
-                // Insert_Time text longer than 10 characters is cut to its first 10. A missing or
-                // shorter value is left as it is. The row value is overwritten, so a second pass
-                // over the same DTNew cuts it again.
-                if (DR["Insert_Time"] != DBNull.Value && DR["Insert_Time"].ToString().Length > 10)
-                    DR["Insert_Time"] = DR["Insert_Time"].ToString().Substring(0, 10);
                 // Only staff whose name was resolved are listed. Each entry has the form
-                // "ID-Name(first 10 chars of time) ".
+                // "ID-Name(yyyy-MM-dd) ", and a missing time gives "()".
                 if (DR["MemberName"].ToString().Length > 0)
-                    strPersonList += DR["MemberID"].ToString() + "-" + DR["MemberName"].ToString() + "(" + DR["Insert_Time"].ToString() + ") ";
+                    strPersonList += DR["MemberID"].ToString() + "-" + DR["MemberName"].ToString() + "(" + (DR["Insert_Time"] == DBNull.Value ? "" : Convert.ToDateTime(DR["Insert_Time"]).ToString("yyyy-MM-dd")) + ") ";
             }
             this.txtPCount.Text = iPCount.ToString();
             this.txtMCount.Text = iMCount.ToString();
             this.txtECount.Text = iECount.ToString();
-            // The total adds only the three typed counts, not iTCount. Rows whose MType matches
-            // none of the three types are left out of the shown total. For example, 5 rows of
-            // which 2 are 专题软文, 1 is 维护 and 2 are other types give P=2, M=1, E=0 and a total of 3.
-            this.txtTCount.Text = (iECount + iMCount + iPCount).ToString();
+            this.txtTCount.Text = iTCount.ToString();
             this.txtLinkMan.Text = strPersonList;
         }
         #endregion
