@@ -18,6 +18,7 @@ namespace UI.DBWeb
         {
             new[] { "List.ResourcName", "resourcename" }, new[] { "List.PenName", "penname" }, new[] { "List.Sex", "sex" },
             new[] { "List.Birth", "birthday" }, new[] { "List.Duty", "duty" }, new[] { "List.Tel_O", "tel_o" },
+            new[] { "List.SmallTel", "smalltel" },
             new[] { "List.Tel_H", "tel_h" }, new[] { "List.Address_H", "address_h" }, new[] { "List.Postcode_H", "postcode_h" },
             new[] { "List.Mobile", "mobile" }, new[] { "List.IMNumber", "imnumber" }, new[] { "List.Fax", "fax" },
             new[] { "List.Email", "email" }, new[] { "List.Remark", "remark" }, new[] { "List.Intro", "intro" },

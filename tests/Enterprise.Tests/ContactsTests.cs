@@ -86,7 +86,9 @@ namespace Enterprise.Tests
         [Fact]
         public void LinkManLoadsContactAndSavesChange()
         {
-            int id = Person("李四", "reporter");
+            // home phone and 小灵通 only, as 新建联系人/事件 and the panel store them
+            int id = Person("李四", "reporter", "");
+            Db.Exec("update ctabresource_person set tel_h='010-6666',smalltel='5555' where resource_id=@p0", id);
             Db.Exec("insert into ctabresource_attention(resourceid,attentionid) values(@p0,2)", id);
             Db.Exec("insert into ctabresource_organization(resourceid,organizationid) values(@p0,'9')", id);
             USubLinkMan panel = new USubLinkMan { flag = USubLinkMan.Flag.IsQuery, strReporterID = id.ToString() };
@@ -100,7 +102,7 @@ namespace Enterprise.Tests
                 ((Button)Find(panel, "btnChange")).PerformClick();
                 Db.WaitFor(() => messages.Count > 0);
                 Assert.Equal("保存成功", messages[0]);
-                Assert.Equal("主编", Scalar("select duty from ctabresource_person where resource_id=@p0", id));
+                Assert.Equal("主编 010-6666 5555", Scalar("select duty||' '||tel_h||' '||smalltel from ctabresource_person where resource_id=@p0", id));
                 Assert.Equal("2", Scalar("select string_agg(attentionid::text,',') from ctabresource_attention where resourceid=@p0", id));
                 Assert.Equal("9", Scalar("select string_agg(organizationid,',') from ctabresource_organization where resourceid=@p0", id));
                 Assert.Equal("更新 记者 李四", Scalar("select type||' '||tablecname||' '||objectname from updatelog where objectid=@p0", id.ToString()));

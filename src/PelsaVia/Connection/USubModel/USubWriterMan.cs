@@ -226,6 +226,7 @@ namespace PelsaVia.Connection.USubModel
                         // value outside that list leaves the selection unchanged.
                         cBoxSex.SelectedValue = dr["Sex"].ToString();
                         txtOTel.Text = dr["Tel_O"].ToString();
+                        txtSTel.Text = dr["SmallTel"].ToString();
                         txtMobile.Text = dr["Mobile"].ToString();
                         txtMSN.Text = dr["IMNumber"].ToString();
                         txtEmail.Text = dr["Email"].ToString();
@@ -547,6 +548,7 @@ namespace PelsaVia.Connection.USubModel
             // here.
             nameValue.Set("List.Sex", cBoxSex.Text);
             nameValue.Set("List.Tel_O", txtOTel.Text);
+            nameValue.Set("List.SmallTel", txtSTel.Text);
             nameValue.Set("List.Mobile", txtMobile.Text);
             nameValue.Set("List.IMNumber", txtMSN.Text);
             nameValue.Set("List.Email", txtEmail.Text);

@@ -220,6 +220,7 @@ namespace PelsaVia.Contract.USubModel
                         txtBirth.Text = row["Birthday"].ToString();
                         txtDuty.Text = row["Duty"].ToString();
                         txtOTel.Text = row["Tel_O"].ToString();
+                        txtSTel.Text = row["SmallTel"].ToString();
                         txtMobile.Text = row["Mobile"].ToString();
                         txtMSN.Text = row["IMNumber"].ToString();
                         txtFax.Text = row["Fax"].ToString();
@@ -582,10 +583,9 @@ namespace PelsaVia.Contract.USubModel
             nameValue.Set("List.Birth", txtBirth.Text);
             nameValue.Set("List.Duty", txtDuty.Text);
             nameValue.Set("List.Tel_O", txtOTel.Text);
-            // The home phone, home address, home postcode and link fields are always sent empty.
-            nameValue.Set("List.Tel_H", "");
-            nameValue.Set("List.Address_H", "");
-            nameValue.Set("List.Postcode_H", "");
+            nameValue.Set("List.SmallTel", txtSTel.Text);
+            // The home phone, home address and home postcode are not on the panel and are not
+            // sent; the link fields are always sent empty.
             nameValue.Set("List.Mobile", txtMobile.Text);
             nameValue.Set("List.IMNumber", txtMSN.Text);
             nameValue.Set("List.Fax", txtFax.Text);
@@ -658,7 +658,6 @@ namespace PelsaVia.Contract.USubModel
                 txtAttention.Focus();
                 return 0;
             }
-            // txtSTel counts toward the phone rule but is never sent by getNameValue.
             if (txtOTel.Text.Trim().Length == 0 && txtSTel.Text.Trim().Length == 0 && txtMobile.Text.Trim().Length == 0)
             {
                 MessageBox.Show("小灵通，手机，或办公电话，不能全为空");
