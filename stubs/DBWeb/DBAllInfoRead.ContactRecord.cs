@@ -21,6 +21,7 @@ namespace UI.DBWeb
             new[] { "Birth", "birthday" }, new[] { "Duty", "duty" }, new[] { "Tel_H", "tel_h" }, new[] { "Tel_O", "tel_o" },
             new[] { "Fax", "fax" }, new[] { "Email", "email" }, new[] { "Address_H", "address_h" },
             new[] { "Postcode_H", "postcode_h" }, new[] { "Address_O", "address_o" }, new[] { "PostCode_O", "postcode_o" },
+            new[] { "Department", "department" }, new[] { "Positionsort", "positionsort" },
         };
 
         /// <summary>

@@ -181,6 +181,8 @@ namespace UI.Model
             nv.Set("Reporter.Postcode_H", this.txtPostCodeH.Text);//家庭邮编 
             nv.Set("Reporter.Address_O", this.txtAddress.Text);//办公地址  
             nv.Set("Reporter.PostCode_O", this.txtPostCode.Text);//办公邮编 
+            nv.Set("Reporter.Department", this.txtDepartment.Text);//部门
+            nv.Set("Reporter.Positionsort", this.comBoxType.Text);//职位类别
 
             // Collects the dynamic extra fields. Controls whose name holds "l_" are labels, and
             // the text after the first "_" is the field name, so "3_Nick" is stored as
@@ -360,6 +362,9 @@ namespace UI.Model
             this.comBoxSex.DataSource = dtSex;
             this.comBoxSex.ValueMember = "AuthorID";
             this.comBoxSex.DisplayMember = "AuthorName";
+            this.comBoxType.DataSource = getDataTableForDepart();
+            this.comBoxType.ValueMember = "AuthorID";
+            this.comBoxType.DisplayMember = "AuthorName";
         }
 
         /// <summary>   
@@ -1141,8 +1146,8 @@ namespace UI.Model
 
                 
                 string strNeedProc = "0";
-                // The grid is filled with the bank accounts of strReporterID, passed as
-                // "ReporterList.ReporterID".
+                // The grid is filled with the bank accounts of the contact (strAddReporterID while
+                // adding, strReporterID otherwise), passed as "ReporterList.ReporterID".
                 DataTable dt = objDB.getBankInfoByEntity(nv,strNeedProc);
                 this.DGClientList.DataSource = dt;
             }
@@ -1155,7 +1160,7 @@ namespace UI.Model
         private System.Collections.Specialized.NameValueCollection getChooseNameValue()
         {
             System.Collections.Specialized.NameValueCollection nv = new System.Collections.Specialized.NameValueCollection();
-            nv.Set("ReporterList.ReporterID", strReporterID);
+            nv.Set("ReporterList.ReporterID", strFlag != "0" ? strAddReporterID : strReporterID);
             return nv;
         }
 
@@ -1345,6 +1350,7 @@ namespace UI.Model
                 if (strReturn.Equals("1"))
                 {
                     MessageBox.Show("删除成功");
+                    FunBingDataGrid();
                 }
                 else
                 {
