@@ -184,6 +184,7 @@ namespace Enterprise.Tests
         public void EditingAnAuthorShowsTheRecordAndSavesChangesKeepingWhatWasNotTouched()
         {
             Seed();
+            Db.Exec("update ctabauthor set birthday='1980-02-03',email='zs@a.cn' where authorid=1");
             using (FMainRoot frm = new FMainRoot())
             {
                 UAuthorList ctl = OpenList(frm);
@@ -196,7 +197,7 @@ namespace Enterprise.Tests
                         .Concat(Get<ListBox>(add, "listBoxAttention1").Items.Cast<DataRowView>().Select(r => r[1].ToString()))
                         .Concat(Get<ListBox>(add, "listBoxType1").Items.Cast<DataRowView>().Select(r => r[1].ToString())).ToArray();
                     Get<TextBox>(add, "txtCompany").Text = "丁报";
-                    foreach (string box in new[] { "txtBirth", "txtEmail" })   // entered and left empty: the grey hint comes back
+                    foreach (string box in new[] { "txtBirth", "txtEmail" })   // tabbed through: the loaded values stay
                     {
                         Raise(Get<TextBox>(add, box), "OnEnter", EventArgs.Empty);
                         Raise(Get<TextBox>(add, box), "OnLeave", EventArgs.Empty);
@@ -208,7 +209,7 @@ namespace Enterprise.Tests
                 ClickCell(dgv, 3, 0);
                 Assert.Equal(new[] { "张三", "简介甲", "汽车", "通信", "新闻稿" }, chosen);
             }
-            Assert.Equal(new[] { "丁报", ",1,2,", ",新闻稿,", "简介甲", "admin", "", "" },
+            Assert.Equal(new[] { "丁报", ",1,2,", ",新闻稿,", "简介甲", "admin", "1980-02-03", "zs@a.cn" },
                 Row("select company,seewellarea,dowelltype,intro,update_id,birthday,email from ctabauthor where authorid=1"));
         }
 

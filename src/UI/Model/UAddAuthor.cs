@@ -697,12 +697,13 @@ namespace UI.Model
         }
 
         /// <summary>
-        /// Focusing the box always clears it and switches to normal text colour, whatever it held
-        /// before.
+        /// Focusing the box clears it only while it shows the hint (Tag "0") and switches to normal
+        /// text colour.
         /// </summary>
         private void txtBirth_Enter(object sender, EventArgs e)
         {
-            txtBirth.Text = "";
+            if (txtBirth.Tag.ToString() == "0")
+                txtBirth.Text = "";
             txtBirth.ForeColor = Color.Black;
         }
 
@@ -723,12 +724,12 @@ namespace UI.Model
         }
 
         /// <summary>
-        /// Focusing always clears the box, so a previously loaded address must be typed again once
-        /// the box is entered.
+        /// Focusing clears the box only while it shows the hint (Tag "0"), so a loaded address stays.
         /// </summary>
         private void txtEmail_Enter(object sender, EventArgs e)
         {
-            txtEmail.Text = "";
+            if (txtEmail.Tag.ToString() == "0")
+                txtEmail.Text = "";
             txtEmail.ForeColor = Color.Black;
         }
 

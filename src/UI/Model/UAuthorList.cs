@@ -582,12 +582,13 @@ namespace UI.Model
             {
                 if (e.ColumnIndex == 0)
                 {
-                    // ShowDialog blocks until the edit form closes. The grid is not reloaded
-                    // afterwards, so edits show only after the next search or page change.
+                    // ShowDialog blocks until the edit form closes; the current page is then shown
+                    // again so that the edits appear.
                     FAuthorReChange fc = new FAuthorReChange();
                     fc.strAuthorID = this.DGClientList.Rows[e.RowIndex].Cells["AuthorID"].Value.ToString();
                     fc.strFlag = "1";
                     fc.ShowDialog();
+                    showInfoByPage(strPageCount);
                 }
                 if (e.ColumnIndex == 1)
                 {
@@ -622,6 +623,7 @@ namespace UI.Model
                     fc.strAuthorID = this.DGClientList.Rows[e.RowIndex].Cells["AuthorID"].Value.ToString();
                     fc.strFlag = "1";
                     fc.ShowDialog();
+                    showInfoByPage(strPageCount);
                 }
                 if (e.ColumnIndex == 11)
                 {
