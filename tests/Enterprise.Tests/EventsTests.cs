@@ -127,10 +127,16 @@ namespace Enterprise.Tests
                 Call(u, "DGClientList_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(grid.Columns["Type"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal(new[] { "新品发布会", "春节走访" }, Column(grid, "EventName"));
                 Assert.Equal("类别 ↓", grid.Columns["Type"].HeaderText);
+                Assert.Equal(new[] { "管理员(admin)", "王五(m2)" }, Column(grid, "UserName"));
                 Find<TextBox>(u, "txtLinkMan").Text = "";
                 Find<TextBox>(u, "txtAmount").Text = "5000";
                 Find<Button>(u, "button1").PerformClick();
                 Assert.Equal(new[] { "新品发布会" }, Column(grid, "EventName"));
+                // 筛选 keeps the sort and its arrow, so the next header click restores 类别 whole
+                Assert.Equal("类别 ↓", grid.Columns["Type"].HeaderText);
+                Call(u, "DGClientList_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(grid.Columns["EventName"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Assert.Equal("类别", grid.Columns["Type"].HeaderText);
+                Assert.Equal("   交往名称 ↓", grid.Columns["EventName"].HeaderText);
             }
         }
 

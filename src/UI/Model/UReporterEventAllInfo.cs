@@ -791,6 +791,8 @@ namespace UI.Model
             showInfoByPage(strPageCount);
             setPageAllNumber();
             setDGStyle();
+            if (strSort.Length > 0)
+                DGClientList.Columns[intColumnSortFlag].HeaderText += strSort.EndsWith(" desc") ? " ↓" : " ↑";
             checkReporterListInfo();
         }
 
@@ -1244,9 +1246,7 @@ namespace UI.Model
                                 DataTable dtUserName = objDB.getUserNameByUserID(userID);
                                 if (dtUserName.Rows.Count > 0)
                                 {
-                                    // Unlike showInfoByPage, the ID is not appended to the name
-                                    // here, so the creator text changes after sorting.
-                                    dr["UserName"] = dtUserName.Rows[0]["Name"].ToString();
+                                    dr["UserName"] = dtUserName.Rows[0]["Name"].ToString() + "(" + userID + ")";
                                 }
                                 else
                                 {
