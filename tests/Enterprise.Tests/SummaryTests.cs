@@ -223,6 +223,8 @@ namespace Enterprise.Tests
         public void StaffViewsCountByRegionAndFolder()
         {
             Seed();
+            Db.Exec("insert into taborgan values ('D002','销售部',2);insert into tabmember(id,name,deptid) values ('00002','李四','D002');" +
+                "insert into ctabmygroup(iid,groupname,memberid) values (2,'汽车圈','00002');insert into ctabmembercollectionresource(memberid,resourceid,mygroup) values ('00002',3,2)");
             using (FrmShowSummary frm = Open())
             {
                 UserConllection uc = OpenPaneItem<UserConllection>(frm, "liStaffCommunication");
@@ -240,6 +242,11 @@ namespace Enterprise.Tests
                 Choose(Get<ComboBox>(uc, "cBoxCollection"), "金融圈");
                 Get<Button>(uc, "btnOk").PerformClick();
                 Assert.Equal(new[] { "基层 1 1 0", "中层 0 0 0", "高层 1 1 0", "总计 2 2 0" }, Counts(Get<DataGridView>(uc, "dataGridView1")));
+
+                // another department empties the staff and folder lists: both folders count
+                Choose(Get<ComboBox>(uc, "cBoxDept"), "销售部");
+                Get<Button>(uc, "btnOk").PerformClick();
+                Assert.Equal(new[] { "基层 1 1 0", "中层 1 0 1", "高层 1 1 0", "总计 3 2 1" }, Counts(Get<DataGridView>(uc, "dataGridView1")));
             }
         }
 

@@ -432,8 +432,10 @@ namespace Budget.MediaSystem.MediaSummary
 
         private void cBoxCompany_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            // Nothing is loaded for the placeholder, so the department list keeps its previous
-            // contents.
+            // The lower lists are emptied first; nothing is loaded for the placeholder.
+            this.cBoxDept.DataSource = null;
+            this.cBoxStaff.DataSource = null;
+            this.cBoxCollection.DataSource = null;
             if (cBoxCompany.SelectedIndex > 0)
             {
                 // The company's ID, not its display name, selects the database that is queried.
@@ -462,6 +464,8 @@ namespace Budget.MediaSystem.MediaSummary
         {
             try
             {
+                this.cBoxStaff.DataSource = null;
+                this.cBoxCollection.DataSource = null;
                 if (cBoxDept.SelectedIndex > 0)
                 {
                     string tableName = cBoxCompany.SelectedValue.ToString();
@@ -628,10 +632,7 @@ namespace Budget.MediaSystem.MediaSummary
 
                     if (cBoxStaff.SelectedIndex > 0)
                     {
-                        // Only the first five characters of the staff ID are compared here, while
-                        // the communication branch uses the whole ID. Substring throws
-                        // ArgumentOutOfRangeException when the ID is shorter than five characters.
-                        pepo =" and t3.memberid='" + sqlSafe(cBoxStaff.SelectedValue.ToString().Substring(0, 5)) +"'";
+                        pepo =" and t3.memberid='" + sqlSafe(cBoxStaff.SelectedValue.ToString()) +"'";
                     }
 
                     if (cBoxUsage.SelectedIndex == 0)

@@ -808,13 +808,14 @@ namespace PelsaVia.MediaSystem.MediaSummary
         #endregion
         #region 第二级loadpanel
         /// <summary>
-        /// Selects the first item when none is selected, then docks a new summary control into the
-        /// right panel. The panel is not cleared first, so each tab change stacks another control.
+        /// Selects the first item when none is selected, then clears the right panel and docks a new
+        /// summary control into it.
         /// </summary>
         private void tControlResource_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (this.liPane1.SelectedItems == 0) this.liPane1.SelectItem(0);
             UserClientCommunicationSummary ucn = new UserClientCommunicationSummary();
+            this.splitContainer5.Panel2.Controls.Clear();
             addControlToSPanel(ucn);
         }
         #endregion
