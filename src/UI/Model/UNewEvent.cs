@@ -196,7 +196,6 @@ namespace UI.Model
                         // as empty strings.
                         if (c.Text.Trim().Length > 0)
                         {
-                            MessageBox.Show(name);
                             nv.Set("ReporterPart." + name, c.Text.Trim());
 
                         }

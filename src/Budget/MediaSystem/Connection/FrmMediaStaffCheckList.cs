@@ -163,8 +163,6 @@ namespace Budget.MediaSystem.Connection
         }
         private void liButton1_Click(object sender, EventArgs e)
         {
-            string v = DGOutExcel.Rows[0].Cells["MediaName"].FormattedValue.ToString();
-            MessageBox.Show(v);
             OutExcel();
         }
         /// <summary>
