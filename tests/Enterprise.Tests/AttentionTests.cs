@@ -105,6 +105,13 @@ namespace Enterprise.Tests
                 dg = LoadLinks(uc, "DGAttention", 0);
                 Assert.Equal(new[] { strKeep }, dg.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ClientID"].Value.ToString()));
                 Assert.Equal("汽车", dg.Rows[0].Cells["AttentionName"].Value);
+
+                // untie the other link too, bind both again: 解绑 with nothing ticked unties nothing
+                Click(dg, 0, 0);
+                Dialogs(() => ((Button)uc.Controls.Find("btnFree", true)[0]).PerformClick());
+                Dialogs(() => ((Button)uc.Controls.Find("btnBind", true)[0]).PerformClick(), true);
+                Dialogs(() => ((Button)uc.Controls.Find("btnFree", true)[0]).PerformClick());
+                Assert.Equal(2, LoadLinks(uc, "DGAttention", 0).Rows.Count);
             }
         }
 

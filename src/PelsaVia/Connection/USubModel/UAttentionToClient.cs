@@ -363,7 +363,7 @@ namespace PelsaVia.Connection.USubModel
                 DGClient.Columns["ID"].Width = 70;
                 DGClient.Columns["ID"].ReadOnly = true;
 
-                DGClient.Columns["Name"].HeaderText = "联系人姓名";
+                DGClient.Columns["Name"].HeaderText = "客户行业名称";
                 DGClient.Columns["Name"].Width = 300;
                 DGClient.Columns["Name"].ReadOnly = true ;
 
@@ -742,6 +742,7 @@ namespace PelsaVia.Connection.USubModel
                         }
                     }
                 }
+                arrayListInfo.Clear();
             }
             catch (Exception theException)
             {
@@ -822,8 +823,6 @@ namespace PelsaVia.Connection.USubModel
             {
                 DGClient.ClearSelection();
                 DGAttention.ClearSelection();
-                if (DGInfoList.Rows.Count > 5)
-                    DGInfoList.Rows[5].DefaultCellStyle.BackColor = Color.Red;
                 if (e.ColumnIndex == DGInfoList.Columns["checkBox"].Index)
                 {
                     // 跟踪行业编号
