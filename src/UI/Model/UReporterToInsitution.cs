@@ -779,7 +779,7 @@ namespace UI.Model
         {
             try
             {
-                if (gbInfo.Tag.ToString().Equals("0"))
+                if (Convert.ToString(gbInfo.Tag).Equals("0"))
                 {
                     if (strReporterID.Length > 0)
                     {
