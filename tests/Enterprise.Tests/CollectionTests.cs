@@ -323,14 +323,29 @@ namespace Enterprise.Tests
             Assert.Equal(3, Query("select * from ctabmembercollectionresource").Rows.Count);
         }
 
+        /// <summary>Empties the folder that the mail stand-in writes to and returns it.</summary>
+        static string EmptyMailFolder()
+        {
+            string mail = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail");
+            if (Directory.Exists(mail)) Directory.Delete(mail, true);
+            return mail;
+        }
+
+        /// <summary>The first sheet of the workbook mailed to 张三 (Y0100).</summary>
+        static HSSFSheet MailedSheet(string mail)
+        {
+            string eml = File.ReadAllText(Directory.GetFiles(mail).Single(f => File.ReadAllText(f).Contains("To: zhang@mail.example")));
+            string xls = Regex.Match(eml, @"attachment;[^\n]*\r?\n(?:[^\r\n]+\r?\n)*\r?\n([A-Za-z0-9+/=\r\n]+)").Groups[1].Value;
+            return (HSSFSheet)new HSSFWorkbook(new MemoryStream(Convert.FromBase64String(xls))).GetSheetAt(0);
+        }
+
         [Fact]
         public void ExportAFoldersOutletsToExcel()
         {
             int mine = Folder("汽车记者", "Y0100");
             Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报')");
             Db.Exec("insert into ctabmembercollectionorganization(memberid,organizationid,mygroup) values('Y0100','501',@p0)", mine);
-            string mail = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail");
-            if (Directory.Exists(mail)) Directory.Delete(mail, true);
+            string mail = EmptyMailFolder();
             using (Dialogs dialogs = new Dialogs())
             using (FrmMyCollection frm = Open())
             {
@@ -341,9 +356,7 @@ namespace Enterprise.Tests
                 Menu(frm, "toolOrganizationOut");
                 Assert.Equal(new[] { "导出资源已发送到您的邮箱，请查收" }, dialogs.Texts);
             }
-            string eml = File.ReadAllText(Directory.GetFiles(mail).Single(f => File.ReadAllText(f).Contains("To: zhang@mail.example")));
-            string xls = Regex.Match(eml, @"attachment;[^\n]*\r?\n(?:[^\r\n]+\r?\n)*\r?\n([A-Za-z0-9+/=\r\n]+)").Groups[1].Value;
-            HSSFSheet sheet = (HSSFSheet)new HSSFWorkbook(new MemoryStream(Convert.FromBase64String(xls))).GetSheetAt(0);
+            HSSFSheet sheet = MailedSheet(mail);
             Assert.Equal(new[] { "资源", "北方日报" }, Enumerable.Range(0, 2).Select(i => sheet.GetRow(i).GetCell(0).StringCellValue).ToArray());
         }
 
@@ -353,8 +366,7 @@ namespace Enterprise.Tests
             Db.Exec("insert into ctaborganization(organization_id,organizationcname) values('501','北方日报')");
             Db.Exec("insert into ctabresource_organization(resourceid,organizationid) values(1,'501')");
             Folder("汽车记者", "Y0100", 1, 2);
-            string mail = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mail");
-            if (Directory.Exists(mail)) Directory.Delete(mail, true);
+            string mail = EmptyMailFolder();
             using (Dialogs dialogs = new Dialogs())
             using (FrmMyCollection frm = Open())
             {
@@ -362,9 +374,7 @@ namespace Enterprise.Tests
                 Menu(frm, "toolOut");
                 Assert.Equal(new[] { "导出资源已发送到您的邮箱，请查收" }, dialogs.Texts);
             }
-            string eml = File.ReadAllText(Directory.GetFiles(mail).Single(f => File.ReadAllText(f).Contains("To: zhang@mail.example")));
-            string xls = Regex.Match(eml, @"attachment;[^\n]*\r?\n(?:[^\r\n]+\r?\n)*\r?\n([A-Za-z0-9+/=\r\n]+)").Groups[1].Value;
-            HSSFSheet sheet = (HSSFSheet)new HSSFWorkbook(new MemoryStream(Convert.FromBase64String(xls))).GetSheetAt(0);
+            HSSFSheet sheet = MailedSheet(mail);
             Assert.Equal("姓名", sheet.GetRow(0).GetCell(0).StringCellValue);
             Assert.Equal(new[] { "赵记者 北方日报,", "钱编辑 " }, Enumerable.Range(1, 2).Select(i => sheet.GetRow(i).GetCell(0).StringCellValue + " " + sheet.GetRow(i).GetCell(2).StringCellValue).OrderBy(s => s, StringComparer.Ordinal).ToArray());
         }
