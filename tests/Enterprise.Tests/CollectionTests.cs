@@ -118,6 +118,16 @@ namespace Enterprise.Tests
             return grid;
         }
 
+        /// <summary>Shows the folder's outlets on the 媒体 tab.</summary>
+        static DataGridView ShowFolderOutlets(FrmMyCollection frm, string text, int rows)
+        {
+            ShowFolder(frm, text, 0);
+            DataGridView grid = Find<DataGridView>(frm, "DGOrganizationCollection");
+            Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+            Db.WaitFor(() => grid.Rows.Count == rows);
+            return grid;
+        }
+
         static void Menu(FrmMyCollection frm, string item) { ((ToolStripItem)Get(frm, item)).PerformClick(); }
 
         static void Tick(object frm, string handler, DataGridView grid, int row)
@@ -194,10 +204,7 @@ namespace Enterprise.Tests
             using (Dialogs dialogs = new Dialogs())
             using (FrmMyCollection frm = Open())
             {
-                ShowFolder(frm, "汽车记者", 0);
-                DataGridView grid = Find<DataGridView>(frm, "DGOrganizationCollection");
-                Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
-                Db.WaitFor(() => grid.Rows.Count == 1);
+                DataGridView grid = ShowFolderOutlets(frm, "汽车记者", 1);
                 Assert.Equal("北方日报", grid.Rows[0].Cells["OrganizationCName"].Value);
                 Call(frm, "DGCollection_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(1, 0, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
                 Menu(frm, "toolOrganizationDel");
@@ -349,10 +356,7 @@ namespace Enterprise.Tests
             using (Dialogs dialogs = new Dialogs())
             using (FrmMyCollection frm = Open())
             {
-                ShowFolder(frm, "汽车记者", 0);
-                DataGridView grid = Find<DataGridView>(frm, "DGOrganizationCollection");
-                Find<TabControl>(frm, "tabControl1").SelectedIndex = 1;
-                Db.WaitFor(() => grid.Rows.Count == 1);
+                DataGridView grid = ShowFolderOutlets(frm, "汽车记者", 1);
                 Menu(frm, "toolOrganizationOut");
                 Assert.Equal(new[] { "导出资源已发送到您的邮箱，请查收" }, dialogs.Texts);
             }
