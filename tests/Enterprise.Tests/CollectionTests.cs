@@ -356,7 +356,7 @@ namespace Enterprise.Tests
             using (Dialogs dialogs = new Dialogs())
             using (FrmMyCollection frm = Open())
             {
-                DataGridView grid = ShowFolderOutlets(frm, "汽车记者", 1);
+                ShowFolderOutlets(frm, "汽车记者", 1);
                 Menu(frm, "toolOrganizationOut");
                 Assert.Equal(new[] { "导出资源已发送到您的邮箱，请查收" }, dialogs.Texts);
             }

@@ -105,6 +105,12 @@ namespace Enterprise.Tests
             return Find<T>(frm, typeof(T).Name);
         }
 
+        /// <summary>A left click on the header of column col of the list's DGClientList.</summary>
+        static void SortBy(Control u, int col)
+        {
+            Call(u, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(col, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
         /// <summary>Ticks the contacts' select boxes, as clicks on the "选择" cells do.</summary>
         static void Tick(Control u, params string[] names)
         {
@@ -151,10 +157,10 @@ namespace Enterprise.Tests
                 Find<TextBox>(u, "txtRowNumber").Text = "10";
                 Find<Button>(u, "button1").PerformClick();
                 int col = grid.Columns["Mobile"].Index;
-                Call(u, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(col, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                SortBy(u, col);
                 Assert.Equal(new[] { "13800000004", "13800000003", "13800000002", "13800000001" }, Names(grid, "Mobile"));
                 Assert.Equal("手机号 ↓", grid.Columns[col].HeaderText);
-                Call(u, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(col, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                SortBy(u, col);
                 Assert.Equal("13800000001", grid.Rows[0].Cells["Mobile"].Value);
 
                 Find<ComboBox>(u, "cBoxQuery").SelectedIndex = 2;
@@ -173,7 +179,7 @@ namespace Enterprise.Tests
                 DataGridView grid = Find<DataGridView>(u, "DGClientList");
                 int size = grid.Rows.Count;
                 Call(u, "linkButtonLast_LinkClicked", null);
-                Call(u, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns["Mobile"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                SortBy(u, grid.Columns["Mobile"].Index);
                 Assert.Equal(size, grid.Rows.Count);
 
                 UReporterListAllFunction all = Open<UReporterListAllFunction>(frm, "联系人列表（全部功能）");
@@ -181,7 +187,7 @@ namespace Enterprise.Tests
                 Find<TextBox>(all, "txtRowNumber").Text = "100";
                 Find<Button>(all, "button1").PerformClick();
                 Tick(all, "王伟");
-                Call(all, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns["Mobile"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                SortBy(all, grid.Columns["Mobile"].Index);
                 Assert.Equal(new[] { "王伟" }, grid.Rows.Cast<DataGridViewRow>().Where(r => true.Equals(r.Cells["checkBox"].Value)).Select(r => r.Cells["ReporterName"].Value).ToArray());
             }
         }
@@ -325,7 +331,7 @@ namespace Enterprise.Tests
                 ((TabControl)Get(u, "tabControl1")).SelectedTab = (TabPage)Get(u, "tabPage4");
                 Find<ComboBox>(u, "cBoxQAttention").SelectedIndex = 1;
                 Find<Button>(u, "button4").PerformClick();
-                Call(u, "DGClientList_ColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(grid.Columns["Mobile"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                SortBy(u, grid.Columns["Mobile"].Index);
                 Assert.Equal(new[] { "赵丽", "王伟" }, Names(grid));
             }
         }
