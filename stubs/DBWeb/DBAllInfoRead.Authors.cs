@@ -140,11 +140,12 @@ namespace UI.DBWeb
 
         #region 撰稿人稿件
         /// <summary>
-        /// 稿件筛选条件：标题查原稿标题和出版标题，类型为稿件类型名称
+        /// 稿件筛选条件：原稿标题（ClientList.Title）、出版标题（ClientList.PublishTitle），类型为稿件类型名称
         /// </summary>
         private static readonly string[][] arrPublishConditions =
         {
-            new[] { "ClientList.Title", "(p.origintitle like {0} or p.publishtitle like {0})", "%{0}%" },
+            new[] { "ClientList.Title", "p.origintitle like {0}", "%{0}%" },
+            new[] { "ClientList.PublishTitle", "p.publishtitle like {0}", "%{0}%" },
             new[] { "ClientList.Type", "p.ztype={0}", "{0}" },
         };
 

@@ -262,6 +262,9 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "新车评测", "银行品牌" }, Column(dgv, "OriginTitle"));
                 Get<TextBox>(ctl, "txtItem").Text = "银行品牌刊";
                 Get<Button>(ctl, "button1").PerformClick();
+                Assert.Empty(Column(dgv, "OriginTitle"));                  // 原稿标题
+                Get<ComboBox>(ctl, "comBoxItem").SelectedIndex = 1;        // 已发稿标题
+                Get<Button>(ctl, "button1").PerformClick();
                 Assert.Equal(new[] { "银行品牌" }, Column(dgv, "OriginTitle"));
                 Get<TextBox>(ctl, "txtItem").Text = "";
                 Get<ComboBox>(ctl, "comBoxAttention").SelectedIndex = 0;

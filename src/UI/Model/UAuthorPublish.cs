@@ -399,7 +399,7 @@ namespace UI.Model
                 }
                 else if (comBoxItem.SelectedValue.ToString() == "B")//已发稿标题
                 {
-                    strValue.Set("ClientList.Title", txtItem.Text.Trim());
+                    strValue.Set("ClientList.PublishTitle", txtItem.Text.Trim());
                 }
             }
             else
