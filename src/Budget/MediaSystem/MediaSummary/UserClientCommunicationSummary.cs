@@ -319,8 +319,8 @@ namespace Budget.MediaSystem.MediaSummary
                        setDGCellValue(dataGridView1, count, "Head", rowDetail["Name"].ToString(), 70, "0", Color.Silver, Color.Red);
                        count++;
                    }
-                    // The 总计 label goes into the last region row (count-1), so the summary row is
-                    // identified by this text, not by its own row index.
+                    // Index count-1 is not below the row count (each region row was added one place
+                    // lower), so setDGCellValue adds a row of its own for the 总计 label.
                     setDGCellValue(dataGridView1, count-1, "Head", "总计", 70, "0", Color.Silver, Color.Blue);
                 }
             }
