@@ -137,6 +137,11 @@ namespace Enterprise.Tests
                 Call(u, "DGClientList_ColumnHeaderMouseClick", null, new DataGridViewCellMouseEventArgs(grid.Columns["EventName"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.Equal("类别", grid.Columns["Type"].HeaderText);
                 Assert.Equal("   交往名称 ↓", grid.Columns["EventName"].HeaderText);
+                // a creator name that no user has finds nothing
+                Find<TextBox>(u, "txtAmount").Text = "";
+                Find<TextBox>(u, "txtCName").Text = "赵六";
+                Find<Button>(u, "button1").PerformClick();
+                Assert.Empty(grid.Rows);
             }
         }
 

@@ -580,7 +580,9 @@ namespace UI.Model
                 NameValueCollection nvUser = new NameValueCollection();
                 nvUser.Set("username", txtCName.Text.Trim());
                 DataTable dtUser = objDB.getUserIDByUserName2(nvUser);
-                string userID = "";
+                // A name that no user has gets an ID that no member has, so the filter finds
+                // nothing rather than being dropped.
+                string userID = "-1";
                 if (dtUser.Rows.Count > 0)
                 {
                     // Only the first match is used when several users share the name.
