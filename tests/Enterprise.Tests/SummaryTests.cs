@@ -194,6 +194,17 @@ namespace Enterprise.Tests
             Raise(cbo, "OnSelectionChangeCommitted", EventArgs.Empty);
         }
 
+        /// <summary>Clicks 查询 while a user picks another mode as soon as the query pumps messages (a disabled box takes no input).</summary>
+        static void QueryWhileChoosingMode(Control uc, string mode)
+        {
+            uc.BeginInvoke((Action)delegate
+            {
+                ComboBox cboUsage = Get<ComboBox>(uc, "cBoxUsage");
+                if (cboUsage.Enabled) Choose(cboUsage, mode);
+            });
+            Get<Button>(uc, "btnOk").PerformClick();
+        }
+
         static string[] Counts(DataGridView dgv)
         {
             return dgv.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
@@ -212,7 +223,7 @@ namespace Enterprise.Tests
                     ComboBox cboClient = Get<ComboBox>(uc, "cBoxClient");
                     Assert.Equal(new[] { "选择客户", "甲银行" }, Enumerable.Range(0, cboClient.Items.Count).Select(i => cboClient.GetItemText(cboClient.Items[i])).ToArray());
                     Choose(cboClient, "甲银行");
-                    Get<Button>(uc, "btnOk").PerformClick();
+                    QueryWhileChoosingMode(uc, "按区域");
                     // heads, then 人数合计, 财经, 汽车: reporters 1 (基层) and 2 (高层) follow 财经
                     Assert.Equal(new[] { "基层 1 1 0", "中层 0 0 0", "高层 1 1 0", "总计 2 2 0" }, Counts(Get<DataGridView>(uc, "dataGridView1")));
                 }
@@ -240,7 +251,7 @@ namespace Enterprise.Tests
                 Choose(Get<ComboBox>(uc, "cBoxDept"), "市场部");
                 Choose(Get<ComboBox>(uc, "cBoxStaff"), "张三");
                 Choose(Get<ComboBox>(uc, "cBoxCollection"), "金融圈");
-                Get<Button>(uc, "btnOk").PerformClick();
+                QueryWhileChoosingMode(uc, "按区域");
                 Assert.Equal(new[] { "基层 1 1 0", "中层 0 0 0", "高层 1 1 0", "总计 2 2 0" }, Counts(Get<DataGridView>(uc, "dataGridView1")));
 
                 // another department empties the staff and folder lists: both folders count

@@ -224,7 +224,17 @@ namespace Budget.MediaSystem.MediaSummary
 
         private void btnOk_Click(object sender, EventArgs e)
         {
-            insertDGBlackSummaryValue();
+            // The query pumps messages between columns, so the query button and the mode box,
+            // which rebuilds the grid, take no input until it ends.
+            btnOk.Enabled = cBoxUsage.Enabled = false;
+            try
+            {
+                insertDGBlackSummaryValue();
+            }
+            finally
+            {
+                btnOk.Enabled = cBoxUsage.Enabled = true;
+            }
         }
 
         private void cBoxType_SelectionChangeCommitted(object sender, EventArgs e)

@@ -281,7 +281,17 @@ namespace Budget.MediaSystem.MediaSummary
         //查询数据
         private void btnOk_Click(object sender, EventArgs e)
         {
+            // The query pumps messages between columns, so the query button and the mode box,
+            // which rebuilds the grid, take no input until it ends.
+            btnOk.Enabled = cBoxUsage.Enabled = false;
+            try
+            {
                 insertDGBlackSummaryValue();
+            }
+            finally
+            {
+                btnOk.Enabled = cBoxUsage.Enabled = true;
+            }
         }
 
         private void UserConllection_Load(object sender, EventArgs e)
