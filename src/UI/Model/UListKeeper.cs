@@ -2072,6 +2072,7 @@ namespace UI.Model
             catch (Exception ex)
             {
                 string aa = ex.Message.ToString();
+                throw;
             }
         }
 
@@ -3158,8 +3159,8 @@ namespace UI.Model
             int state = 1;
             try
             {
-                // Values other than "是" or "否" return success without any update. An exception is
-                // swallowed and also returns 1.
+                // Values other than "是" or "否" return success without any update. An exception
+                // counts as a failure.
                 if (strVip.Equals("是") || strVip.Equals("否"))
                 {
                     System.Collections.Specialized.NameValueCollection objUpdateInsert = new System.Collections.Specialized.NameValueCollection();
@@ -3186,6 +3187,7 @@ namespace UI.Model
             catch (Exception ex)
             {
                 ex.Message.ToString();
+                state = 0;
             }
             return state;
         }

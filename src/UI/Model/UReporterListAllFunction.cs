@@ -1873,6 +1873,7 @@
             catch (Exception exp)
             {
                 string strErr = exp.Message.ToString();
+                throw;
             }
         }
         /// <summary>
